@@ -1,0 +1,13 @@
+namespace TORVORIA.BusinessObjects.Entities
+{
+  public class Billing : BaseEntity
+  {
+    public Billing(int billingID)
+    {
+    }
+
+    public Billing(object billingID, object officeID)
+    {
+    }
+  }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace TORVORIA.BusinessObjects.Entities {
+    [Serializable()]
+    internal struct TranscriptionTimerItem {
+        public long TranscriptionTime;
+        public DateTime StartTime;
+    }
+}

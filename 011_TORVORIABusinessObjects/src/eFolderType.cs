@@ -1,0 +1,9 @@
+namespace TORVORIA.BusinessObjects {
+    /// <summary>
+    /// The order of members fixes their numeric values. Inserting one shifts every later value.
+    /// </summary>
+    public enum eFolderType {
+        TranscriberInbox, TranscriberRejected, TranscriberQA,
+        PractitionerPending, PractitionerInbox, PractitionerRejected, PractitionerFinal
+    }
+}

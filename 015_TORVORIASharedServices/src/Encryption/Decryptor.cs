@@ -1,0 +1,47 @@
+using System; 
+using System.IO;
+using System.Security.Cryptography;
+
+namespace TORVORIA.SharedServices.Encryption
+{
+	/// <summary>
+	/// Summary description for Decryptor.
+	/// </summary>
+	public class Decryptor
+	{
+		private DecryptTransformer transformer;
+		private byte[] initVec;
+
+		public Decryptor( EncryptionAlgorithm algId )
+		{
+			transformer = new DecryptTransformer( algId );
+		}
+		
+		public byte[] IV
+		{
+			set { initVec = value; }
+		}
+		public byte[] Decrypt( byte[] bytesData, byte[] bytesKey )
+		{
+			MemoryStream memStream = new MemoryStream();
+			transformer.IV = initVec;
+
+			ICryptoTransform transform = transformer.GetCryptoServiceProvider( bytesKey );
+			CryptoStream crStream = new CryptoStream( memStream, transform, CryptoStreamMode.Write );
+
+			try
+			{
+				crStream.Write( bytesData, 0, bytesData.Length );
+			}
+			catch ( Exception ex )
+			{
+				throw new Exception( "Error while writing encrypted data to the stream: \n" + ex.Message );
+			}
+			
+			crStream.FlushFinalBlock();
+			crStream.Close();
+
+			return memStream.ToArray();
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using TORVORIA.BusinessRules.Searching;
+using log4net;
+using TORVORIA.Win.FenreRo.Common.CommonMethods;
+using TORVORIA.BusinessRules.BaseClasses;
+using TORVORIA.BusinessRules.Common;
+using TORVORIA.BusinessObjects.Searching;
+using TORVORIA.BusinessRules.Providers;
+
+
+namespace TORVORIA.Win.FenreRo.SELNERIO
+{
+    public partial class DocumentProperties : WinFormBase
+    {
+        #region delegates
+        /// <summary>
+        /// Takes no arguments and returns nothing, so only parameterless void methods of this form
+        /// can be wrapped by it.
+        /// </summary>
+        private delegate void PatientBindingDelegate();
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace RENRELOR.WebTools.FTP {
+	public class FtpClient {
+		public FtpClient() {
+		}
+	}
+}
