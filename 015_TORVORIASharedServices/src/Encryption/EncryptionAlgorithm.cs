@@ -5,6 +5,7 @@ namespace TORVORIA.SharedServices.Encryption
 		Des = 1,
 		Rc2 = 2,
 		Rijndael = 3,
-		TripleDes = 4
+		TripleDes = 4,
+		AES256 = 5
 	}
 }

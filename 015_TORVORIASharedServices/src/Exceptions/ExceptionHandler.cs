@@ -14,7 +14,7 @@ namespace TORVORIA.SharedServices.Exceptions
         /// <summary>
         /// Wrap exceptions in a TORVORIA exception.
         /// </summary>
-        public static System.Exception WrapException(System.Exception ex, string page, string method, bool modal)
+        public static System.Exception WrapException(System.Exception ex, string page, string method, bool modal = false)
         {
             // Determine if this is a TORVORIA exception.
             bool isTORVORIAException = false;

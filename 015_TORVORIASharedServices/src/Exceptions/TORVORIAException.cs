@@ -216,15 +216,14 @@ namespace TORVORIA.SharedServices.Exceptions
             {
                 nextEx = nextEx.InnerException;
             }
-            // The message is lower-cased but the catalog text is not, so catalog entries must be
-            // written in lower case to match.
+            // Both the message and the catalog text are lower-cased, so matching ignores case.
             partialExceptionText = nextEx.Message.ToLower();
             
             // Catalog order matters: the first row whose text appears anywhere in the message
             // wins.
             foreach (ExceptionCatalog.ExceptionListRow eLR in torvoriaExceptions.ExceptionList) 
             {
-                if (partialExceptionText.IndexOf(eLR.exceptionText) >= 0)
+                if (partialExceptionText.IndexOf(eLR.exceptionText.ToLower()) >= 0)
                 {
                     return eLR;
                 }

@@ -4,7 +4,7 @@ namespace RENRELOR.WebTools.Network {
     using System.Configuration;
     using System.Threading;
 
-using RENRELOR.SharedServices;
+using TORVORIA.SharedServices;
 	public class SDClient {
 		private string discoveryServer;
 		private Thread t;
@@ -12,10 +12,10 @@ using RENRELOR.SharedServices;
 
 		public SDClient() {
 			if (ConfigurationSettings.AppSettings["DiscoveryServer"] == null || ConfigurationSettings.AppSettings["DiscoveryServer"] == "") {
-				RENRELOR.SharedServices.Logger.Debug("SDClient() -> Entry -> Self-Discovery Server is not specified. Client not started.");
+				TORVORIA.SharedServices.Logger.Debug("SDClient() -> Entry -> Self-Discovery Server is not specified. Client not started.");
 				return;
 			}
-			RENRELOR.SharedServices.Logger.Debug("SDClient() -> Entry -> Starting Self-Discovery Client...");
+			TORVORIA.SharedServices.Logger.Debug("SDClient() -> Entry -> Starting Self-Discovery Client...");
 			this.discoveryServer = ConfigurationSettings.AppSettings["DiscoveryServer"];
 			this.ts = new ThreadStart(this.SendDiscovery);
 			this.t = new Thread(this.ts);
@@ -33,7 +33,7 @@ using RENRELOR.SharedServices;
 					ns.Close();
 					cli.Close();
 				} catch (Exception e) {
-					RENRELOR.SharedServices.Logger.Error("SDClient::SendDiscovery() -> Exception", e);
+					TORVORIA.SharedServices.Logger.Error("SDClient::SendDiscovery() -> Exception", e);
 				}
 				Thread.Sleep(Global.TTL);
 			}

@@ -6,7 +6,7 @@ namespace RENRELOR.WebTools.Network {
     using System.Threading;
     using System.Collections;
 
-using RENRELOR.SharedServices;
+using TORVORIA.SharedServices;
 	public class SDServer {
 		private string discoveryServer;
 		private bool activated = false;
@@ -21,7 +21,7 @@ using RENRELOR.SharedServices;
 		private const int MaxPacketSize = 4096;
 
 		public SDServer() {
-			RENRELOR.SharedServices.Logger.Debug("SDServer() -> Entry -> Starting Self-Discovery Server...");
+			TORVORIA.SharedServices.Logger.Debug("SDServer() -> Entry -> Starting Self-Discovery Server...");
 			this.discoveredClients = new ArrayList();
 			this.discoveredClientPackets = new ArrayList();
 			this.discoveredClientTTL = new Hashtable();
@@ -62,7 +62,7 @@ using RENRELOR.SharedServices;
 					}
 				}
 				foreach (DiscoveryPacket p in rp) {
-					RENRELOR.SharedServices.Logger.Debug("PurgeClientList() -> Purging " + p.HostName + "...");
+					TORVORIA.SharedServices.Logger.Debug("PurgeClientList() -> Purging " + p.HostName + "...");
 					discoveredClientPackets.Remove(p);
 					discoveredClientTTL.Remove(p.HostName);					
 				}
