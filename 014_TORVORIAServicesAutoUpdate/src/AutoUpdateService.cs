@@ -23,6 +23,8 @@ namespace TORVORIA.Services.AutoUpdate
 		private const int THEAD_SLEEP_TIME = 10 * 60 * 1000; // 10 Minutes
 		private const int SHORT_THREAD_SLEEP_TIME = 5 * 60 * 1000; // 5mins
 		private static readonly ILog log = LogManager.GetLogger(typeof(AutoUpdateService));
+		// The file names below are appended to the base directory, which mono-service gives without its trailing separator.
+		private static readonly string baseDirectory = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + Path.DirectorySeparatorChar;
 		private System.ComponentModel.IContainer components;
 
 		private Thread mainThread;
@@ -105,7 +107,7 @@ namespace TORVORIA.Services.AutoUpdate
 		{
 			try
 			{
-				string fullFileName = AppDomain.CurrentDomain.BaseDirectory + UPDATE_AUTO_UPDATE_FILENAME;
+				string fullFileName = baseDirectory + UPDATE_AUTO_UPDATE_FILENAME;
 				if (File.Exists(fullFileName))
 				{
 					var assemblyName = AssemblyName.GetAssemblyName(fullFileName);
@@ -126,8 +128,8 @@ namespace TORVORIA.Services.AutoUpdate
 
 		private void CheckForUpdates()
 		{
-			string tempFolder = AppDomain.CurrentDomain.BaseDirectory + "UpdatesTemp\\";
-			string folderName = AppDomain.CurrentDomain.BaseDirectory + "Updates\\";
+			string tempFolder = baseDirectory + "UpdatesTemp\\";
+			string folderName = baseDirectory + "Updates\\";
 
 			WebClient client = new WebClient();
 			client.BaseAddress = System.Configuration.ConfigurationManager.AppSettings["UpdateAddress"];
@@ -136,7 +138,7 @@ namespace TORVORIA.Services.AutoUpdate
 			string clientVersion = "";
 			try
 			{
-				var clientAssemblyName = AssemblyName.GetAssemblyName(AppDomain.CurrentDomain.BaseDirectory + ASSEMBLY_FILENAME);
+				var clientAssemblyName = AssemblyName.GetAssemblyName(baseDirectory + ASSEMBLY_FILENAME);
 				clientVersion = clientAssemblyName.Version.ToString();
 				clientAssemblyName = null;
 			}
@@ -159,16 +161,16 @@ namespace TORVORIA.Services.AutoUpdate
 
 			// Download UpdateFile
 			string updateDataFileLocation = serverVersion + "/UpdateData.xml";
-			client.DownloadFile(updateDataFileLocation, AppDomain.CurrentDomain.BaseDirectory + "UpdateData.xml");
+			client.DownloadFile(updateDataFileLocation, baseDirectory + "UpdateData.xml");
 			UpdateData updateData = new UpdateData();
-			updateData.ReadXml(AppDomain.CurrentDomain.BaseDirectory + "UpdateData.xml");
+			updateData.ReadXml(baseDirectory + "UpdateData.xml");
 
 			log.Debug("Downloading files...");
 
-			foreach (var fl in updateData.FileList)
+			foreach (UpdateData.FileListRow fl in updateData.FileList)
 			{
 				//Download these files to root
-				string filePath = String.IsNullOrEmpty(fl.TargetPath) ? AppDomain.CurrentDomain.BaseDirectory : fl.TargetPath;
+				string filePath = String.IsNullOrEmpty(fl.TargetPath) ? baseDirectory : fl.TargetPath;
 				string AutoUpdateFileFileHash, UpdateAutoUpdateFileHash, UpdateAutoUpdateTempFileHash;
 				AutoUpdateFileFileHash = "";
 				UpdateAutoUpdateFileHash = "";
@@ -313,7 +315,7 @@ namespace TORVORIA.Services.AutoUpdate
 
 			log.Debug("Moving files...");
 			// Copy everything over again
-			foreach (var fl in updateData.FileList)
+			foreach (UpdateData.FileListRow fl in updateData.FileList)
 			{
 				if (File.Exists(tempFolder + fl.FileName))
 				{
@@ -350,11 +352,11 @@ namespace TORVORIA.Services.AutoUpdate
 
 		private bool ProcessUpdates()
 		{
-			if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "UpdateData.xml"))
+			if (!File.Exists(baseDirectory + "UpdateData.xml"))
 			{
 				return true;
 			}
-			string folderName = AppDomain.CurrentDomain.BaseDirectory + "Updates\\";
+			string folderName = baseDirectory + "Updates\\";
 			bool flag = true;
 			try
 			{
@@ -362,7 +364,7 @@ namespace TORVORIA.Services.AutoUpdate
 				{
 					try
 					{
-						File.Delete(AppDomain.CurrentDomain.BaseDirectory + "UpdateData.xml");
+						File.Delete(baseDirectory + "UpdateData.xml");
 					}
 					catch (Exception ex)
 					{
@@ -373,9 +375,9 @@ namespace TORVORIA.Services.AutoUpdate
 				else
 				{
 					UpdateData updateData = new UpdateData();
-					updateData.ReadXml(AppDomain.CurrentDomain.BaseDirectory + "UpdateData.xml");
+					updateData.ReadXml(baseDirectory + "UpdateData.xml");
 					log.Debug("Processing UpdateData.xml");
-					foreach (var fl in updateData.FileList)
+					foreach (UpdateData.FileListRow fl in updateData.FileList)
 					{
 						if (fl.FileName == AUTO_UPDATE_FILENAME)
 						{
@@ -384,7 +386,7 @@ namespace TORVORIA.Services.AutoUpdate
 						}
 						if (File.Exists(folderName + fl.FileName))
 						{
-							string filePath = String.IsNullOrEmpty(fl.TargetPath) ? AppDomain.CurrentDomain.BaseDirectory : fl.TargetPath;
+							string filePath = String.IsNullOrEmpty(fl.TargetPath) ? baseDirectory : fl.TargetPath;
 							if (File.Exists(filePath + fl.FileName))
 							{
 								File.Delete(filePath + fl.FileName);
@@ -396,7 +398,7 @@ namespace TORVORIA.Services.AutoUpdate
 					{
 						try
 						{
-							File.Delete(AppDomain.CurrentDomain.BaseDirectory + "UpdateData.xml");
+							File.Delete(baseDirectory + "UpdateData.xml");
 							Directory.Delete(folderName);
 						}
 						catch (Exception ex)
