@@ -422,7 +422,7 @@ namespace TORVORIA.Services.AutoUpdate
 			return flag;
 		}
 
-		private string CalculateMD5Hash(byte[] input)
+		internal static string CalculateMD5Hash(byte[] input)
 		{
 			// step 1, calculate MD5 hash from input
 			MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Cryptography;
 
 namespace TORVORIA.Services.AutoUpdate.Tools
 {
@@ -24,20 +23,12 @@ namespace TORVORIA.Services.AutoUpdate.Tools
 				}
 				UpdateData.FileListRow fl = updateData.FileList.NewFileListRow();
 				fl.FileName = fileName;
-				fl.FileHash = CalculateMD5Hash(File.ReadAllBytes(fullFileName));
+				fl.FileHash = AutoUpdateService.CalculateMD5Hash(File.ReadAllBytes(fullFileName));
 				updateData.FileList.AddFileListRow(fl);
 				Console.WriteLine(fl.FileName + " " + fl.FileHash);
 			}
 			updateData.WriteXml(Path.Combine(folder, UPDATE_DATA_FILENAME));
 			Console.WriteLine(updateData.FileList.Count + " files written to " + Path.Combine(folder, UPDATE_DATA_FILENAME));
-		}
-
-		private static string CalculateMD5Hash(byte[] input)
-		{
-			MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-			md5.Initialize();
-			byte[] hash = md5.ComputeHash(input);
-			return Convert.ToBase64String(hash);
 		}
 	}
 }
