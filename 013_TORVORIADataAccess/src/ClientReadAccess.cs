@@ -8,9 +8,8 @@ using System.Data.SqlTypes;
 using TORVORIA.DataAccess.BaseClasses;
 using System.IO;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 // Postgres
 using TORVORIA.DataAccess.NpgsqlManager;
 using Npgsql;
@@ -89,7 +88,7 @@ namespace TORVORIA.DataAccess
 				NpgsqlCommand cmd = new NpgsqlCommand("torvoria_validatephoneuser", objConn)
 				{ CommandType = CommandType.StoredProcedure };
 
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_userid", NpgsqlDbType.Integer, userID );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_userid", NpgsqlDbType.Citext, userID );
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_passcode", NpgsqlDbType.Integer, passCode );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
@@ -187,7 +186,7 @@ namespace TORVORIA.DataAccess
 				NpgsqlCommand cmd = new NpgsqlCommand("torvoria_p4_getuserdetails", objConn)
 				{ CommandType = CommandType.StoredProcedure };
 
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_userid", NpgsqlDbType.Integer, userID );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_userid", NpgsqlDbType.Integer, (int)userID );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
 				da.Fill( ds.Tables[tableName] );
@@ -250,7 +249,7 @@ namespace TORVORIA.DataAccess
 
 				NpgsqlCommand cmd = new NpgsqlCommand("torvoria_rbac_getuserprimaryroles", objConn)
 				{ CommandType = CommandType.StoredProcedure };
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_userid", NpgsqlDbType.Integer, userID );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_userid", NpgsqlDbType.Integer, (int)userID );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
 				da.Fill( ds );
@@ -733,6 +732,35 @@ namespace TORVORIA.DataAccess
 		}
 
 		/// <summary>
+		/// Row 0 holds the audio (only when getAudioFile), its mime type, size and file name; the
+		/// audio is decrypted when decrypt is true.
+		/// </summary>
+		public static DataSet GetDictationFile( long dictationID, bool getAudioFile, bool decrypt ) {
+			NpgsqlConnection objConn = NpgsqlManager.NpgsqlManager.GetConnection();
+
+			try {
+				DataSet ds = new DataSet();
+
+				NpgsqlCommand cmd = new NpgsqlCommand( "torvoria_getdictationfile", objConn )
+				{ CommandType = CommandType.StoredProcedure };
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_getaudio", NpgsqlDbType.Boolean, getAudioFile );
+
+				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
+				da.Fill( ds );
+
+				NpgsqlManager.NpgsqlManager.CloseConn( objConn );
+
+				if ( decrypt && getAudioFile && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 )
+					Utility.DecryptDataSet( ref ds );
+
+				return ds;
+			} catch ( System.Exception ex ) {
+				throw ExceptionHandler.WrapException( ex, CLASSNAME, MethodBase.GetCurrentMethod().Name, false );
+			}
+		}
+
+		/// <summary>
 		/// This method has been deprecated.
 		/// </summary>
 		/// <param name="transcriptionID"></param>
@@ -938,7 +966,7 @@ namespace TORVORIA.DataAccess
 				NpgsqlCommand cmd = new NpgsqlCommand("torvoria_getpatientbyofficeidmrn", objConn)
 				{ CommandType = CommandType.StoredProcedure };
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_officeid", NpgsqlDbType.Bigint, officeID );
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_mrn", NpgsqlDbType.Bigint, mrn );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_mrn", NpgsqlDbType.Citext, mrn );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
 				da.Fill( ds );
@@ -1416,8 +1444,7 @@ namespace TORVORIA.DataAccess
 		}
 
 		/// <summary>
-		/// searchText and tableName are not passed on. The whole first result set is returned in a
-		/// new DataSet.
+		/// tableName is not passed on. The whole first result set is returned in a new DataSet.
 		/// </summary>
 		public static DataSet GetAttendingPhysicians( long dictationID, string searchText, string tableName ) {
 			NpgsqlConnection objConn = NpgsqlManager.NpgsqlManager.GetConnection();
@@ -1428,7 +1455,7 @@ namespace TORVORIA.DataAccess
 				NpgsqlCommand cmd = new NpgsqlCommand("torvoria_getattendingproviders", objConn)
 				{ CommandType = CommandType.StoredProcedure };
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID );
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_searchtext", NpgsqlDbType.Citext, dictationID.ToString() );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_searchtext", NpgsqlDbType.Citext, searchText );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
 				da.Fill( ds );
@@ -1478,7 +1505,7 @@ namespace TORVORIA.DataAccess
 
 				NpgsqlCommand cmd = new NpgsqlCommand("torvoria_p4_getcareproviders", objConn)
 				{ CommandType = CommandType.StoredProcedure };
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_currentuserid", NpgsqlDbType.Bigint, currentUserID );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_currentuserid", NpgsqlDbType.Bigint, (long)currentUserID );
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_searchtext", NpgsqlDbType.Citext, searchText );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
@@ -1498,7 +1525,7 @@ namespace TORVORIA.DataAccess
 			try {
 				NpgsqlCommand cmd = new NpgsqlCommand("torvoria_getusergroup", objConn)
 				{ CommandType = CommandType.StoredProcedure };
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_username", NpgsqlDbType.Integer, username );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_username", NpgsqlDbType.Citext, username );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
 				string retVal = cmd.ExecuteScalar().ToString();
@@ -2003,7 +2030,7 @@ namespace TORVORIA.DataAccess
 
 				NpgsqlCommand cmd = new NpgsqlCommand( "torvoria_getoffice", objConn )
 				{ CommandType = CommandType.StoredProcedure };
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_officeid", NpgsqlDbType.Integer, (int?)officeID );
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_interfaceid", NpgsqlDbType.Citext, officeUID );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
@@ -2428,7 +2455,7 @@ namespace TORVORIA.DataAccess
 
 				NpgsqlCommand cmd = new NpgsqlCommand( "torvoria_getuserlist", objConn )
 				{ CommandType = CommandType.StoredProcedure };
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_searchtext", NpgsqlDbType.Integer, searchText );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_searchtext", NpgsqlDbType.Citext, searchText );
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_onlycp", NpgsqlDbType.Boolean, onlyCareProviders );
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_onlyvcp", NpgsqlDbType.Boolean, onlyViewClientFolders );
 
@@ -2458,7 +2485,7 @@ namespace TORVORIA.DataAccess
 
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_onlycp", NpgsqlDbType.Boolean, onlyCareProviders );
 				if ( searchText != null ) {
-					NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_searchtext", NpgsqlDbType.Integer, searchText );
+					NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_searchtext", NpgsqlDbType.Citext, searchText );
 				}
 				if ( officeID.HasValue ) {
 					NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID );
@@ -2636,7 +2663,7 @@ namespace TORVORIA.DataAccess
 			try {
 				DataSet ds = new DataSet();
 
-				NpgsqlCommand cmd = new NpgsqlCommand( "torvoria_getlocationsfordictation", objConn )
+				NpgsqlCommand cmd = new NpgsqlCommand( "torvoria_mm_getthresholdvalues", objConn )
 				{ CommandType = CommandType.StoredProcedure };
 				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID );
 
@@ -3014,7 +3041,7 @@ namespace TORVORIA.DataAccess
 			try {
 				NpgsqlCommand cmd = new NpgsqlCommand( "torvoria_doesuserexist", objConn )
 				{ CommandType = CommandType.StoredProcedure };
-				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_username", NpgsqlDbType.Integer, username );
+				NpgsqlManager.NpgsqlManager.AddWithValueNullable( cmd.Parameters, "p_username", NpgsqlDbType.Citext, username );
 
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter( cmd );
 				object exists = cmd.ExecuteScalar();

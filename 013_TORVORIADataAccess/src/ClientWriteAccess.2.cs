@@ -3,7 +3,7 @@ using System.Data;
 using System.Reflection;
 
 using NpgsqlTypes;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 using TORVORIA.DataAccess.BaseClasses;
 using TORVORIA.DataAccess.NpgsqlManager;
@@ -196,13 +196,13 @@ namespace TORVORIA.DataAccess
 
         // officeID is a uint? sent as a 32-bit Integer, and the ids are ulong? sent as Bigint;
         // values above the signed range cannot be represented by the target type.
-        NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
+        NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_officeid", NpgsqlDbType.Integer, (int?)officeID);
         NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_mrn", NpgsqlDbType.Citext, mrn);
         NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_encounterid", NpgsqlDbType.Citext, encounterID);
         // Null dictationID or patientVisitID go through the nullable helper, so the procedure
         // receives SQL null and picks whichever identifier is given.
-        NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
-        NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_patientvisitid", NpgsqlDbType.Bigint, patientVisitID);
+        NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_dictationid", NpgsqlDbType.Bigint, (long?)dictationID);
+        NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_patientvisitid", NpgsqlDbType.Bigint, (long?)patientVisitID);
         NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_returnnewvisitid", NpgsqlDbType.Boolean, returnNewVisitID);
 
         // The procedure's single scalar is read as a 32-bit integer; whether it is a new visit id

@@ -1,6 +1,6 @@
 using System;
 using NpgsqlTypes;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using System.Reflection;
 using Npgsql;
 using TORVORIA.DataAccess.NpgsqlManager;
@@ -21,7 +21,7 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_changefaxcoversheet", conn) { CommandType = CommandType.StoredProcedure };
 
                 // The byte count is sent next to the bytes so the procedure can record the file
@@ -29,13 +29,13 @@ namespace TORVORIA.DataAccess
                 // faxCoverSheet throws here and is rethrown wrapped by the catch.
                 uint size = (uint)faxCoverSheet.Length;
                 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, @"p_officeid", NpgsqlDbType.Integer, officeID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, @"p_faxcoversheet", NpgsqlDbType.Bytea, faxCoverSheet);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, @"p_filesize", NpgsqlDbType.Integer, size);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, @"p_officeid", NpgsqlDbType.Integer, (int)officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, @"p_faxcoversheet", NpgsqlDbType.Bytea, faxCoverSheet);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, @"p_filesize", NpgsqlDbType.Integer, (int)size);
                 // ExecuteScalar is used only to run the procedure. Any result it returns is
                 // ignored.
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -55,15 +55,15 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_addprintertray", conn) { CommandType = CommandType.StoredProcedure };
                 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_printername", NpgsqlDbType.Citext, printerName);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_rawkind", NpgsqlDbType.Integer, rawKind);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_trayname", NpgsqlDbType.Citext, trayName);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_printername", NpgsqlDbType.Citext, printerName);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_rawkind", NpgsqlDbType.Integer, rawKind);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_trayname", NpgsqlDbType.Citext, trayName);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -79,14 +79,14 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_addprinter", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_printername", NpgsqlDbType.Citext, printerName);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_printerlocation", NpgsqlDbType.Citext, location);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_printername", NpgsqlDbType.Citext, printerName);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_printerlocation", NpgsqlDbType.Citext, location);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -103,13 +103,13 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_processautoprintdocument", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_docprintstgid", NpgsqlDbType.Bigint, docPrintStgID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_statusflag", NpgsqlDbType.Citext, status);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_docprintstgid", NpgsqlDbType.Bigint, docPrintStgID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_statusflag", NpgsqlDbType.Citext, status);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -125,18 +125,18 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_changepractitioner", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_practitionerid", NpgsqlDbType.Integer, practitionerID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmauthorid", NpgsqlDbType.Citext, mmAuthorID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_instructions", NpgsqlDbType.Citext, instructions);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdmrepositoryid", NpgsqlDbType.Citext, mmDMRepositoryID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdmrchecksum", NpgsqlDbType.Integer, mmDMRChecksum);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_facilityserviceobjectid", NpgsqlDbType.Citext, facilityServiceObjectID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mtsoserviceobjectid", NpgsqlDbType.Citext, mtsoServiceObjectID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_practitionerid", NpgsqlDbType.Integer, practitionerID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmauthorid", NpgsqlDbType.Citext, mmAuthorID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_instructions", NpgsqlDbType.Citext, instructions);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdmrepositoryid", NpgsqlDbType.Citext, mmDMRepositoryID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdmrchecksum", NpgsqlDbType.Integer, mmDMRChecksum);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_facilityserviceobjectid", NpgsqlDbType.Citext, facilityServiceObjectID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mtsoserviceobjectid", NpgsqlDbType.Citext, mtsoServiceObjectID);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -153,25 +153,25 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_mm_updatejob", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobid", NpgsqlDbType.Citext, jobID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_q1score", NpgsqlDbType.Numeric, q1Score);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobid", NpgsqlDbType.Citext, jobID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_q1score", NpgsqlDbType.Numeric, q1Score);
                 // q2Score is bound as text, while q1Score is bound as Numeric, so the two scores
                 // are not interchangeable.
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_q2score", NpgsqlDbType.Citext, q2Score);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocumentmodel", NpgsqlDbType.Citext, documentModel);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_q2score", NpgsqlDbType.Citext, q2Score);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocumentmodel", NpgsqlDbType.Citext, documentModel);
                 // All three job times use Timestamp (without time zone), so whatever DateTime kind
                 // the caller passes is stored without its zone.
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobsubmittime", NpgsqlDbType.Timestamp, jobSubmitTime);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobexpectedtime", NpgsqlDbType.Timestamp, jobExpectedTime);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobreceivedtime", NpgsqlDbType.Timestamp, jobReceivedTime);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobstatus", NpgsqlDbType.Integer, jobStatus);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_finalized", NpgsqlDbType.Boolean, finalized);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobsubmittime", NpgsqlDbType.Timestamp, jobSubmitTime);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobexpectedtime", NpgsqlDbType.Timestamp, jobExpectedTime);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobreceivedtime", NpgsqlDbType.Timestamp, jobReceivedTime);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_jobstatus", NpgsqlDbType.Integer, jobStatus);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_finalized", NpgsqlDbType.Boolean, finalized);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -189,19 +189,19 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_mm_adddocument", conn) { CommandType = CommandType.StoredProcedure };
 
                 // UTF-8, then encrypt, then Base64. The result is bound as citext, so it must stay
                 // text-safe, which is why the Base64 step is there.
                 string encryptedData = Convert.ToBase64String(Utility.EncryptData(Encoding.UTF8.GetBytes(document)));
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocument", NpgsqlDbType.Citext, encryptedData);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documentuploadby", NpgsqlDbType.Integer, uploadBy);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_comments", NpgsqlDbType.Citext, comments);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocument", NpgsqlDbType.Citext, encryptedData);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documentuploadby", NpgsqlDbType.Integer, uploadBy);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_comments", NpgsqlDbType.Citext, comments);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -219,7 +219,7 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_mm_adddocument", conn) { CommandType = CommandType.StoredProcedure };
 
                 // The text goes in as UTF-8 bytes, is encrypted, then Base64-encoded so the
@@ -227,22 +227,22 @@ namespace TORVORIA.DataAccess
                 // before any parameter is added, and the catch below logs and wraps that.
                 string encryptedData = Convert.ToBase64String(Utility.EncryptData(Encoding.UTF8.GetBytes(document))); 
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocument", NpgsqlDbType.Citext, encryptedData);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documentuploadby", NpgsqlDbType.Integer, uploadBy);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_comments", NpgsqlDbType.Citext, comments);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_splitstr", NpgsqlDbType.Citext, splitStr);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dosubmit", NpgsqlDbType.Boolean, doSubmit);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_qarouteto", NpgsqlDbType.Integer, qaRouteTo);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cansubmitdirect", NpgsqlDbType.Boolean, canSubmitDirect);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_clinicnote", NpgsqlDbType.Citext, clinicNote);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocument", NpgsqlDbType.Citext, encryptedData);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documentuploadby", NpgsqlDbType.Integer, uploadBy);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_comments", NpgsqlDbType.Citext, comments);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_splitstr", NpgsqlDbType.Citext, splitStr);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dosubmit", NpgsqlDbType.Boolean, doSubmit);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_qarouteto", NpgsqlDbType.Integer, qaRouteTo);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cansubmitdirect", NpgsqlDbType.Boolean, canSubmitDirect);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_clinicnote", NpgsqlDbType.Citext, clinicNote);
                 // A null flag stays null. A set flag is a single char passed as a citext
                 // parameter.
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_flag", NpgsqlDbType.Citext, flag);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_icd9", NpgsqlDbType.Citext, icd9);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_interfacejobnumber", NpgsqlDbType.Citext, interfaceJobNumber);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_flag", NpgsqlDbType.Citext, flag);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_icd9", NpgsqlDbType.Citext, icd9);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_interfacejobnumber", NpgsqlDbType.Citext, interfaceJobNumber);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -259,30 +259,30 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_mm_adddocument", conn) { CommandType = CommandType.StoredProcedure };
 
                 // The same encoding chain as the other document writers: UTF-8, encrypt, Base64.
                 // Anything that reads p_mmdocument back must undo these steps in reverse order.
                 string encryptedData = Convert.ToBase64String(Utility.EncryptData(Encoding.UTF8.GetBytes(document)));
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocument", NpgsqlDbType.Citext, encryptedData);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documentuploadby", NpgsqlDbType.Integer, uploadBy);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_comments", NpgsqlDbType.Citext, comments);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_splitstr", NpgsqlDbType.Citext, splitStr);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dosubmit", NpgsqlDbType.Boolean, doSubmit);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_qarouteto", NpgsqlDbType.Integer, qaRouteTo);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cansubmitdirect", NpgsqlDbType.Boolean, canSubmitDirect);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_clinicnote", NpgsqlDbType.Citext, clinicNote);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_flag", NpgsqlDbType.Citext, flag);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_icd9", NpgsqlDbType.Citext, icd9);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_interfacejobnumber", NpgsqlDbType.Citext, interfaceJobNumber);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocument", NpgsqlDbType.Citext, encryptedData);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documentuploadby", NpgsqlDbType.Integer, uploadBy);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_comments", NpgsqlDbType.Citext, comments);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_splitstr", NpgsqlDbType.Citext, splitStr);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dosubmit", NpgsqlDbType.Boolean, doSubmit);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_qarouteto", NpgsqlDbType.Integer, qaRouteTo);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cansubmitdirect", NpgsqlDbType.Boolean, canSubmitDirect);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_clinicnote", NpgsqlDbType.Citext, clinicNote);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_flag", NpgsqlDbType.Citext, flag);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_icd9", NpgsqlDbType.Citext, icd9);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_interfacejobnumber", NpgsqlDbType.Citext, interfaceJobNumber);
                 // editorLevel is nullable, so a caller can leave the level unset rather than
                 // sending zero.
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_editorlevel", NpgsqlDbType.Integer, editorLevel);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_editorlevel", NpgsqlDbType.Integer, editorLevel);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -298,13 +298,13 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_mm_updatedocumentmodelcache", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documenttemplateid", NpgsqlDbType.Integer, documentTemplateID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocumentmodel", NpgsqlDbType.Citext, documentModel);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documenttemplateid", NpgsqlDbType.Integer, documentTemplateID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mmdocumentmodel", NpgsqlDbType.Citext, documentModel);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -321,29 +321,29 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_mm_addsplitjobproperties", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_splitindex", NpgsqlDbType.Integer, splitIndex);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documenttemplateid", NpgsqlDbType.Integer, documentTemplateID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mrn", NpgsqlDbType.Citext, mrn);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_patientvisitid", NpgsqlDbType.Bigint, patientVisitID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_splitindex", NpgsqlDbType.Integer, splitIndex);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documenttemplateid", NpgsqlDbType.Integer, documentTemplateID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mrn", NpgsqlDbType.Citext, mrn);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_patientvisitid", NpgsqlDbType.Bigint, patientVisitID);
                 // dov is nullable. It is bound as Timestamp, so only the DateTime value is sent,
                 // with no time zone.
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dov", NpgsqlDbType.Timestamp, dov);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_reporttype", NpgsqlDbType.Citext, reportType);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_clinicnote", NpgsqlDbType.Citext, clinicNote);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_icd9", NpgsqlDbType.Citext, icd9);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_a", NpgsqlDbType.Citext, cb_a);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_b", NpgsqlDbType.Citext, cb_b);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_c", NpgsqlDbType.Citext, cb_c);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_d", NpgsqlDbType.Citext, cb_d);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_e", NpgsqlDbType.Citext, cb_e);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_f", NpgsqlDbType.Citext, cb_f);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_g", NpgsqlDbType.Citext, cb_g);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dov", NpgsqlDbType.Timestamp, dov);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_reporttype", NpgsqlDbType.Citext, reportType);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_clinicnote", NpgsqlDbType.Citext, clinicNote);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_icd9", NpgsqlDbType.Citext, icd9);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_a", NpgsqlDbType.Citext, cb_a);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_b", NpgsqlDbType.Citext, cb_b);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_c", NpgsqlDbType.Citext, cb_c);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_d", NpgsqlDbType.Citext, cb_d);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_e", NpgsqlDbType.Citext, cb_e);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_f", NpgsqlDbType.Citext, cb_f);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_g", NpgsqlDbType.Citext, cb_g);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {
@@ -359,29 +359,29 @@ namespace TORVORIA.DataAccess
         {
             try
             {
-                NpgsqlConnection conn = NpgsqlManager.GetConnection();
+                NpgsqlConnection conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 NpgsqlCommand commandStoredProcedure = new NpgsqlCommand("torvoria_mm_addsplitjobproperties", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_splitindex", NpgsqlDbType.Integer, splitIndex);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documenttemplateid", NpgsqlDbType.Integer, documentTemplateID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mrn", NpgsqlDbType.Citext, mrn);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_patientvisitid", NpgsqlDbType.Bigint, patientVisitID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dov", NpgsqlDbType.Timestamp, dov);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_reporttype", NpgsqlDbType.Citext, reportType);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_clinicnote", NpgsqlDbType.Citext, clinicNote);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_icd9", NpgsqlDbType.Citext, icd9);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_a", NpgsqlDbType.Citext, cb_a);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_b", NpgsqlDbType.Citext, cb_b);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_c", NpgsqlDbType.Citext, cb_c);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_d", NpgsqlDbType.Citext, cb_d);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_e", NpgsqlDbType.Citext, cb_e);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_f", NpgsqlDbType.Citext, cb_f);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_g", NpgsqlDbType.Citext, cb_g);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_locationid", NpgsqlDbType.Integer, locationID);
-                NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_flag", NpgsqlDbType.Citext, flag);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dictationid", NpgsqlDbType.Bigint, dictationID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_splitindex", NpgsqlDbType.Integer, splitIndex);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_documenttemplateid", NpgsqlDbType.Integer, documentTemplateID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_mrn", NpgsqlDbType.Citext, mrn);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_patientvisitid", NpgsqlDbType.Bigint, patientVisitID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_dov", NpgsqlDbType.Timestamp, dov);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_reporttype", NpgsqlDbType.Citext, reportType);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_clinicnote", NpgsqlDbType.Citext, clinicNote);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_icd9", NpgsqlDbType.Citext, icd9);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_a", NpgsqlDbType.Citext, cb_a);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_b", NpgsqlDbType.Citext, cb_b);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_c", NpgsqlDbType.Citext, cb_c);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_d", NpgsqlDbType.Citext, cb_d);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_e", NpgsqlDbType.Citext, cb_e);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_f", NpgsqlDbType.Citext, cb_f);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_cb_g", NpgsqlDbType.Citext, cb_g);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_locationid", NpgsqlDbType.Integer, locationID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(commandStoredProcedure.Parameters, "p_flag", NpgsqlDbType.Citext, flag);
                 commandStoredProcedure.ExecuteScalar();
-                NpgsqlManager.CloseConn(conn);
+                NpgsqlManager.NpgsqlManager.CloseConn(conn);
             }
             catch (Exception ex)
             {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using TORVORIA.DataAccess.BaseClasses;
 using TORVORIA.DataAccess.NpgsqlManager;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using NpgsqlTypes;
 using Npgsql;
 using System.Reflection;
@@ -155,7 +155,7 @@ namespace TORVORIA.DataAccess
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_templateid", NpgsqlDbType.Integer, templateID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_practitionerid", NpgsqlDbType.Integer, practitionerID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_templatename", NpgsqlDbType.Citext, templateName);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_description", NpgsqlDbType.Bigint, description);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_description", NpgsqlDbType.Citext, description);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_templatefile", NpgsqlDbType.Bytea, templateFile);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(cmd.Parameters, "p_templatehash", NpgsqlDbType.Citext, templateHash);
                 // The single-character flags are sent as text values.

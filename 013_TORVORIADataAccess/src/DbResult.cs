@@ -2,9 +2,6 @@ using System;
 using System.Data.SqlClient;
 using log4net;
 using GotDotNet.ApplicationBlocks.Data;
-using TORVORIA.SharedServices.Serialization;
-using TORVORIA.SharedServices.Serialization.MTObjects;
-using TORVORIA.SharedServices.Communication;
 using TORVORIA.SharedServices.Exceptions;
 
 #region Enum DbResult

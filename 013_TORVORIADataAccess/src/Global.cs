@@ -100,7 +100,7 @@ namespace TORVORIA.DataAccess
                     {
                         // Opens the configuration file of the assembly that called this getter,
                         // which is not necessarily the one holding this class.
-                        Configuration configs = ConfigurationManager.OpenExeConfiguration(Assembly.GetCallingAssembly().Location);
+                        System.Configuration.Configuration configs = ConfigurationManager.OpenExeConfiguration(Assembly.GetCallingAssembly().Location);
                         ConnectionStringSettings newSetting = new ConnectionStringSettings(replConnKey,
                                                                        "Data Source=" + availableReplicationServer + ";Persist Security Info=False;Trusted_Connection=true;Initial Catalog=TORVORIA",
                                                                         "System.Data.SqlClient");

@@ -3,7 +3,7 @@ using System.Reflection;
 using Npgsql;
 using NpgsqlTypes;
 using System.Data;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using TORVORIA.DataAccess.NpgsqlManager;
 
 namespace TORVORIA.DataAccess

@@ -4,7 +4,7 @@ using log4net.Repository;
 using log4net.Appender;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 namespace TORVORIA.DataAccess.BaseClasses
 {

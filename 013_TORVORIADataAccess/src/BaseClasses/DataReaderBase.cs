@@ -3,7 +3,7 @@ using System;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using System.Data;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 
 namespace TORVORIA.DataAccess.BaseClasses

@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using TORVORIA.DataAccess.BaseClasses;
 using TORVORIA.DataAccess.NpgsqlManager;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using NpgsqlTypes;
 using System.Reflection;
 using Npgsql;

@@ -4,7 +4,7 @@ using Npgsql;
 using NpgsqlTypes;
 using TORVORIA.DataAccess.BaseClasses;
 using TORVORIA.DataAccess.NpgsqlManager;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 namespace TORVORIA.DataAccess.DictationPools
 {

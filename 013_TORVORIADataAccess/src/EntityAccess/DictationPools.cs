@@ -3,7 +3,7 @@ using System.Data;
 using Npgsql;
 using TORVORIA.DataAccess.BaseClasses;
 using TORVORIA.DataAccess.NpgsqlManager;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using System.Reflection;
 
 namespace TORVORIA.DataAccess.EntityAccess

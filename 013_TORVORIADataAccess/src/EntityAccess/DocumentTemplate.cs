@@ -3,7 +3,7 @@ using System.Data;
 using Npgsql;
 using NpgsqlTypes;
 using TORVORIA.DataAccess.NpgsqlManager;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 namespace TORVORIA.DataAccess.EntityAccess
 {

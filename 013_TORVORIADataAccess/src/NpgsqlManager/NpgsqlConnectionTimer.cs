@@ -1,6 +1,6 @@
 using Npgsql;
 using System;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using System.Reflection;
 using System.Timers;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Configuration;
 using Npgsql;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using System.Reflection;
 using System.Collections.Generic;
 using NpgsqlTypes;

@@ -1,7 +1,7 @@
 using System.Data;
 using Npgsql;
 
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using TORVORIA.DataAccess.BaseClasses;
 
 namespace TORVORIA.DataAccess.P4

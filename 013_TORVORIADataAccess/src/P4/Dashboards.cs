@@ -3,7 +3,7 @@ using System.Data;
 
 using TORVORIA.DataAccess.BaseClasses;
 
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 
 namespace TORVORIA.DataAccess.P4

@@ -1,6 +1,6 @@
 using TORVORIA.DataAccess.BaseClasses;
 
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;

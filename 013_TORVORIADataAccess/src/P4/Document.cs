@@ -4,7 +4,7 @@ using Npgsql;
 
 using TORVORIA.DataAccess.BaseClasses;
 
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 namespace TORVORIA.DataAccess.P4
 {

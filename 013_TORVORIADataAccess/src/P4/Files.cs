@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient; 
 
 using TORVORIA.DataAccess.BaseClasses;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using Npgsql;
 
 using TORVORIA.DataAccess.NpgsqlManager;

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Reflection;
 using TORVORIA.DataAccess.BaseClasses;
 using TORVORIA.DataAccess.NpgsqlManager;
-using RENRELOR.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using Npgsql;
 using NpgsqlTypes;
 
@@ -53,7 +53,7 @@ namespace TORVORIA.DataAccess.P4
             {
                 // Any failure, including an unknown table name, is rethrown wrapped with the class
                 // and method name.
-                throw RENRELOR.SharedServices.Exceptions.ExceptionHandler.WrapException(ex, PAGENAME, MethodBase.GetCurrentMethod().Name, false);
+                throw TORVORIA.SharedServices.Exceptions.ExceptionHandler.WrapException(ex, PAGENAME, MethodBase.GetCurrentMethod().Name, false);
             }
         }
         

@@ -5,8 +5,7 @@ using System.Reflection;
 using Npgsql;
 using NpgsqlTypes;
 using TORVORIA.DataAccess.NpgsqlManager;
-using XD.SharedServices.Exceptions;
-using XD.SharedServices.Logging;
+using TORVORIA.SharedServices.Exceptions;
 
 namespace TORVORIA.DataAccess.P4
 {
@@ -70,7 +69,7 @@ namespace TORVORIA.DataAccess.P4
 
                 // The uint user ID is sent as a PostgreSQL integer, so IDs above int.MaxValue
                 // cannot be represented on the database side.
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, (int)userID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_newpassword", NpgsqlDbType.Citext, newPasswordHash);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_salt", NpgsqlDbType.Citext, salt);
 
@@ -100,7 +99,7 @@ namespace TORVORIA.DataAccess.P4
 
                 // The current user's ID is sent alongside the filters, so the procedure can limit
                 // the result by who is asking.
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_currentuserid", NpgsqlDbType.Integer, currentUserID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_currentuserid", NpgsqlDbType.Integer, (int)currentUserID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_prefix", NpgsqlDbType.Citext, prefix);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_firstname", NpgsqlDbType.Citext, firstName);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_middlename", NpgsqlDbType.Citext, middleName);
@@ -175,9 +174,9 @@ namespace TORVORIA.DataAccess.P4
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_emailaddress", NpgsqlDbType.Citext, emailAddress);
                 // userID, locationID and officeID are nullable. A null for any of them is sent as
                 // a database NULL, not as 0.
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_locationid", NpgsqlDbType.Integer, locationID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, (int?)userID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_locationid", NpgsqlDbType.Integer, (int?)locationID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int?)officeID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_passwordhash", NpgsqlDbType.Citext, passwordHash);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_salt", NpgsqlDbType.Citext, salt);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_address1", NpgsqlDbType.Citext, address1);
@@ -231,7 +230,7 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_changeuserstatus", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, (int)userID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_newstatus", NpgsqlDbType.Citext, status);
 
                 command.ExecuteScalar();
@@ -260,7 +259,7 @@ namespace TORVORIA.DataAccess.P4
                 // Column names that do not match the procedure's output are left empty by Fill.
                 StringReader strReader = new StringReader(xmlSchema);
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, (int)userID);
                 // With forParentRoles false by default, callers get the plain role list unless
                 // they ask for parent roles.
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_forparentroles", NpgsqlDbType.Boolean, forParentRoles);
@@ -309,9 +308,9 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_rbac_adduserrole", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_assignedby", NpgsqlDbType.Integer, assignedBy);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_assignedby", NpgsqlDbType.Integer, (int)assignedBy);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, (int)userID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, (int)roleID);
 
                 command.ExecuteScalar();
 
@@ -334,8 +333,8 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_rbac_removeuserrole", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, userID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_userid", NpgsqlDbType.Integer, (int)userID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, (int)roleID);
 
                 command.ExecuteScalar();
 
@@ -364,7 +363,7 @@ namespace TORVORIA.DataAccess.P4
 
                 StringReader strReader = new StringReader(xmlSchema);
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, (int)roleID);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -405,9 +404,9 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_rbac_associateproviderwithrole", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, roleID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_practitionerid", NpgsqlDbType.Integer, practitionerID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, (int)roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_practitionerid", NpgsqlDbType.Integer, (int)practitionerID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int?)officeID);
 
                 command.ExecuteScalar();
 
@@ -430,9 +429,9 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_rbac_removeproviderfromrole", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, roleID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_practitionerid", NpgsqlDbType.Integer, practitionerID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, (int)roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_practitionerid", NpgsqlDbType.Integer, (int)practitionerID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int?)officeID);
 
                 command.ExecuteScalar();
 
@@ -457,7 +456,7 @@ namespace TORVORIA.DataAccess.P4
 
                 StringReader strReader = new StringReader(xmlSchema);
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_authuserid", NpgsqlDbType.Integer, authUserID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_authuserid", NpgsqlDbType.Integer, (int)authUserID);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -500,7 +499,7 @@ namespace TORVORIA.DataAccess.P4
 
                 StringReader strReader = new StringReader(xmlSchema);
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -547,7 +546,7 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_p4_addaddressbookoffice", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_name", NpgsqlDbType.Citext, name);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_description", NpgsqlDbType.Citext, description);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_fax", NpgsqlDbType.Citext, faxNumber);
@@ -566,7 +565,7 @@ namespace TORVORIA.DataAccess.P4
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_interfaceid", NpgsqlDbType.Citext, interfaceID);
                 // A null addressBookID is sent as a database NULL, and the procedure receives it
                 // alongside all the other fields in the same call.
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, addressBookID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, (int?)addressBookID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_updateshared", NpgsqlDbType.Citext, updateShared);
 
                 command.ExecuteScalar();
@@ -591,16 +590,16 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_p4_addaddressbookcontact", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, addressBookID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, (int)addressBookID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_name", NpgsqlDbType.Citext, name);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_fax", NpgsqlDbType.Citext, faxNumber);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_phone", NpgsqlDbType.Citext, phoneNumber);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_autofax", NpgsqlDbType.Boolean, autoFax);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_trigger", NpgsqlDbType.Citext, autoFaxTrigger);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_interfaceid", NpgsqlDbType.Citext, interfaceID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_practitionerid", NpgsqlDbType.Integer, practitionerID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookcontactid", NpgsqlDbType.Integer, addressBookContactID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_practitionerid", NpgsqlDbType.Integer, (int?)practitionerID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookcontactid", NpgsqlDbType.Integer, (int?)addressBookContactID);
                 // Here updateShared is sent as a Boolean, matching the status-change methods.
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_updateshared", NpgsqlDbType.Boolean, updateShared);
 
@@ -632,7 +631,7 @@ namespace TORVORIA.DataAccess.P4
 
                 StringReader strReader = new StringReader(xmlSchema);
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_practicename", NpgsqlDbType.Citext, practiceName);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_name", NpgsqlDbType.Citext, name);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_description", NpgsqlDbType.Citext, description);
@@ -658,8 +657,8 @@ namespace TORVORIA.DataAccess.P4
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_sortdirection", NpgsqlDbType.Citext, sortDirection);
                 // The ushort paging values become integers. For example, take 50 and skip 100 asks
                 // for rows 101 to 150 of the match set.
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_take", NpgsqlDbType.Integer, take);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_skip", NpgsqlDbType.Integer, skip);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_take", NpgsqlDbType.Integer, (int)take);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_skip", NpgsqlDbType.Integer, (int)skip);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -706,8 +705,8 @@ namespace TORVORIA.DataAccess.P4
 
                 StringReader strReader = new StringReader(xmlSchema);
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, addressBookID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, (int)addressBookID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_name", NpgsqlDbType.Citext, name);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_fax", NpgsqlDbType.Citext, faxNumber);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_phone", NpgsqlDbType.Citext, phoneNumber);
@@ -719,8 +718,8 @@ namespace TORVORIA.DataAccess.P4
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_cplastname", NpgsqlDbType.Citext, cpLast);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_sortfield", NpgsqlDbType.Citext, sortField);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_sortdirection", NpgsqlDbType.Citext, sortDirection);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_take", NpgsqlDbType.Integer, take);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_skip", NpgsqlDbType.Integer, skip);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_take", NpgsqlDbType.Integer, (int)take);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_skip", NpgsqlDbType.Integer, (int)skip);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -763,7 +762,7 @@ namespace TORVORIA.DataAccess.P4
                 var command = new NpgsqlCommand("torvoria_p4_getaddressbookofficedetails", conn) { CommandType = CommandType.StoredProcedure };
 
                 StringReader strReader = new StringReader(xmlSchema);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, addressBookID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, (int)addressBookID);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -796,7 +795,7 @@ namespace TORVORIA.DataAccess.P4
                 var command = new NpgsqlCommand("torvoria_p4_getaddressbookcontactdetails", conn) { CommandType = CommandType.StoredProcedure };
 
                 StringReader strReader = new StringReader(xmlSchema);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookcontactid", NpgsqlDbType.Integer, addressBookContactID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookcontactid", NpgsqlDbType.Integer, (int)addressBookContactID);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -828,8 +827,8 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_p4_changeaddressbookofficestatus", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, addressBookID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookid", NpgsqlDbType.Integer, (int)addressBookID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_status", NpgsqlDbType.Citext, status);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_updateshared", NpgsqlDbType.Boolean, updateShared);
 
@@ -853,8 +852,8 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_p4_changeaddressbookcontactstatus", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookcontactid", NpgsqlDbType.Integer, addressBookContactID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_addressbookcontactid", NpgsqlDbType.Integer, (int)addressBookContactID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_status", NpgsqlDbType.Citext, status);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_updateshared", NpgsqlDbType.Boolean, updateShared);
 
@@ -887,14 +886,14 @@ namespace TORVORIA.DataAccess.P4
 
                 StringReader strReader = new StringReader(xmlSchema);
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_name", NpgsqlDbType.Citext, roleName);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_description", NpgsqlDbType.Citext, roleDescription);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_parentname", NpgsqlDbType.Citext, parentName);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_sortfield", NpgsqlDbType.Citext, sortField);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_sortdirection", NpgsqlDbType.Citext, sortDirection);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_take", NpgsqlDbType.Integer, take);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_skip", NpgsqlDbType.Integer, skip);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_take", NpgsqlDbType.Integer, (int)take);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_skip", NpgsqlDbType.Integer, (int)skip);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -938,15 +937,15 @@ namespace TORVORIA.DataAccess.P4
 
                 StringReader strReader = new StringReader(xmlSchema);
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, (int)roleID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_elementname", NpgsqlDbType.Citext, elementName);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_elementdescription", NpgsqlDbType.Citext, elementDescription);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_groupname", NpgsqlDbType.Citext, groupName);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_accesstype", NpgsqlDbType.Integer, accessType);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_sortfield", NpgsqlDbType.Citext, sortField);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_sortdirection", NpgsqlDbType.Citext, sortDirection);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_take", NpgsqlDbType.Integer, take);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_skip", NpgsqlDbType.Integer, skip);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_take", NpgsqlDbType.Integer, (int)take);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_skip", NpgsqlDbType.Integer, (int)skip);
 
                 DataSet ds = new DataSet();
                 ds.ReadXmlSchema(strReader);
@@ -987,10 +986,10 @@ namespace TORVORIA.DataAccess.P4
                 var command = new NpgsqlCommand("torvoria_rbac_addrole", conn) { CommandType = CommandType.StoredProcedure };
 
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_rolename", NpgsqlDbType.Citext, roleName);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, officeID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_parentroleid", NpgsqlDbType.Integer, parentRoleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_officeid", NpgsqlDbType.Integer, (int)officeID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_parentroleid", NpgsqlDbType.Integer, (int)parentRoleID);
                 NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roledescription", NpgsqlDbType.Citext, roleDescription);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, (int?)roleID);
 
                 command.ExecuteScalar();
 
@@ -1013,7 +1012,7 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_rbac_deleterole", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_roleid", NpgsqlDbType.Integer, (int)roleID);
 
                 command.ExecuteScalar();
 
@@ -1036,9 +1035,9 @@ namespace TORVORIA.DataAccess.P4
                 var conn = NpgsqlManager.NpgsqlManager.GetConnection();
                 var command = new NpgsqlCommand("torvoria_rbac_changeelementroleaccess", conn) { CommandType = CommandType.StoredProcedure };
 
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_rbacroleid", NpgsqlDbType.Integer, roleID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_rbacelementid", NpgsqlDbType.Integer, elementID);
-                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_accesstype", NpgsqlDbType.Integer, accessType);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_rbacroleid", NpgsqlDbType.Integer, (int)roleID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_rbacelementid", NpgsqlDbType.Integer, (int)elementID);
+                NpgsqlManager.NpgsqlManager.AddWithValueNullable(command.Parameters, "p_accesstype", NpgsqlDbType.Integer, (int)accessType);
 
                 command.ExecuteScalar();
 

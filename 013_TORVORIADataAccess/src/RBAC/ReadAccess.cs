@@ -2,7 +2,7 @@ using System;
 
 using System.Data;
 using TORVORIA.DataAccess.BaseClasses;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 using Npgsql;
 using log4net;

@@ -1,5 +1,5 @@
 using TORVORIA.DataAccess.BaseClasses;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 
 using TORVORIA.DataAccess.NpgsqlManager;
 using Npgsql;

@@ -42,7 +42,7 @@ namespace TORVORIA.DataAccess.Security
             }
             catch (Exception exc)
             {
-                throw XD.SharedServices.Exceptions.ExceptionHandler.WrapException(exc, CLASSNAME, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                throw TORVORIA.SharedServices.Exceptions.ExceptionHandler.WrapException(exc, CLASSNAME, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -76,7 +76,7 @@ namespace TORVORIA.DataAccess.Security
             {
                 // No logging here. Failures reach the log only through whatever handles the
                 // wrapped exception.
-                throw XD.SharedServices.Exceptions.ExceptionHandler.WrapException(exc, CLASSNAME, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                throw TORVORIA.SharedServices.Exceptions.ExceptionHandler.WrapException(exc, CLASSNAME, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
         #endregion Current

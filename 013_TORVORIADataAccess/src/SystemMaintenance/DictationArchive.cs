@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Npgsql;
 using System.Reflection;
-using XD.SharedServices.Exceptions;
+using TORVORIA.SharedServices.Exceptions;
 using TORVORIA.DataAccess.BaseClasses;
 
 namespace TORVORIA.DataAccess.SystemMaintenance

@@ -1,0 +1,111 @@
+-- TORVORIA database for PostgreSQL: the tables and torvoria_* functions the jobs call.
+-- Both data layers reach these functions: the Npgsql calls of 013 name their arguments p_<name>, and
+-- the SQL Server layer's stand-ins (stubs/GotDotNet.ApplicationBlocks.Data, stubs/EnterpriseLibrary.Data)
+-- send a parameter @name as p_<name> (lower case), so one function serves both.
+-- Column names the code reads in mixed case are quoted as the code spells them.
+
+CREATE EXTENSION IF NOT EXISTS citext;
+
+-- ---------------------------------------------------------------- tables
+
+CREATE TABLE offices (
+    officeid        serial PRIMARY KEY,
+    name            citext NOT NULL
+);
+
+CREATE TABLE locations (
+    locationid      serial PRIMARY KEY,
+    officeid        integer NOT NULL REFERENCES offices,
+    name            citext NOT NULL
+);
+
+CREATE TABLE users (
+    userid          serial PRIMARY KEY,
+    username        citext NOT NULL UNIQUE,
+    password        citext NOT NULL,
+    salt            citext,
+    title           citext NOT NULL DEFAULT '',
+    officialtitle   citext NOT NULL DEFAULT '',
+    firstname       citext NOT NULL DEFAULT '',
+    middlename      citext NOT NULL DEFAULT '',
+    lastname        citext NOT NULL DEFAULT '',
+    accesscode      integer NOT NULL DEFAULT 0,
+    officeid        integer NOT NULL REFERENCES offices,
+    locationid      integer NOT NULL REFERENCES locations
+);
+
+-- Care providers and transcriptionists are users: their IDs are user IDs.
+CREATE TABLE practitioners (
+    practitionerid  integer PRIMARY KEY REFERENCES users,
+    defaulttranscriberid integer
+);
+
+CREATE TABLE transcribers (
+    transcriberid   integer PRIMARY KEY REFERENCES users
+);
+
+-- Uploaded dictations; the audio is stored as uploaded (encrypted by the uploader).
+CREATE TABLE dictations (
+    dictationid     bigserial PRIMARY KEY,
+    transcriberid   integer,
+    practitionerid  integer,
+    locationid      integer,
+    priority        citext,
+    dictation       bytea,
+    dictationmimetype citext,
+    dictationfilesize numeric,
+    dictationfilename citext,
+    dictationuploadby integer,
+    dictationlength numeric,
+    dictateddate    timestamp,
+    dictationphoneminutes numeric,
+    uploaddate      timestamp NOT NULL DEFAULT now()
+);
+
+-- ---------------------------------------------------------------- login
+
+-- Password hash and salt of a user; no row for an unknown user.
+CREATE FUNCTION torvoria_validateuser(p_username citext)
+RETURNS TABLE (password citext, salt citext)
+LANGUAGE sql STABLE AS $$
+    SELECT u.password, u.salt FROM users u WHERE u.username = p_username;
+$$;
+
+-- The current user's details (UserSecurity.CurrentUser, dsAuthentication.torvoria_currentUser).
+CREATE FUNCTION torvoria_validateusergetdata(p_username citext)
+RETURNS TABLE ("userID" integer, username citext, title citext, "officialTitle" citext,
+               "firstName" citext, "lastName" citext, "accessCode" integer, "locationID" integer,
+               "officeID" integer, "middleName" citext, "officeName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT u.userid, u.username, u.title, u.officialtitle, u.firstname, u.lastname, u.accesscode,
+           u.locationid, u.officeid, u.middlename, o.name
+    FROM users u JOIN offices o ON o.officeid = u.officeid
+    WHERE u.username = p_username;
+$$;
+
+-- ---------------------------------------------------------------- dictation upload
+
+-- Adds an uploaded dictation and returns its ID.
+CREATE FUNCTION torvoria_adddictation(p_transcriberid integer, p_practitionerid integer, p_locationid integer,
+                                      p_priority citext, p_audiofile bytea, p_audiomimetype citext,
+                                      p_audiofilesize numeric, p_audiofilename citext, p_dictationuploadby integer,
+                                      p_dictationlength numeric, p_dictateddate timestamp,
+                                      p_dictationphoneminutes numeric)
+RETURNS bigint
+LANGUAGE sql AS $$
+    INSERT INTO dictations (transcriberid, practitionerid, locationid, priority, dictation, dictationmimetype,
+                            dictationfilesize, dictationfilename, dictationuploadby, dictationlength,
+                            dictateddate, dictationphoneminutes)
+    VALUES (p_transcriberid, p_practitionerid, p_locationid, p_priority, p_audiofile, p_audiomimetype,
+            p_audiofilesize, p_audiofilename, p_dictationuploadby, p_dictationlength,
+            p_dictateddate, p_dictationphoneminutes)
+    RETURNING dictationid;
+$$;
+
+-- The audio of a dictation (column 0, only when p_getaudio), its mime type, size and file name.
+CREATE FUNCTION torvoria_getdictationfile(p_dictationid bigint, p_getaudio boolean)
+RETURNS TABLE (dictation bytea, "dictationMimeType" citext, "dictationFileSize" numeric, "dictationFileName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN p_getaudio THEN d.dictation END, d.dictationmimetype, d.dictationfilesize, d.dictationfilename
+    FROM dictations d WHERE d.dictationid = p_dictationid;
+$$;
