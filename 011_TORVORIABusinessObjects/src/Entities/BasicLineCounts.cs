@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Threading;
 using TORVORIA.BusinessObjects.BaseClasses;
-using TORVORIA.BusinessObjects.XSD.BasicEntities;
+using static TORVORIA.BusinessObjects.XSD.BasicEntities;
 
 namespace TORVORIA.BusinessObjects.Entities
 {

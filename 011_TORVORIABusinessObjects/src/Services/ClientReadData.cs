@@ -2309,7 +2309,7 @@ namespace TORVORIA.BusinessObjects.Services
             }
         }
 
-		public AddressBook GetFailedFaxes(int officeID, int userID)
+		public XSD.AddressBook GetFailedFaxes(int officeID, int userID)
 		{
 			if (useWebServices)
 			{
@@ -2317,7 +2317,7 @@ namespace TORVORIA.BusinessObjects.Services
 			}
 			DataSet ds = ClientReadAccess.GetFailedFaxes(officeID, userID);
 
-			AddressBook entityData = new AddressBook();
+			XSD.AddressBook entityData = new XSD.AddressBook();
 			foreach (DataRow dr in ds.Tables[0].Rows)
 			{
 				// The source column names are spelled "recepient", and these reads depend on that
@@ -2627,24 +2627,24 @@ namespace TORVORIA.BusinessObjects.Services
 		}
 
 		#region VR
-		public VR GetMMWorkTypesForPractitioner(int practitionerID)
+		public XSD.VR GetMMWorkTypesForPractitioner(int practitionerID)
 		{
 			if (useWebServices)
 			{
 				throw new Exception(NO_WEB_SERVICE);
 			}
-			VR entityData = new VR();
+			XSD.VR entityData = new XSD.VR();
 			ClientReadAccess.GetMMWorkTypesForPractitioner(practitionerID, (DataSet)entityData, entityData.DocumentModelInfo.TableName);
 			return entityData;
 		}
 
-		public VR GetMMPractitioners()
+		public XSD.VR GetMMPractitioners()
 		{
 			if (useWebServices)
 			{
 				throw new Exception(NO_WEB_SERVICE);
 			}
-			VR entityData = new VR();
+			XSD.VR entityData = new XSD.VR();
 			ClientReadAccess.GetMMPractitioners((DataSet)entityData, entityData.Practitioner.TableName);
 			return entityData;
 		}
@@ -2710,13 +2710,13 @@ namespace TORVORIA.BusinessObjects.Services
 			return entityData;
 		}
 
-		public VR GetPendingDictations()
+		public XSD.VR GetPendingDictations()
 		{
 			if (useWebServices)
 			{
 				throw new Exception(NO_WEB_SERVICE);
 			}
-			VR entityData = new VR();
+			XSD.VR entityData = new XSD.VR();
 			ClientReadAccess.GetPendingVRDictations((DataSet)entityData, entityData.MModal.TableName);
 			return entityData;
 		}
@@ -2873,10 +2873,10 @@ namespace TORVORIA.BusinessObjects.Services
 			return entity;
 		}
 
-		public VR GetPostProcessorRulesForDictation(long dictationID)
+		public XSD.VR GetPostProcessorRulesForDictation(long dictationID)
 		{
 			DataSet ds;
-			VR entityData = new VR();
+			XSD.VR entityData = new XSD.VR();
 
 			if (useWebServices)
 			{
@@ -2895,10 +2895,10 @@ namespace TORVORIA.BusinessObjects.Services
 			return entityData;
 		}
 
-		public VR GetProvidersMissingVRID()
+		public XSD.VR GetProvidersMissingVRID()
 		{
 			DataSet ds;
-			VR entityData = new VR();
+			XSD.VR entityData = new XSD.VR();
 
 			if (useWebServices)
 			{

@@ -45,7 +45,7 @@ namespace TORVORIA.BusinessObjects.Entities.Settings
                 // the three-digit pedal layout that FootpedalConfig parses. 50 gives a playback
                 // step of 0.5 after the getter divides by 100. 3000 matches the BackSeconds
                 // fallback. Sizes and positions are stored as "a|b".
-                userSettings.SELNERIOClientSettingsData.AddSELNERIOClientSettingsDataRow(true, false, true,
+                userSettings.SELNERIOClientSettingsData.Rows.Add(true, false, true,
                     "", 50, "012",
                     false, false, true, false, 3000, "800|600", "-1|-1", "", "", "");
                 // Marks the new row unchanged, so the DataSet starts with no pending edits.
