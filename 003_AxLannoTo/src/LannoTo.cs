@@ -120,7 +120,7 @@ namespace AxLannoTo {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("get_ButtonSwap", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.ButtonSwap;
+            bool retVal = this.ocx.get_ButtonSwap();
             return retVal;
         }
         
@@ -148,7 +148,7 @@ namespace AxLannoTo {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("get_UserRwdByte", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            byte retVal = this.ocx.UserRwdByte;
+            byte retVal = this.ocx.get_UserRwdByte();
             return retVal;
         }
         
@@ -156,7 +156,7 @@ namespace AxLannoTo {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("get_UserFwdByte", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            byte retVal = this.ocx.UserFwdByte;
+            byte retVal = this.ocx.get_UserFwdByte();
             return retVal;
         }
         
@@ -164,7 +164,7 @@ namespace AxLannoTo {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("get_UserPlayByte", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            byte retVal = this.ocx.UserPlayByte;
+            byte retVal = this.ocx.get_UserPlayByte();
             return retVal;
         }
         
@@ -272,6 +272,26 @@ namespace AxLannoTo {
         protected override void AttachInterfaces() {
             try {
                 this.ocx = ((LannoTo._RS232Footpedal)(this.GetOcx()));
+            }
+            catch (System.Exception ) {
+            }
+        }
+
+        /// <summary>
+        /// Without a registered OCX (and Mono hosts none) AxHost can neither make the window nor
+        /// show the control: the wrapper then stays windowless and ocx stays null.
+        /// </summary>
+        protected override void CreateHandle() {
+            try {
+                base.CreateHandle();
+            }
+            catch (System.Exception ) {
+            }
+        }
+        
+        protected override void SetVisibleCore(bool value) {
+            try {
+                base.SetVisibleCore(value);
             }
             catch (System.Exception ) {
             }

@@ -120,7 +120,7 @@ namespace AxVelviRio{
             {
                 throw new AxHost.InvalidActiveXStateException("get_ButtonSwap", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ButtonSwap;
+            bool returnValue = this.ocx.get_ButtonSwap();
             return returnValue;
         }
         /// <summary>
@@ -266,6 +266,30 @@ namespace AxVelviRio{
             try
             {
                 this.ocx = ((VelviRio._USBFootPedal)(this.GetOcx()));
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+        /// <summary>
+        /// Without a registered OCX (and Mono hosts none) AxHost can neither make the window nor
+        /// show the control: the wrapper then stays windowless and ocx stays null.
+        /// </summary>
+        protected override void CreateHandle()
+        {
+            try
+            {
+                base.CreateHandle();
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+        protected override void SetVisibleCore(bool value)
+        {
+            try
+            {
+                base.SetVisibleCore(value);
             }
             catch (System.Exception)
             {

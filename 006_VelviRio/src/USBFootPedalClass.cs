@@ -95,5 +95,23 @@ namespace VelviRio
         public virtual extern object LoadSettings();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030014)]
         public virtual extern bool showSelectionDialog();
+        [DispId(0x68030000)]
+        public virtual extern string SelectedFootpedalName { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030000)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030002), SpecialName]
+        public virtual extern bool get_Supports([In, Out, MarshalAs(UnmanagedType.BStr)] ref string name);
+        [DispId(0x68030003)]
+        public virtual extern short FWD { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030003)] get; }
+        [DispId(0x68030005)]
+        public virtual extern short RWD { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030005)] get; }
+        [DispId(0x68030004)]
+        public virtual extern short PLAY { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030004)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ButtonDown(__USBFootPedal_ButtonDownEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ButtonDown(__USBFootPedal_ButtonDownEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ButtonUp(__USBFootPedal_ButtonUpEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ButtonUp(__USBFootPedal_ButtonUpEventHandler handler);
     }
 }

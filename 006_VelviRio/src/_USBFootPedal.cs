@@ -42,5 +42,15 @@ namespace VelviRio
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030006), SpecialName]
         void set_ButtonSwap([In, Out] ref bool p0);
+        [DispId(0x68030000)]
+        string SelectedFootpedalName { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030000)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030002), SpecialName]
+        bool get_Supports([In, Out, MarshalAs(UnmanagedType.BStr)] ref string name);
+        [DispId(0x68030003)]
+        short FWD { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030003)] get; }
+        [DispId(0x68030005)]
+        short RWD { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030005)] get; }
+        [DispId(0x68030004)]
+        short PLAY { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030004)] get; }
     }
 }

@@ -104,6 +104,18 @@ namespace DalsaVo
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void SetInterfaceSafetyOptions([In] int riid, [In] int dwOptionsSetMask, [In] int dwEnabledOptions);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_ButtonDown(__Footpedal_ButtonDownEventHandler value);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_ButtonDown(__Footpedal_ButtonDownEventHandler value);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_ButtonUp(__Footpedal_ButtonUpEventHandler value);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_ButtonUp(__Footpedal_ButtonUpEventHandler value);
 	}
 }
 

@@ -111,7 +111,7 @@ namespace DalsaVo {
 		}
 
 		public void Dispose()  {
-			this.Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}	
 	}	

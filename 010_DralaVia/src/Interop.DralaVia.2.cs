@@ -142,7 +142,7 @@ namespace DralaVia
         }
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -391,6 +391,18 @@ namespace DralaVia
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetInterfaceSafetyOptions([In()] int riid, [In()] int dwOptionsSetMask, [In()] int dwEnabledOptions);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ButtonDown(__COMFootPedal_ButtonDownEventHandler handler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ButtonDown(__COMFootPedal_ButtonDownEventHandler handler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ButtonUp(__COMFootPedal_ButtonUpEventHandler handler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ButtonUp(__COMFootPedal_ButtonUpEventHandler handler);
     }
 
 #pragma warning restore CS1591
