@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+using log4net.Config;
+
+namespace TORVORIA.Win.FenreRo
+{
+	/// <summary>
+	/// Entry point of the transcription client. "-relaunch" signs in again from the relaunch file
+	/// that WinFormBase.Relaunch writes before it starts the new process.
+	/// </summary>
+	internal static class Program
+	{
+		[STAThread]
+		static void Main(string[] args)
+		{
+			// Login.PurgeOldLogFiles reads the log folder from the root logger's first appender.
+			XmlConfigurator.Configure();
+
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+
+			bool relaunch = Array.IndexOf(args, "-relaunch") >= 0;
+			Application.Run(new Login(relaunch));
+		}
+	}
+}
