@@ -829,31 +829,31 @@ namespace TORVORIA.Win.FenreRo
 			else
 				NotificationTitle = Properties.Resources.NotificationRecievedFilesTitle;
 			NotificationText += "Your Information\n";
-			if(this.folderPoller.STATCount > 0)
-				NotificationText += "   " + this.folderPoller.STATCount + " Non-Transcribed " + Properties.Resources.NotificationStatSuffix;
-			if(this.folderPoller.QASTATCount > 0)
-				NotificationText += (this.folderPoller.STATCount > 0 ? "\n" : "") + "   " + this.folderPoller.QASTATCount + " QA " + Properties.Resources.NotificationStatSuffix;
-			if(this.folderPoller.RejectedSTATCount > 0)
-				NotificationText += (this.folderPoller.STATCount > 0 || this.folderPoller.QASTATCount > 0 ? "\n" : "") + "   " + this.folderPoller.RejectedSTATCount + " Rejected " + Properties.Resources.NotificationStatSuffix;
+			if(folderPoller.STATCount > 0)
+				NotificationText += "   " + folderPoller.STATCount + " Non-Transcribed " + Properties.Resources.NotificationStatSuffix;
+			if(folderPoller.QASTATCount > 0)
+				NotificationText += (folderPoller.STATCount > 0 ? "\n" : "") + "   " + folderPoller.QASTATCount + " QA " + Properties.Resources.NotificationStatSuffix;
+			if(folderPoller.RejectedSTATCount > 0)
+				NotificationText += (folderPoller.STATCount > 0 || folderPoller.QASTATCount > 0 ? "\n" : "") + "   " + folderPoller.RejectedSTATCount + " Rejected " + Properties.Resources.NotificationStatSuffix;
 			// A blank line separates the two sections only when a STAT line was written above.
-			NotificationText += (this.folderPoller.STATCount > 0 || this.folderPoller.QASTATCount > 0 || this.folderPoller.RejectedSTATCount > 0 ? "\n\n" : "");
+			NotificationText += (folderPoller.STATCount > 0 || folderPoller.QASTATCount > 0 || folderPoller.RejectedSTATCount > 0 ? "\n\n" : "");
 			NotificationText += "   " + Properties.Resources.NotificationReceivedFilesPreText + "\n";
-			if(this.folderPoller.NewInboxCount > 0)
-				NotificationText += "      " + this.folderPoller.NewInboxCount + " Non-Transcribed " + Properties.Resources.NotificationRecievedFilesSuffix;
-			if(this.folderPoller.NewQACount > 0)
-				NotificationText += (this.folderPoller.NewInboxCount > 0 ? "\n" : "") + "      " + this.folderPoller.NewQACount + " QA " + Properties.Resources.NotificationRecievedFilesSuffix;
-			if(this.folderPoller.NewRejectedCount > 0)
-				NotificationText += (this.folderPoller.NewInboxCount > 0 || this.folderPoller.NewQACount > 0 ? "\n" : "") + "      " + this.folderPoller.NewRejectedCount + " Rejected " + Properties.Resources.NotificationRecievedFilesSuffix;
+			if(folderPoller.NewInboxCount > 0)
+				NotificationText += "      " + folderPoller.NewInboxCount + " Non-Transcribed " + Properties.Resources.NotificationRecievedFilesSuffix;
+			if(folderPoller.NewQACount > 0)
+				NotificationText += (folderPoller.NewInboxCount > 0 ? "\n" : "") + "      " + folderPoller.NewQACount + " QA " + Properties.Resources.NotificationRecievedFilesSuffix;
+			if(folderPoller.NewRejectedCount > 0)
+				NotificationText += (folderPoller.NewInboxCount > 0 || folderPoller.NewQACount > 0 ? "\n" : "") + "      " + folderPoller.NewRejectedCount + " Rejected " + Properties.Resources.NotificationRecievedFilesSuffix;
 
 			if (TORVORIAAuthObject.EnableAdvancedPooling && 
 				TORVORIAAuthObject.ShowPoolInfoInBallonTip)
 			{
-				if(this.folderPoller.STATCount > 0 || 
-					this.folderPoller.QASTATCount > 0 || 
-					this.folderPoller.RejectedSTATCount > 0 || 
-					this.folderPoller.NewInboxCount > 0 || 
-					this.folderPoller.NewQACount > 0 || 
-					this.folderPoller.NewRejectedCount > 0)
+				if(folderPoller.STATCount > 0 || 
+					folderPoller.QASTATCount > 0 || 
+					folderPoller.RejectedSTATCount > 0 || 
+					folderPoller.NewInboxCount > 0 || 
+					folderPoller.NewQACount > 0 || 
+					folderPoller.NewRejectedCount > 0)
 				{
 					// One extra newline before the pool block when count lines were written, so a
 					// blank line sits between sections in both cases.
@@ -864,12 +864,12 @@ namespace TORVORIA.Win.FenreRo
 					NotificationText = NotificationText + "\n";
 				}
 				NotificationText += "Pool Status\n";
-				NotificationText += "   " + this.folderPoller.PoolDictationCount + " file" +
-					((this.folderPoller.PoolDictationCount != 1) ? "s" : "") + " remaining";
-				NotificationText += "\n   " + this.folderPoller.PoolMinuteTotal + " minute" +
-					((this.folderPoller.PoolMinuteTotal != 1) ? "s" : "") + " remaining";
-				NotificationText += "\n   " + this.folderPoller.PoolMTCount + " other MT" +
-					((this.folderPoller.PoolMTCount != 1) ? "s" : "") + " online in pool";
+				NotificationText += "   " + folderPoller.PoolDictationCount + " file" +
+					((folderPoller.PoolDictationCount != 1) ? "s" : "") + " remaining";
+				NotificationText += "\n   " + folderPoller.PoolMinuteTotal + " minute" +
+					((folderPoller.PoolMinuteTotal != 1) ? "s" : "") + " remaining";
+				NotificationText += "\n   " + folderPoller.PoolMTCount + " other MT" +
+					((folderPoller.PoolMTCount != 1) ? "s" : "") + " online in pool";
 			}
 
 			// Matches when no counts and no pool block were added. The text becomes a single space

@@ -11,15 +11,12 @@ using Infragistics.Win.UltraWinGrid;
 
 
 
-using TORVORIA.Win.FenreRo.Forms;
 
 using TORVORIA.BusinessObjects;
 
 using TORVORIA.BusinessRules;
 
-using TORVORIA.Win.FenreRo.MisEntities;
 
-using TORVORIA.Utility;
 
 using Infragistics.Win;
 

@@ -10,12 +10,9 @@ using TORVORIA.BusinessObjects.Dictionary;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Entities.Settings;
 using TORVORIA.BusinessObjects.Structures;
-using TORVORIA.BusinessObjects.Entities.Document;
-using TORVORIA.BusinessObjects.Lists;
 using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.BusinessRules;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.Customization;
 using TORVORIA.BusinessRules.Hacks;
 using TORVORIA.BusinessRules.Wrappers;
 namespace TORVORIA.Win.FenreRo.SELNERIO

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinToolbars;
 
 using log4net;
 using TORVORIA.BusinessObjects;
-using TORVORIA.Win.FenreRo.Wrappers;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Structures;
