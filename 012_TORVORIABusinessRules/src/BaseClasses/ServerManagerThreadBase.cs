@@ -44,7 +44,7 @@ namespace TORVORIA.BusinessRules.BaseClasses
             LoggerBase.log.Debug("MainThread Started (execCount: " + execCount + ")");
             // Starting the counter at execCount makes the first tick run CoreLogic immediately.
             int thisExecCount = execCount;
-            threadStatus = ThreadStatusStates.Started;
+            threadStatus = ThreadStatusStates.Running;
 
             while (runThread)
             {

@@ -418,9 +418,9 @@ namespace TORVORIA.BusinessRules.Security {
         }
 
         public bool CanEditAddressBook {
-            // allow client folder access
+            // allow address book edits
             get {
-                if ((permissionCode & 4194304) <= 0)
+                if ((permissionCode & 134217728) <= 0)
                     return false;
                 return true;
             }

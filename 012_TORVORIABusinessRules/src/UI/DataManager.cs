@@ -4,7 +4,7 @@ using System.Web;
 using System.Data;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.Utility;
+using TORVORIA.BusinessRules.Utilities;
 using TORVORIA.BusinessRules.Policies;
 using TORVORIA.WebTools;
 using TORVORIA.SharedServices;

@@ -7,7 +7,7 @@ using log4net.Config;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessRules.Security;
 
-namespace TORVORIA.BusinessRules.Utility
+namespace TORVORIA.BusinessRules.Utilities
 {
 	public class MailManager
 	{

@@ -1,4 +1,4 @@
-namespace TORVORIA.BusinessRules.Utility
+namespace TORVORIA.BusinessRules.Utilities
 {
 	public class PhoneServices
 	{

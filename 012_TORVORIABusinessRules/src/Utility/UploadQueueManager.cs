@@ -10,7 +10,7 @@ using TORVORIA.BusinessRules.UI;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Services;
 
-namespace TORVORIA.BusinessRules.Utility
+namespace TORVORIA.BusinessRules.Utilities
 {
 	public class UploadQueueManager
 	{
