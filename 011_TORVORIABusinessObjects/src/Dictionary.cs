@@ -4,11 +4,11 @@ namespace TORVORIA.BusinessObjects {
     /// <summary>
     /// Holds the fixed key strings shared by the security and inbox code.
     /// </summary>
-    public class Dictionary {
+    public class DictionaryKeys {
         public const string SECURITY_CURRENT_USER = "torvoria_currentUser";
         public const string UI_TRANSCRIBER_INBOX = "torvoria_getTranscriberInbox";
         public const string UI_TRANSCRIBER_REJECTED = "torvoria_getTranscriberRejected";
 
-        public Dictionary() { }
+        public DictionaryKeys() { }
     }
 }

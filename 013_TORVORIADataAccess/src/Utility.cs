@@ -40,7 +40,7 @@ namespace TORVORIA.DataAccess
 		/// Holds the encyrption Key to be used for encrypting/decrypting TORVORIA messages
 		/// exchanged with the Plugin
 		/// </summary>
-		internal static string encKey
+		public static string encKey
 		{
 			get
 			{
@@ -72,7 +72,7 @@ namespace TORVORIA.DataAccess
 		/// Holds the IV string to be used for encrypting/decrypting TORVORIA messages
 		/// exchanged with the Plugin
 		/// </summary>
-		internal static string encIV
+		public static string encIV
 		{
 			get
 			{
@@ -162,7 +162,7 @@ namespace TORVORIA.DataAccess
 		/// </summary>
 		/// <param name="input"></param>
 		/// <returns></returns>
-		internal static byte[] DecryptData(byte[] input)
+		public static byte[] DecryptData(byte[] input)
 		{
 			//Get the Key & IV
 			byte[] encBytes1 = new byte[ENC_KEY_LENGTH];
