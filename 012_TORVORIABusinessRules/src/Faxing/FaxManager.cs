@@ -30,6 +30,9 @@ namespace TORVORIA.BusinessRules.Faxing
 		public event EventHandler StatusRowProcessed;
 
 		private FaxData dataFax;
+		// this class reads and writes through the older ReadData/WriteData services
+		protected new WriteData dataWriter;
+		protected new ReadData dataReader;
 		private int statusRowCount;
 		private int currentStatusRow;
 

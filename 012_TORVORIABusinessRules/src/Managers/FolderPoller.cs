@@ -139,6 +139,16 @@ namespace TORVORIA.BusinessRules.Managers
 			base.Stop ();
 		}
 
+		/// <summary>
+		/// Sets the inbox poll interval from the user's poll delay setting ("1m" to "10m"); with no
+		/// setting the default stays.
+		/// </summary>
+		public void SetPollOverride(string pollDelay)
+		{
+			if(!string.IsNullOrEmpty(pollDelay))
+				POLL_INTERVAL_OVERRIDE = Utility.GetMilliseconds(pollDelay);
+		}
+
 		public void Pause()
 		{
 			paused = true;

@@ -13,9 +13,6 @@ using TORVORIA.SharedServices.Encryption;
 using TORVORIA.SharedServices.Exceptions;
 using TORVORIA.BusinessObjects;
 using TORVORIA.BusinessObjects.Services;
-using TORVORIA.BusinessObjects.Core;
-using TORVORIA.BusinessObjects.Transcription;
-using TORVORIA.BusinessObjects.Collections;
 using TORVORIA.BusinessObjects.Entities;
 
 namespace TORVORIA.BusinessRules.Security {
@@ -30,6 +27,9 @@ namespace TORVORIA.BusinessRules.Security {
         private string passwordHash;
         private bool useWebServices;
         private bool requirePasswordChange;
+        // read on first use
+        private long? permissionsEx2;
+        private bool? advancedPooling;
 
 		private const string PAGENAME = "TORVORIA.BusinessRules.Security.Authentication_cs";
          
@@ -68,6 +68,14 @@ namespace TORVORIA.BusinessRules.Security {
 		{
 			return Serialize(this);
 		}
+
+        /// <summary>
+        /// The stored login: "username|passwordHash", as the constructor (bool, string) reads it back.
+        /// </summary>
+        public string SerializeEx()
+        {
+            return Username + "|" + passwordHash;
+        }
 
         private const int SALT_SIZE = 5;
         #region Constructors
@@ -134,6 +142,37 @@ namespace TORVORIA.BusinessRules.Security {
             }
         }
 
+
+        /// <summary>
+        /// Logs in from a stored login, "username|passwordHash" (SerializeEx): the hash must be the
+        /// one the database holds for the user.
+        /// </summary>
+        public Authentication(bool setUseWebServices, string usernamePasswordHash) {
+            try {
+                useWebServices = setUseWebServices;
+                string[] login = usernamePasswordHash.Split('|');
+                string username = login[0];
+                string hash = login.Length > 1 ? login[1] : "";
+
+                ReadData dataReader = new ReadData(useWebServices, username, hash);
+                string dbPasswordHash = "";
+                string dbPasswordSalt = "";
+                dataReader.ValidateUser(username, ref dbPasswordHash, ref dbPasswordSalt);
+                if (string.IsNullOrEmpty(dbPasswordHash) || hash != dbPasswordHash)
+                    return;
+
+                userInformation = dataReader.GetUserDetails(username);
+                permissionCode = userInformation.torvoria_currentUser[0].accessCode;
+                passwordHash = dbPasswordHash;
+            }
+            catch (Exception ex) {
+                log.Error("Authentication", ex);
+                throw TORVORIA.SharedServices.Exceptions.ExceptionHandler.WrapException(ex,
+					PAGENAME,
+                    MethodBase.GetCurrentMethod().Name,
+					false);
+            }
+        }
 
         /// <summary>
         /// An overloaded method of constructor - performs authentication only on userID.
@@ -432,6 +471,50 @@ namespace TORVORIA.BusinessRules.Security {
                     return false;
                 return true;
             }
+        }
+
+        public bool UseWebServices {
+            get { return useWebServices; }
+        }
+
+        public bool MiniTranscriber {
+            get { return (permissionCode & (int)ePermissions.MINI_TRANSCRIBER) > 0; }
+        }
+
+        /// <summary>
+        /// The user's office pools dictations by the advanced rules.
+        /// </summary>
+        public bool EnableAdvancedPooling {
+            get {
+                if (advancedPooling == null)
+                    advancedPooling = new Office(OfficeID, useWebServices, Username, passwordHash).EnableAdvancedPooling;
+                return advancedPooling.Value;
+            }
+        }
+
+        // The desktop client's options, held in the user's second extended permission set.
+        public bool EnableGrammarCheck {
+            get { return HasPermissionEx2(ePermissionsEx2.ENABLE_GRAMMAR_CHECK); }
+        }
+        public bool ShowPoolInfoInBallonTip {
+            get { return HasPermissionEx2(ePermissionsEx2.SHOW_POOL_INFO_IN_BALLOON_TIP); }
+        }
+        public bool EnableDOVWhenEncounterSelected {
+            get { return HasPermissionEx2(ePermissionsEx2.ENABLE_DOV_WHEN_ENCOUNTER_SELECTED); }
+        }
+        public bool ShowAttendingDropdown {
+            get { return HasPermissionEx2(ePermissionsEx2.SHOW_ATTENDING_DROPDOWN); }
+        }
+        public bool ShowCoSignerDropdown {
+            get { return HasPermissionEx2(ePermissionsEx2.SHOW_COSIGNER_DROPDOWN); }
+        }
+
+        private bool HasPermissionEx2(ePermissionsEx2 permission) {
+            if (permissionsEx2 == null) {
+                string speciality;
+                permissionsEx2 = new ClientReadData(useWebServices, Username, passwordHash).GetAuthExtended(UserID, out speciality)[1];
+            }
+            return (permissionsEx2.Value & (long)permission) > 0;
         }
 
         #endregion

@@ -95,6 +95,17 @@ namespace TORVORIA.BusinessRules.Security
             }
         }
 
+        /// <summary>
+        /// The desktop client keeps timed copies of the documents being typed (ShadowCopyManager).
+        /// </summary>
+        public bool EnableShadowCopy
+        {
+            get
+            {
+                return ((acl2 & (long)ePermissionsEx2.ENABLE_SHADOW_COPY) > 0);
+            }
+        }
+
         public bool IsPortalFinalVisible
         {
             get

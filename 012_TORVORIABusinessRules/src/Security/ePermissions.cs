@@ -54,6 +54,13 @@ namespace TORVORIA.BusinessRules.Security
 
     public enum ePermissionsEx2
     {
-        NONE = 0x0
+        NONE = 0x0,
+        // the desktop client's options
+        ENABLE_SHADOW_COPY                  = 0x01,
+        ENABLE_GRAMMAR_CHECK                = 0x02,
+        SHOW_POOL_INFO_IN_BALLOON_TIP       = 0x04,
+        ENABLE_DOV_WHEN_ENCOUNTER_SELECTED  = 0x08,
+        SHOW_ATTENDING_DROPDOWN             = 0x10,
+        SHOW_COSIGNER_DROPDOWN              = 0x20
     }
 }

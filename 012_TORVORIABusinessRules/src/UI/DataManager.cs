@@ -21,6 +21,9 @@ namespace TORVORIA.BusinessRules.UI
 	public class DataManager : ManagerBase
 	{
 		private const string PAGENAME = "BusinessRules_UI_DataManager_cs";
+		// this class reads and writes through the older ReadData/WriteData services
+		protected new WriteData dataWriter;
+		protected new ReadData dataReader;
 		
 		private Policies.AuditPolicy			policyManager = null;
 		private UploadQueueManager				uploadQM	  = null;
