@@ -3,8 +3,6 @@ namespace TORVORIA.BusinessObjects.WsClientDataReadWrapper {
     using System.ServiceModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ClientDataReadWrapperSoapClient : System.ServiceModel.ClientBase<ClientDataReadWrapperSoap>, ClientDataReadWrapperSoap {
         
         private void OnGetSupervisorInboxInProcessCompleted(object state) {

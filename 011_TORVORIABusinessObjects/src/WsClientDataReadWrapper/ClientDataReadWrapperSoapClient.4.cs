@@ -1,7 +1,5 @@
 namespace TORVORIA.BusinessObjects.WsClientDataReadWrapper
     {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ClientDataReadWrapperSoapClient : System.ServiceModel.ClientBase<ClientDataReadWrapperSoap>, ClientDataReadWrapperSoap {
 
         public void GetDictationPropertiesAsync(long dictationID, string username, string pwdhash, object userState) {

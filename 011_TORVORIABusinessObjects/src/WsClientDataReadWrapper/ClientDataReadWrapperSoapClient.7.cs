@@ -1,6 +1,4 @@
 namespace TORVORIA.BusinessObjects.WsClientDataReadWrapper {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ClientDataReadWrapperSoapClient : System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataReadWrapper.ClientDataReadWrapperSoap>, TORVORIA.BusinessObjects.WsClientDataReadWrapper.ClientDataReadWrapperSoap {
 
         private object[] OnEndGetDefaultTranscriber(System.IAsyncResult result) {

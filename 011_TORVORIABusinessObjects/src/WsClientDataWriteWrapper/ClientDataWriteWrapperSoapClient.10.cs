@@ -5,34 +5,8 @@ namespace TORVORIA.BusinessObjects.WsClientDataWriteWrapper {
     using System.ServiceModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ClientDataWriteWrapperSoapClient : System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>, TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap {
         
-        private System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.BeginOperationDelegate onBeginAddSplitJobPropertiesDelegate;
-        
-        private System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.EndOperationDelegate onEndAddSplitJobPropertiesDelegate;
-
-        private System.Threading.SendOrPostCallback onAddSplitJobPropertiesCompletedDelegate;
-
-        private System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.BeginOperationDelegate onBeginAddSplitJobProperties2Delegate;
-
-        private System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.EndOperationDelegate onEndAddSplitJobProperties2Delegate;
-
-        private System.Threading.SendOrPostCallback onAddSplitJobProperties2CompletedDelegate;
-
-        private System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.BeginOperationDelegate onBeginAddSplitJobProperties3Delegate;
-
-        private System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.EndOperationDelegate onEndAddSplitJobProperties3Delegate;
-
-        private System.Threading.SendOrPostCallback onAddSplitJobProperties3CompletedDelegate;
-
-        private System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.BeginOperationDelegate onBeginAddSplitJobProperties_4Delegate;
-
-        private System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.EndOperationDelegate onEndAddSplitJobProperties_4Delegate;
-
-        private System.Threading.SendOrPostCallback onAddSplitJobProperties_4CompletedDelegate;
-
         private System.IAsyncResult OnBeginAddSplitJobProperties(object[] inValues, System.AsyncCallback callback, object asyncState) {
             long dictationID = ((long)(inValues[0]));
             int splitIndex = ((int)(inValues[1]));
@@ -581,6 +555,259 @@ namespace TORVORIA.BusinessObjects.WsClientDataWriteWrapper {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         System.IAsyncResult TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap.BeginAddSplitJobProperties5(TORVORIA.BusinessObjects.WsClientDataWriteWrapper.AddSplitJobProperties5Request request, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginAddSplitJobProperties5(request, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginAddSplitJobProperties5(long dictationID, int splitIndex, int documentTemplateID, string mrn, System.Nullable<long> patientVisitID, System.Nullable<System.DateTime> dov, string reportType, string clinicNote, string icd9, string cb_a, string cb_b, string cb_c, string cb_d, string cb_e, string cb_f, string cb_g, System.Nullable<int> locationID, System.Nullable<char> flag, System.Nullable<int> attendingDoctor, System.Nullable<int> coSigner, string username, string pwdHash, System.AsyncCallback callback, object asyncState) {
+            TORVORIA.BusinessObjects.WsClientDataWriteWrapper.AddSplitJobProperties5Request inValue = new TORVORIA.BusinessObjects.WsClientDataWriteWrapper.AddSplitJobProperties5Request();
+            inValue.dictationID = dictationID;
+            inValue.splitIndex = splitIndex;
+            inValue.documentTemplateID = documentTemplateID;
+            inValue.mrn = mrn;
+            inValue.patientVisitID = patientVisitID;
+            inValue.dov = dov;
+            inValue.reportType = reportType;
+            inValue.clinicNote = clinicNote;
+            inValue.icd9 = icd9;
+            inValue.cb_a = cb_a;
+            inValue.cb_b = cb_b;
+            inValue.cb_c = cb_c;
+            inValue.cb_d = cb_d;
+            inValue.cb_e = cb_e;
+            inValue.cb_f = cb_f;
+            inValue.cb_g = cb_g;
+            inValue.locationID = locationID;
+            inValue.flag = flag;
+            inValue.attendingDoctor = attendingDoctor;
+            inValue.coSigner = coSigner;
+            inValue.username = username;
+            inValue.pwdHash = pwdHash;
+            return ((TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap)(this)).BeginAddSplitJobProperties5(inValue, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        TORVORIA.BusinessObjects.WsClientDataWriteWrapper.AddSplitJobProperties5Response TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap.EndAddSplitJobProperties5(System.IAsyncResult result) {
+            return base.Channel.EndAddSplitJobProperties5(result);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public long EndAddSplitJobProperties5(System.IAsyncResult result) {
+            TORVORIA.BusinessObjects.WsClientDataWriteWrapper.AddSplitJobProperties5Response retVal = ((TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap)(this)).EndAddSplitJobProperties5(result);
+            return retVal.AddSplitJobProperties5Result;
+        }
+        
+        private System.IAsyncResult OnBeginAddSplitJobProperties5(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            long dictationID = ((long)(inValues[0]));
+            int splitIndex = ((int)(inValues[1]));
+            int documentTemplateID = ((int)(inValues[2]));
+            string mrn = ((string)(inValues[3]));
+            System.Nullable<long> patientVisitID = ((System.Nullable<long>)(inValues[4]));
+            System.Nullable<System.DateTime> dov = ((System.Nullable<System.DateTime>)(inValues[5]));
+            string reportType = ((string)(inValues[6]));
+            string clinicNote = ((string)(inValues[7]));
+            string icd9 = ((string)(inValues[8]));
+            string cb_a = ((string)(inValues[9]));
+            string cb_b = ((string)(inValues[10]));
+            string cb_c = ((string)(inValues[11]));
+            string cb_d = ((string)(inValues[12]));
+            string cb_e = ((string)(inValues[13]));
+            string cb_f = ((string)(inValues[14]));
+            string cb_g = ((string)(inValues[15]));
+            System.Nullable<int> locationID = ((System.Nullable<int>)(inValues[16]));
+            System.Nullable<char> flag = ((System.Nullable<char>)(inValues[17]));
+            System.Nullable<int> attendingDoctor = ((System.Nullable<int>)(inValues[18]));
+            System.Nullable<int> coSigner = ((System.Nullable<int>)(inValues[19]));
+            string username = ((string)(inValues[20]));
+            string pwdHash = ((string)(inValues[21]));
+            return this.BeginAddSplitJobProperties5(dictationID, splitIndex, documentTemplateID, mrn, patientVisitID, dov, reportType, clinicNote, icd9, cb_a, cb_b, cb_c, cb_d, cb_e, cb_f, cb_g, locationID, flag, attendingDoctor, coSigner, username, pwdHash, callback, asyncState);
+        }
+        
+        private object[] OnEndAddSplitJobProperties5(System.IAsyncResult result) {
+            long retVal = this.EndAddSplitJobProperties5(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnAddSplitJobProperties5Completed(object state) {
+            if ((this.AddSplitJobProperties5Completed != null)) {
+                System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.InvokeAsyncCompletedEventArgs)(state));
+                this.AddSplitJobProperties5Completed(this, new TORVORIA.BusinessObjects.WsClientDataWriteWrapper.AddSplitJobProperties5CompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void AddSplitJobProperties5Async(long dictationID, int splitIndex, int documentTemplateID, string mrn, System.Nullable<long> patientVisitID, System.Nullable<System.DateTime> dov, string reportType, string clinicNote, string icd9, string cb_a, string cb_b, string cb_c, string cb_d, string cb_e, string cb_f, string cb_g, System.Nullable<int> locationID, System.Nullable<char> flag, System.Nullable<int> attendingDoctor, System.Nullable<int> coSigner, string username, string pwdHash) {
+            this.AddSplitJobProperties5Async(dictationID, splitIndex, documentTemplateID, mrn, patientVisitID, dov, reportType, clinicNote, icd9, cb_a, cb_b, cb_c, cb_d, cb_e, cb_f, cb_g, locationID, flag, attendingDoctor, coSigner, username, pwdHash, null);
+        }
+        
+        public void AddSplitJobProperties5Async(long dictationID, int splitIndex, int documentTemplateID, string mrn, System.Nullable<long> patientVisitID, System.Nullable<System.DateTime> dov, string reportType, string clinicNote, string icd9, string cb_a, string cb_b, string cb_c, string cb_d, string cb_e, string cb_f, string cb_g, System.Nullable<int> locationID, System.Nullable<char> flag, System.Nullable<int> attendingDoctor, System.Nullable<int> coSigner, string username, string pwdHash, object userState) {
+            if ((this.onBeginAddSplitJobProperties5Delegate == null)) {
+                this.onBeginAddSplitJobProperties5Delegate = new System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.BeginOperationDelegate(this.OnBeginAddSplitJobProperties5);
+            }
+            if ((this.onEndAddSplitJobProperties5Delegate == null)) {
+                this.onEndAddSplitJobProperties5Delegate = new System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.EndOperationDelegate(this.OnEndAddSplitJobProperties5);
+            }
+            if ((this.onAddSplitJobProperties5CompletedDelegate == null)) {
+                this.onAddSplitJobProperties5CompletedDelegate = new System.Threading.SendOrPostCallback(this.OnAddSplitJobProperties5Completed);
+            }
+            base.InvokeAsync(this.onBeginAddSplitJobProperties5Delegate, new object[] {
+                        dictationID,
+                        splitIndex,
+                        documentTemplateID,
+                        mrn,
+                        patientVisitID,
+                        dov,
+                        reportType,
+                        clinicNote,
+                        icd9,
+                        cb_a,
+                        cb_b,
+                        cb_c,
+                        cb_d,
+                        cb_e,
+                        cb_f,
+                        cb_g,
+                        locationID,
+                        flag,
+                        attendingDoctor,
+                        coSigner,
+                        username,
+                        pwdHash}, this.onEndAddSplitJobProperties5Delegate, this.onAddSplitJobProperties5CompletedDelegate, userState);
+        }
+        
+        public void DeleteSplitJobProperties(long dictationID, int splitIndex, bool greaterThanSplit, string username, string pwdHash) {
+            base.Channel.DeleteSplitJobProperties(dictationID, splitIndex, greaterThanSplit, username, pwdHash);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginDeleteSplitJobProperties(long dictationID, int splitIndex, bool greaterThanSplit, string username, string pwdHash, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginDeleteSplitJobProperties(dictationID, splitIndex, greaterThanSplit, username, pwdHash, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public void EndDeleteSplitJobProperties(System.IAsyncResult result) {
+            base.Channel.EndDeleteSplitJobProperties(result);
+        }
+        
+        private System.IAsyncResult OnBeginDeleteSplitJobProperties(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            long dictationID = ((long)(inValues[0]));
+            int splitIndex = ((int)(inValues[1]));
+            bool greaterThanSplit = ((bool)(inValues[2]));
+            string username = ((string)(inValues[3]));
+            string pwdHash = ((string)(inValues[4]));
+            return this.BeginDeleteSplitJobProperties(dictationID, splitIndex, greaterThanSplit, username, pwdHash, callback, asyncState);
+        }
+        
+        private object[] OnEndDeleteSplitJobProperties(System.IAsyncResult result) {
+            this.EndDeleteSplitJobProperties(result);
+            return null;
+        }
+        
+        private void OnDeleteSplitJobPropertiesCompleted(object state) {
+            if ((this.DeleteSplitJobPropertiesCompleted != null)) {
+                System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.InvokeAsyncCompletedEventArgs)(state));
+                this.DeleteSplitJobPropertiesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void DeleteSplitJobPropertiesAsync(long dictationID, int splitIndex, bool greaterThanSplit, string username, string pwdHash) {
+            this.DeleteSplitJobPropertiesAsync(dictationID, splitIndex, greaterThanSplit, username, pwdHash, null);
+        }
+        
+        public void DeleteSplitJobPropertiesAsync(long dictationID, int splitIndex, bool greaterThanSplit, string username, string pwdHash, object userState) {
+            if ((this.onBeginDeleteSplitJobPropertiesDelegate == null)) {
+                this.onBeginDeleteSplitJobPropertiesDelegate = new System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.BeginOperationDelegate(this.OnBeginDeleteSplitJobProperties);
+            }
+            if ((this.onEndDeleteSplitJobPropertiesDelegate == null)) {
+                this.onEndDeleteSplitJobPropertiesDelegate = new System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.EndOperationDelegate(this.OnEndDeleteSplitJobProperties);
+            }
+            if ((this.onDeleteSplitJobPropertiesCompletedDelegate == null)) {
+                this.onDeleteSplitJobPropertiesCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnDeleteSplitJobPropertiesCompleted);
+            }
+            base.InvokeAsync(this.onBeginDeleteSplitJobPropertiesDelegate, new object[] {
+                        dictationID,
+                        splitIndex,
+                        greaterThanSplit,
+                        username,
+                        pwdHash}, this.onEndDeleteSplitJobPropertiesDelegate, this.onDeleteSplitJobPropertiesCompletedDelegate, userState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetResponse TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap.GetFaxCoverSheet(TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetRequest request) {
+            return base.Channel.GetFaxCoverSheet(request);
+        }
+        
+        public System.Data.DataSet GetFaxCoverSheet(string username, string passwordHash, uint officeID) {
+            TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetRequest inValue = new TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetRequest();
+            inValue.username = username;
+            inValue.passwordHash = passwordHash;
+            inValue.officeID = officeID;
+            TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetResponse retVal = ((TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap)(this)).GetFaxCoverSheet(inValue);
+            return retVal.GetFaxCoverSheetResult;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.IAsyncResult TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap.BeginGetFaxCoverSheet(TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetRequest request, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginGetFaxCoverSheet(request, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginGetFaxCoverSheet(string username, string passwordHash, uint officeID, System.AsyncCallback callback, object asyncState) {
+            TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetRequest inValue = new TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetRequest();
+            inValue.username = username;
+            inValue.passwordHash = passwordHash;
+            inValue.officeID = officeID;
+            return ((TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap)(this)).BeginGetFaxCoverSheet(inValue, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetResponse TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap.EndGetFaxCoverSheet(System.IAsyncResult result) {
+            return base.Channel.EndGetFaxCoverSheet(result);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.Data.DataSet EndGetFaxCoverSheet(System.IAsyncResult result) {
+            TORVORIA.BusinessObjects.WsClientDataWriteWrapper.GetFaxCoverSheetResponse retVal = ((TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap)(this)).EndGetFaxCoverSheet(result);
+            return retVal.GetFaxCoverSheetResult;
+        }
+        
+        private System.IAsyncResult OnBeginGetFaxCoverSheet(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            string username = ((string)(inValues[0]));
+            string passwordHash = ((string)(inValues[1]));
+            uint officeID = ((uint)(inValues[2]));
+            return this.BeginGetFaxCoverSheet(username, passwordHash, officeID, callback, asyncState);
+        }
+        
+        private object[] OnEndGetFaxCoverSheet(System.IAsyncResult result) {
+            System.Data.DataSet retVal = this.EndGetFaxCoverSheet(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnGetFaxCoverSheetCompleted(object state) {
+            if ((this.GetFaxCoverSheetCompleted != null)) {
+                System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.InvokeAsyncCompletedEventArgs)(state));
+                this.GetFaxCoverSheetCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void GetFaxCoverSheetAsync(string username, string passwordHash, uint officeID) {
+            this.GetFaxCoverSheetAsync(username, passwordHash, officeID, null);
+        }
+        
+        public void GetFaxCoverSheetAsync(string username, string passwordHash, uint officeID, object userState) {
+            if ((this.onBeginGetFaxCoverSheetDelegate == null)) {
+                this.onBeginGetFaxCoverSheetDelegate = new System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.BeginOperationDelegate(this.OnBeginGetFaxCoverSheet);
+            }
+            if ((this.onEndGetFaxCoverSheetDelegate == null)) {
+                this.onEndGetFaxCoverSheetDelegate = new System.ServiceModel.ClientBase<TORVORIA.BusinessObjects.WsClientDataWriteWrapper.ClientDataWriteWrapperSoap>.EndOperationDelegate(this.OnEndGetFaxCoverSheet);
+            }
+            if ((this.onGetFaxCoverSheetCompletedDelegate == null)) {
+                this.onGetFaxCoverSheetCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnGetFaxCoverSheetCompleted);
+            }
+            base.InvokeAsync(this.onBeginGetFaxCoverSheetDelegate, new object[] {
+                        username,
+                        passwordHash,
+                        officeID}, this.onEndGetFaxCoverSheetDelegate, this.onGetFaxCoverSheetCompletedDelegate, userState);
         }
     }
 }
