@@ -201,7 +201,7 @@ namespace TORVORIA.Win.FenreRo.CP
                                 // Drives are scanned only while no recorder is counted. Once one
                                 // is adopted, recorderCount is 1 and this branch stays shut until
                                 // the drive disappears.
-                                if (d.IsReady && d.DriveType == DriveType.Removable && this.recorderCount == 0)
+                                if (d.IsReady && IsRemovable(d) && this.recorderCount == 0)
                                 {
                                     // This reads every file on the drive, recursively. An
                                     // unreadable subfolder makes GetFiles throw, and the catch
@@ -239,9 +239,10 @@ namespace TORVORIA.Win.FenreRo.CP
                                     if (audioFilesPresent)
                                     {
                                         this.recorderDrive = d.Name;
-                                        // DriveInfo.Name ends in a backslash, so "E:\" becomes
-                                        // "E:\torvoriaCP.dat" at the drive root.
-                                        this.datFilePath = this.recorderDrive + DAT_FILE;
+                                        // The dat file sits at the drive root: "E:\" gives
+                                        // "E:\torvoriaCP.dat", a mount point "/media/rec" gives
+                                        // "/media/rec/torvoriaCP.dat".
+                                        this.datFilePath = Path.Combine(this.recorderDrive, DAT_FILE);
                                         this.recorderCount++;
                                         Invoke(new HandleConnectionDelegate(HandleConnection));
                                         break;
@@ -253,7 +254,7 @@ namespace TORVORIA.Win.FenreRo.CP
                                     if (this.firstDrive != null)
                                     {
                                         this.recorderDrive = this.firstDrive;
-                                        this.datFilePath = this.recorderDrive + DAT_FILE;
+                                        this.datFilePath = Path.Combine(this.recorderDrive, DAT_FILE);
                                         this.recorderCount++;
                                         Invoke(new HandleConnectionDelegate(HandleConnection));
                                         break;
@@ -765,13 +766,23 @@ namespace TORVORIA.Win.FenreRo.CP
             return (trueFiles);
         }
 
+        /// <summary>
+        /// Under Mono on Linux no drive reports DriveType.Removable: there a mount point named in
+        /// appSettings "RemovableDrives" ('|' between names) stands for the recorder's drive.
+        /// </summary>
+        private static bool IsRemovable(DriveInfo d)
+        {
+            string named = System.Configuration.ConfigurationManager.AppSettings["RemovableDrives"];
+            return d.DriveType == DriveType.Removable || (!string.IsNullOrEmpty(named) && Array.IndexOf(named.Split('|'), d.Name) >= 0);
+        }
+
         private string FindFirstRemovableDrive(DriveInfo[] drives)
         {
             foreach (DriveInfo d in drives)
             {
                 // A:\ and B:\ are skipped because floppy drives also report as Removable. IsReady
                 // is not checked, so an empty card reader still counts.
-                if (d.DriveType == System.IO.DriveType.Removable && d.Name != "A:\\" && d.Name != "B:\\")
+                if (IsRemovable(d) && d.Name != "A:\\" && d.Name != "B:\\")
                 {
                     return d.Name;
                 }
