@@ -47,7 +47,7 @@ namespace TORVORIA.BusinessRules
         /// Points a service proxy at the environment address and raises its timeout to 720000
         /// milliseconds, which is 12 minutes, for long calls.
         /// </summary>
-        public static void SetWebserviceUrl(ref TORVORIA.BusinessRules.TORVORIAServices.TORVORIAServices webServices)
+        public static void SetWebserviceUrl(ref TORVORIA.BusinessObjects.TORVORIAServices.TORVORIAServices webServices)
         {
             webServices.Url = WebServicesUrl;
             webServices.Timeout = 720000;

@@ -8,7 +8,7 @@ using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessObjects.Services;
 using TORVORIA.SharedServices.Exceptions;
 
-using TORVORIA.WinUI.FenreRo.TORVORIAServices;
+using TORVORIA.BusinessObjects.TORVORIAServices;
 
 
 namespace TORVORIA.WinUI.FenreRo
@@ -225,7 +225,7 @@ namespace TORVORIA.WinUI.FenreRo
 		/// Sets the url for the webservices connection.
 		/// </summary>
 		/// <param name="webServices">TORVORIAServices variable to have the url set.</param>
-		public static void SetWebserviceUrl(ref TORVORIAServices.TORVORIAServices webServices)
+		public static void SetWebserviceUrl(ref TORVORIAServices webServices)
 		{
 			webServices.Url = WebServicesUrl;
 		}

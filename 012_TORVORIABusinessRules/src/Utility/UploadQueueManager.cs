@@ -5,7 +5,7 @@ using System.IO;
 using System.Threading;
 using log4net;
 using log4net.Config;
-using TORVORIA.BusinessRules.TORVORIAServices;
+using TORVORIA.BusinessObjects.TORVORIAServices;
 using TORVORIA.BusinessRules.UI;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Services;
@@ -91,7 +91,7 @@ namespace TORVORIA.BusinessRules.Utility
 				dataManager.ClassName = "UploadQueueManager";
 				dataManager.FunctionName = "UploadThread";
 				dataManager.Trace("Entry", "");
-				TORVORIAServices.TORVORIAServices ws = new TORVORIAServices.TORVORIAServices();
+				TORVORIAServices ws = new TORVORIAServices();
 				UtilityClass.SetWebserviceUrl(ref ws);
 				while(true)
 				{

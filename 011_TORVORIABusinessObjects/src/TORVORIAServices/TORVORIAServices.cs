@@ -1,4 +1,4 @@
-namespace TORVORIA.BusinessRules.TORVORIAServices {
+namespace TORVORIA.BusinessObjects.TORVORIAServices {
     using System;
     using System.Web.Services;
     using System.Diagnostics;
@@ -1623,6 +1623,115 @@ namespace TORVORIA.BusinessRules.TORVORIAServices {
         /// </summary>
         public void Endws_Trace(System.IAsyncResult asyncResult) {
             this.EndInvoke(asyncResult);
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://services.example/TORVORIA.WebServices/ws_GetDictationPartialRow", RequestNamespace="https://services.example/TORVORIA.WebServices/", ResponseNamespace="https://services.example/TORVORIA.WebServices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet ws_GetDictationPartialRow(long dictationID, string username, string pwhash) {
+            object[] results = this.Invoke("ws_GetDictationPartialRow", new object[] {
+                        dictationID,
+                        username,
+                        pwhash});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        public System.IAsyncResult Beginws_GetDictationPartialRow(long dictationID, string username, string pwhash, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ws_GetDictationPartialRow", new object[] {
+                        dictationID,
+                        username,
+                        pwhash}, callback, asyncState);
+        }
+        
+        public System.Data.DataSet Endws_GetDictationPartialRow(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://services.example/TORVORIA.WebServices/ws_GetAnnouncement", RequestNamespace="https://services.example/TORVORIA.WebServices/", ResponseNamespace="https://services.example/TORVORIA.WebServices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string ws_GetAnnouncement(int officeID, string username, string pwhash) {
+            object[] results = this.Invoke("ws_GetAnnouncement", new object[] {
+                        officeID,
+                        username,
+                        pwhash});
+            return ((string)(results[0]));
+        }
+        
+        public System.IAsyncResult Beginws_GetAnnouncement(int officeID, string username, string pwhash, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ws_GetAnnouncement", new object[] {
+                        officeID,
+                        username,
+                        pwhash}, callback, asyncState);
+        }
+        
+        public string Endws_GetAnnouncement(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://services.example/TORVORIA.WebServices/ws_GetDictationFile64", RequestNamespace="https://services.example/TORVORIA.WebServices/", ResponseNamespace="https://services.example/TORVORIA.WebServices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet ws_GetDictationFile64(long dictationID, bool getAudioFile, string username, string pwhash) {
+            object[] results = this.Invoke("ws_GetDictationFile64", new object[] {
+                        dictationID,
+                        getAudioFile,
+                        username,
+                        pwhash});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        public System.IAsyncResult Beginws_GetDictationFile64(long dictationID, bool getAudioFile, string username, string pwhash, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ws_GetDictationFile64", new object[] {
+                        dictationID,
+                        getAudioFile,
+                        username,
+                        pwhash}, callback, asyncState);
+        }
+        
+        public System.Data.DataSet Endws_GetDictationFile64(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://services.example/TORVORIA.WebServices/ws_GetPractitionerInbox", RequestNamespace="https://services.example/TORVORIA.WebServices/", ResponseNamespace="https://services.example/TORVORIA.WebServices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string ws_GetPractitionerInbox(int practitionerID, string username, string pwhash) {
+            object[] results = this.Invoke("ws_GetPractitionerInbox", new object[] {
+                        practitionerID,
+                        username,
+                        pwhash});
+            return ((string)(results[0]));
+        }
+        
+        public System.IAsyncResult Beginws_GetPractitionerInbox(int practitionerID, string username, string pwhash, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ws_GetPractitionerInbox", new object[] {
+                        practitionerID,
+                        username,
+                        pwhash}, callback, asyncState);
+        }
+        
+        public string Endws_GetPractitionerInbox(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://services.example/TORVORIA.WebServices/ws_MarkTranscription", RequestNamespace="https://services.example/TORVORIA.WebServices/", ResponseNamespace="https://services.example/TORVORIA.WebServices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool ws_MarkTranscription(int dictationID, bool markAsViewed, string username, string pwhash) {
+            object[] results = this.Invoke("ws_MarkTranscription", new object[] {
+                        dictationID,
+                        markAsViewed,
+                        username,
+                        pwhash});
+            return ((bool)(results[0]));
+        }
+        
+        public System.IAsyncResult Beginws_MarkTranscription(int dictationID, bool markAsViewed, string username, string pwhash, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ws_MarkTranscription", new object[] {
+                        dictationID,
+                        markAsViewed,
+                        username,
+                        pwhash}, callback, asyncState);
+        }
+        
+        public bool Endws_MarkTranscription(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((bool)(results[0]));
         }
     }
 }
