@@ -6,7 +6,6 @@ using System.Configuration;
 using System.Runtime.Serialization.Formatters.Binary;
 using TORVORIA.BusinessObjects.Entities.Settings;
 using TORVORIA.BusinessObjects.Services;
-using TORVORIA.DataAccess.CommonComponents;
 
 namespace TORVORIA.BusinessObjects.BaseClasses
 {

@@ -5,7 +5,7 @@ using TORVORIA.DataAccess;
 
 namespace TORVORIA.BusinessObjects.Entities
 {
-  public class Dictation
+  public partial class Dictation
   {
     private long dictationID;
 

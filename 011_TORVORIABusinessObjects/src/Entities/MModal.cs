@@ -114,7 +114,7 @@ namespace TORVORIA.BusinessObjects.Entities
             }
             catch (Exception e)
             {
-                ServicesBase.log.Error("Error loading MModal document and/or document model for dictationID: " + dictationID.ToString(), e);
+                TORVORIA.BusinessObjects.BaseClasses.ServicesBase.log.Error("Error loading MModal document and/or document model for dictationID: " + dictationID.ToString(), e);
             }
         }
     }

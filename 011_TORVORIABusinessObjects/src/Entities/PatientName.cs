@@ -1,5 +1,4 @@
 using System;
-using TORVORIA.Compression;
 
 namespace TORVORIA.BusinessObjects.Entities
 {

@@ -3,10 +3,7 @@ using System.Data;
 using System.Threading;
 using TORVORIA.BusinessObjects.BaseClasses;
 using TORVORIA.DataAccess.EntityAccess;
-using TORVORIA.Compression;
 using TORVORIA.DataAccess;
-using TORVORIA.DataAccess.Lookup;
-using TORVORIA.DataAccess.IO;
 
 namespace TORVORIA.BusinessObjects.Entities
 {

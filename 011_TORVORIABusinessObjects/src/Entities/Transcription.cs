@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections;
 
-using TORVORIA.BusinessObjects.Exceptions;
 using TORVORIA.DataAccess;
 
 namespace TORVORIA.BusinessObjects.Entities

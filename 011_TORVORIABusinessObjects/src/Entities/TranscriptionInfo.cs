@@ -1,6 +1,5 @@
 using System;
 
-using TORVORIA.BusinessObjects.Exceptions;
 
 namespace TORVORIA.BusinessObjects.Entities
 {

@@ -1,4 +1,3 @@
-using TORVORIA.BusinessObjects.Exceptions;
 
 namespace TORVORIA.BusinessObjects.Entities
 {

@@ -1,6 +1,5 @@
 using TORVORIA.BusinessObjects.BaseClasses;
 using TORVORIA.DataAccess.EntityAccess;
-using TORVORIA.Compression;
 using TORVORIA.DataAccess;
 
 namespace TORVORIA.BusinessObjects.Entities

@@ -1,6 +1,5 @@
 using TORVORIA.BusinessObjects.BaseClasses;
 using TORVORIA.DataAccess.EntityAccess;
-using TORVORIA.BusinessObjects.Exceptions;
 
 namespace TORVORIA.BusinessObjects.Entities
 {

@@ -1,7 +1,6 @@
 using TORVORIA.BusinessObjects.BaseClasses;
 using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.DataAccess.EntityAccess;
-using TORVORIA.BusinessObjects.Exceptions;
 
 namespace TORVORIA.BusinessObjects.Entities
 {

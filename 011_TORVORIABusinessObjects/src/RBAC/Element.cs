@@ -11,6 +11,9 @@ namespace TORVORIA.BusinessObjects.RBAC
 
         private string jsonString;
 
+        public Element(string id) {
+            this.id = id;
+        }
         public Element(string id, string name) {
             this.id = id;
             this.name = name;

@@ -1,4 +1,5 @@
 using System;
+using TORVORIA.BusinessObjects.BaseClasses;
 using System.Data;
 
 using TORVORIA.BusinessObjects.Settings.WinUISettings;
@@ -254,7 +255,7 @@ namespace TORVORIA.BusinessObjects.Reports
 			}
 			// Any status other than ON_TIME is counted as late by the summary, so this text must
 			// match ON_TIME exactly.
-			return this.ON_TIME;
+			return ON_TIME;
 		}
 
 		public bool ShowSummary()
@@ -343,7 +344,7 @@ namespace TORVORIA.BusinessObjects.Reports
 			int onTimeCount = 0;
 			for (int i=0; i<onTimeCP.Tables[0].Rows.Count; i++)
 			{
-				if (onTimeCP.Tables[0].Rows[i]["Status"].ToString() == this.ON_TIME)
+				if (onTimeCP.Tables[0].Rows[i]["Status"].ToString() == ON_TIME)
 				{
 					onTimeCount++;
 				}
@@ -357,7 +358,7 @@ namespace TORVORIA.BusinessObjects.Reports
 			{
 				// Every row whose status is not ON_TIME counts as late, so on time and late always
 				// add up to the total.
-				if (onTimeCP.Tables[0].Rows[i]["Status"].ToString() != this.ON_TIME)
+				if (onTimeCP.Tables[0].Rows[i]["Status"].ToString() != ON_TIME)
 				{
 					lateCount++;
 				}

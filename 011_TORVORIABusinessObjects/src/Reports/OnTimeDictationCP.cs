@@ -1,4 +1,5 @@
 using System;
+using TORVORIA.BusinessObjects.BaseClasses;
 
 using TORVORIA.BusinessObjects;
 using TORVORIA.DataAccess;

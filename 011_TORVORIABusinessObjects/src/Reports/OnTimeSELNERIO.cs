@@ -1,4 +1,5 @@
 using System;
+using TORVORIA.BusinessObjects.BaseClasses;
 using System.Data;
 
 using TORVORIA.BusinessObjects;

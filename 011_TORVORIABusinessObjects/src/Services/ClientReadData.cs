@@ -9,7 +9,7 @@ using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Entities.Settings;
 using TORVORIA.BusinessObjects.Dictionary;
 using TORVORIA.BusinessObjects.XSD;
-using TORVORIA.BusinessObjects.P4.User;
+using static TORVORIA.BusinessObjects.P4.User;
 
 
 namespace TORVORIA.BusinessObjects.Services
@@ -1647,7 +1647,7 @@ namespace TORVORIA.BusinessObjects.Services
 			DictationPool entityData = new DictationPool();
 			// This and the other pool lookups below go to DictationPools or ClientReadAccess
 			// directly and are database-only.
-			DictationPools.GetDictationPools(entityData, entityData.Pool.TableName);
+			TORVORIA.DataAccess.EntityAccess.DictationPools.GetDictationPools(entityData, entityData.Pool.TableName);
 			return entityData;
 		}
 
@@ -1663,7 +1663,7 @@ namespace TORVORIA.BusinessObjects.Services
 				throw new Exception(NO_WEB_SERVICE);
 			}
 			DictationPool entityData = new DictationPool();
-			DictationPools.GetPMActiveMTs(poolID, entityData, entityData.ActiveMTs.TableName);
+			TORVORIA.DataAccess.EntityAccess.DictationPools.GetPMActiveMTs(poolID, entityData, entityData.ActiveMTs.TableName);
 			return entityData;
 		}
 
@@ -1678,7 +1678,7 @@ namespace TORVORIA.BusinessObjects.Services
 				throw new Exception(NO_WEB_SERVICE);
 			}
 			DictationPool entityData = new DictationPool();
-			DictationPools.GetDictationPoolsWithMTs(entityData, entityData.PoolsWithMTs.TableName);
+			TORVORIA.DataAccess.EntityAccess.DictationPools.GetDictationPoolsWithMTs(entityData, entityData.PoolsWithMTs.TableName);
 			return entityData;
 		}
 
@@ -1699,7 +1699,7 @@ namespace TORVORIA.BusinessObjects.Services
 			if (dictationPool == null)
 				dictationPool = new DictationPool();
 			dictationPool.PoolDictations.Clear();
-			DictationPools.GetPMDictationsForMT(transcriberID, dictationPool, dictationPool.PoolDictations.TableName);
+			TORVORIA.DataAccess.EntityAccess.DictationPools.GetPMDictationsForMT(transcriberID, dictationPool, dictationPool.PoolDictations.TableName);
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ namespace TORVORIA.BusinessObjects.Services
     {
         protected static readonly ILog log = LogManager.GetLogger(typeof(ReadData));
         protected bool useWebServices;
-        protected TORVORIAServices webServices;
+        protected TORVORIAServices.TORVORIAServices webServices;
         protected string username;
         protected string passwordHash;
 
@@ -31,13 +31,13 @@ namespace TORVORIA.BusinessObjects.Services
             username = userName;
             passwordHash = pwdHash;
             useWebServices = useWebServicesForDBAccess;
-            webServices = new TORVORIAServices();
+            webServices = new TORVORIAServices.TORVORIAServices();
             Utility.SetWebserviceUrl(ref webServices);
 
         }
 
         /// <summary>
-        /// Encrypts some data using 3DES, when we pass the data over to the DAL it will be unencrypted.
+        /// Encrypts some data using AES-256 with the 32-byte key, as Utility.DecryptData reads it back.
         /// </summary>
         /// <param name="tData"></param>
         /// <returns></returns>
@@ -46,7 +46,7 @@ namespace TORVORIA.BusinessObjects.Services
             byte[] key = new byte[32];
             byte[] initVector = new byte[16];
 
-            TORVORIA.SharedServices.Encryption.Encryptor enc = new TORVORIA.SharedServices.Encryption.Encryptor(TORVORIA.SharedServices.Encryption.EncryptionAlgorithm.TripleDes);
+            TORVORIA.SharedServices.Encryption.Encryptor enc = new TORVORIA.SharedServices.Encryption.Encryptor(TORVORIA.SharedServices.Encryption.EncryptionAlgorithm.AES256);
 
             // Set the secret key for the algorithm.
             for (int x = 0; x < 32; x++)

@@ -9,7 +9,7 @@ namespace TORVORIA.BusinessObjects.Services
 	/// Writes trace entries through the web service or straight to the database, chosen by the flag
 	/// passed to the constructor.
 	/// </summary>
-	public class Tracer :ServicesBase
+	public class Tracer : TORVORIA.BusinessObjects.BaseClasses.ServicesBase
 	{
         private string className;
         private bool traceEnabled;

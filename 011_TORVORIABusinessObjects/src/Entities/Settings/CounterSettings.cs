@@ -82,7 +82,7 @@ namespace TORVORIA.BusinessObjects.Entities.Settings
             // either way a missing record falls back to the defaults rather than failing.
             string xmlSettings;
 
-            if (process == TORVORIA.BusinessObjects.Dictionary.LineCountProcess.Produce)
+            if (process == TORVORIA.BusinessObjects.Dictionary.LineCountProcess.Bill)
             {
                 xmlSettings = ReadAccess.GetBillCountSettings(dictationID);
 

@@ -74,7 +74,7 @@ namespace TORVORIA.BusinessObjects.Entities.Settings
 			{
 				if (!Utility.ConnectedToServer) return;
 
-				dataWriteService.SetUserSetting(userID, "SELNERIO_CLIENT_SETTINGS", str, username, passwordHash);
+				dataWriteService.SetUserSetting(userID, "SELNERIO_CLIENT_SETTINGS", str, ac, passwordHash);
 			}
 			else
 			{
@@ -90,7 +90,7 @@ namespace TORVORIA.BusinessObjects.Entities.Settings
 			log.Debug("Loading settings...");
 			if (useWebServices)
 			{
-				settings = dataReadService.GetUserSetting(userID, "SELNERIO_CLIENT_SETTINGS", username, passwordHash);
+				settings = dataReadService.GetUserSetting(userID, "SELNERIO_CLIENT_SETTINGS", ac, passwordHash);
 				return;
 			}
             settings = TORVORIA.DataAccess.ClientReadAccess.GetUserSetting(userID, "SELNERIO_CLIENT_SETTINGS");

@@ -6,7 +6,7 @@ using TORVORIA.BusinessObjects.BaseClasses;
 
 namespace TORVORIA.BusinessObjects.Services.SystemMaintenance
 {
-    public class ServerConfigService : ServicesBase
+    public class ServerConfigService : TORVORIA.BusinessObjects.BaseClasses.ServicesBase
     {
         public ServerConfigService(bool useWebServices, string username, string passwordHash)
         {
