@@ -109,3 +109,79 @@ LANGUAGE sql STABLE AS $$
     SELECT CASE WHEN p_getaudio THEN d.dictation END, d.dictationmimetype, d.dictationfilesize, d.dictationfilename
     FROM dictations d WHERE d.dictationid = p_dictationid;
 $$;
+
+-- ---------------------------------------------------------------- templates and short text
+
+-- Report templates (Word files) of a practitioner.
+CREATE TABLE documenttemplates (
+    documenttemplateid serial PRIMARY KEY,
+    practitionerid  integer NOT NULL REFERENCES practitioners,
+    templatename    citext NOT NULL,
+    description     citext,
+    templatefile    bytea NOT NULL
+);
+
+-- A transcriptionist's abbreviations and their expansions.
+CREATE TABLE shorttext (
+    shorttextid     bigserial PRIMARY KEY,
+    officeid        integer,
+    practitionerid  integer,
+    transcriberid   integer,
+    visibility      citext,
+    serverexpansionstep citext,
+    typedtext       citext NOT NULL,
+    expandedtext    citext NOT NULL DEFAULT ''
+);
+
+-- The templates of the practitioners a transcriptionist types for (as default transcriptionist or
+-- by a dictation), with the Base64 MD5 of each file (BasicEntities.Template2).
+CREATE FUNCTION torvoria_gettemplatesformt(p_mtid integer)
+RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext, "TemplateHash" text)
+LANGUAGE sql STABLE AS $$
+    SELECT t.documenttemplateid, t.templatename, t.description, encode(decode(md5(t.templatefile), 'hex'), 'base64')
+    FROM documenttemplates t JOIN practitioners p ON p.practitionerid = t.practitionerid
+    WHERE p.defaulttranscriberid = p_mtid
+       OR EXISTS (SELECT 1 FROM dictations d WHERE d.practitionerid = t.practitionerid AND d.transcriberid = p_mtid)
+    ORDER BY t.templatename;
+$$;
+
+-- The file of a template.
+CREATE FUNCTION torvoria_retrievetemplatefile(p_documenttemplateid integer)
+RETURNS TABLE ("templateFile" bytea, "templateName" citext, "templateHash" text)
+LANGUAGE sql STABLE AS $$
+    SELECT t.templatefile, t.templatename, encode(decode(md5(t.templatefile), 'hex'), 'base64')
+    FROM documenttemplates t WHERE t.documenttemplateid = p_documenttemplateid;
+$$;
+
+-- A transcriptionist's short text (UserSettings.ShortText).
+CREATE FUNCTION torvoria_getshorttext(p_transcriberid integer)
+RETURNS TABLE ("ShortTextID" integer, "TypedText" citext, "ExpandedText" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT s.shorttextid::integer, s.typedtext, s.expandedtext FROM shorttext s
+    WHERE s.transcriberid = p_transcriberid ORDER BY s.typedtext;
+$$;
+
+-- Adds a short text entry (p_shorttextid 0) or changes one.
+CREATE FUNCTION torvoria_updateshorttext(p_shorttextid bigint, p_officeid integer, p_practitionerid integer,
+                                         p_transcriberid integer, p_visibility citext, p_serverexpansionstep citext,
+                                         p_typedtext citext, p_expandedtext citext)
+RETURNS void
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF p_shorttextid = 0 THEN
+        INSERT INTO shorttext (officeid, practitionerid, transcriberid, visibility, serverexpansionstep, typedtext, expandedtext)
+        VALUES (p_officeid, p_practitionerid, p_transcriberid, p_visibility, p_serverexpansionstep, p_typedtext, p_expandedtext);
+    ELSE
+        UPDATE shorttext SET officeid = p_officeid, practitionerid = p_practitionerid, transcriberid = p_transcriberid,
+               visibility = p_visibility, serverexpansionstep = p_serverexpansionstep, typedtext = p_typedtext,
+               expandedtext = p_expandedtext
+        WHERE shorttextid = p_shorttextid;
+    END IF;
+END;
+$$;
+
+CREATE FUNCTION torvoria_deleteshorttext(p_shorttextid bigint)
+RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM shorttext WHERE shorttextid = p_shorttextid;
+$$;
