@@ -109,3 +109,93 @@ LANGUAGE sql STABLE AS $$
     SELECT CASE WHEN p_getaudio THEN d.dictation END, d.dictationmimetype, d.dictationfilesize, d.dictationfilename
     FROM dictations d WHERE d.dictationid = p_dictationid;
 $$;
+
+-- ---------------------------------------------------------------- [server] the recorder uploader's reads and logs
+-- (018's jobs through TORVORIAServices.asmx; the stand-in server runs them through ReadData/WriteData)
+
+ALTER TABLE offices ADD COLUMN announcement citext NOT NULL DEFAULT '';
+
+CREATE TABLE exceptionlog (
+    exceptionlogid  serial PRIMARY KEY,
+    userid          integer,
+    callingfunction citext,
+    message         citext,
+    logdate         timestamp NOT NULL DEFAULT now()
+);
+
+-- The care providers of the user's office (of office p_oid when given).
+CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer)
+RETURNS TABLE ("practitionerID" integer, "practitionerFullName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT p.practitionerid, trim(u.firstname || ' ' || u.lastname)
+    FROM practitioners p JOIN users u ON u.userid = p.practitionerid
+    WHERE u.officeid = coalesce(p_oid, (SELECT officeid FROM users WHERE userid = p_uid))
+    ORDER BY u.lastname, u.firstname;
+$$;
+
+-- The transcriptionists of the user's office.
+CREATE FUNCTION torvoria_gettranscribers(p_uid integer)
+RETURNS TABLE ("managerID" integer, "managerFullName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT t.transcriberid, trim(u.firstname || ' ' || u.lastname)
+    FROM transcribers t JOIN users u ON u.userid = t.transcriberid
+    WHERE u.officeid = (SELECT officeid FROM users WHERE userid = p_uid)
+    ORDER BY u.lastname, u.firstname;
+$$;
+
+-- A care provider's default transcriptionist; 0 when none is set.
+CREATE FUNCTION torvoria_getdefaulttranscriber(p_practitionerid integer)
+RETURNS integer
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT defaulttranscriberid FROM practitioners WHERE practitionerid = p_practitionerid), 0);
+$$;
+
+CREATE FUNCTION torvoria_getname(p_uid integer)
+RETURNS TABLE (title citext, "firstName" citext, "middleName" citext, "lastName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT u.title, u.firstname, u.middlename, u.lastname FROM users u WHERE u.userid = p_uid;
+$$;
+
+CREATE FUNCTION torvoria_getperson(p_userid integer)
+RETURNS TABLE ("userID" integer, username citext, title citext, "officialTitle" citext, "firstName" citext,
+               "middleName" citext, "lastName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT u.userid, u.username, u.title, u.officialtitle, u.firstname, u.middlename, u.lastname
+    FROM users u WHERE u.userid = p_userid;
+$$;
+
+CREATE FUNCTION torvoria_getannouncement(p_officeid integer)
+RETURNS TABLE (announcement citext)
+LANGUAGE sql STABLE AS $$
+    SELECT o.announcement FROM offices o WHERE o.officeid = p_officeid;
+$$;
+
+-- Dictations routed to a transcriptionist, newest first; the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberinbox(p_transcriberid integer, p_cp_firstname citext, p_cp_lastname citext,
+                                             p_uploadedfrom timestamp, p_uploadedto timestamp, p_routing integer,
+                                             p_filename citext)
+RETURNS TABLE ("dictationID" bigint, "dictationFileName" citext, "practitionerID" integer, "dictationLength" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.dictationfilename, d.practitionerid, d.dictationlength
+    FROM dictations d JOIN users u ON u.userid = d.practitionerid
+    WHERE d.transcriberid = p_transcriberid
+      AND (coalesce(p_cp_firstname, '') = '' OR u.firstname = p_cp_firstname)
+      AND (coalesce(p_cp_lastname, '') = '' OR u.lastname = p_cp_lastname)
+      AND d.uploaddate BETWEEN coalesce(p_uploadedfrom, '-infinity') AND coalesce(p_uploadedto, 'infinity')
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate DESC;
+$$;
+
+-- An exception a client reports (WriteData.LogException) ...
+CREATE FUNCTION torvoria_addexceptionlog(p_exceptionmessage citext, p_callingfunction citext, p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO exceptionlog (userid, callingfunction, message) VALUES (p_userid, p_callingfunction, p_exceptionmessage);
+$$;
+
+-- ... and a trace entry (WriteData.Trace, through ClientWriteAccess.AddTraceLog), in the same log.
+CREATE FUNCTION torvoria_addexceptionlog(p_userid integer, p_summary citext, p_details citext)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO exceptionlog (userid, callingfunction, message) VALUES (p_userid, p_summary, p_details);
+$$;

@@ -2,11 +2,14 @@
 // call through the TORVORIAServices client (namespace and operation names as that client gives them).
 // Each web method does its work through ReadData/WriteData in server mode (direct to PostgreSQL).
 using System;
+using System.Data;
 using System.IO;
 using System.Web.Services;
 using System.Web.Services.Protocols;
+using TORVORIA.BusinessObjects.Core;
 using TORVORIA.BusinessObjects.DataTransfer;
 using TORVORIA.BusinessObjects.Services;
+using TORVORIA.BusinessObjects.UI;
 
 namespace TORVORIA.WebServices
 {
@@ -62,6 +65,75 @@ namespace TORVORIA.WebServices
                 row.dictationUploadBy, row.locationID, row.priority, Convert.FromBase64String(row.audioFile),
                 row.audioMimeType, row.audioFileName, row.dictationLength);
             return added.ToString();
+        }
+
+        [WebMethod]
+        public string ws_GetPractitioners(int userID, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            return new ReadData(false, username, pwhash).GetPractitioners(userID).DataSet.GetXml();
+        }
+
+        [WebMethod]
+        public string ws_GetTranscribers(int userID, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            return new ReadData(false, username, pwhash).GetTranscribers(userID).DataSet.GetXml();
+        }
+
+        [WebMethod]
+        public int ws_GetDefaultTranscriber(int practitionerID, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            return new ReadData(false, username, pwhash).GetDefaultTranscriber(practitionerID);
+        }
+
+        [WebMethod]
+        public DataSet ws_GetNameForUser(int userID, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            return new ReadData(false, username, pwhash).GetNameForUser(userID);
+        }
+
+        [WebMethod]
+        public DataSet ws_GetPerson(int userID, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            DataRow person = new ReadData(false, username, pwhash).GetPerson(userID);
+            return person == null ? null : person.Table.DataSet;
+        }
+
+        [WebMethod]
+        public string ws_GetAnnouncement(int officeID, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            return new ReadData(false, username, pwhash).GetAnnouncement(officeID);
+        }
+
+        /// <summary>
+        /// The transcriber's inbox (dsVendor torvoria_getTranscriberInbox) as XML, unfiltered.
+        /// </summary>
+        [WebMethod]
+        public string ws_GetTranscriberInbox(int transcriberID, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            dsVendor ds = new dsVendor();
+            new ReadData(false, username, pwhash).GetTranscriberInbox(transcriberID, ds.torvoria_getTranscriberInbox.TableName, ds);
+            return ds.GetXml();
+        }
+
+        [WebMethod]
+        public void ws_logException(string ex, string callingFunction, int userID, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            new WriteData(false, username, pwhash).LogException(new Exception(ex), callingFunction, userID);
+        }
+
+        [WebMethod]
+        public void ws_Trace(int userID, string summary, string details, string systemSpecs, decimal processMemory, string username, string pwhash)
+        {
+            Authorize(username, pwhash);
+            new WriteData(false, username, pwhash).Trace(userID, summary, details);
         }
     }
 }
