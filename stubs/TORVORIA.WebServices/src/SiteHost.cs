@@ -20,6 +20,8 @@ namespace TORVORIA.WebServices
             string port = args.Length > 1 ? args[1] : "8080";
             // The site's root is the folder that holds bin/.
             string root = args.Length > 2 ? Path.GetFullPath(args[2]) : Path.GetDirectoryName(Path.GetDirectoryName(Path.GetFullPath(typeof(SiteHost).Assembly.Location)));
+            // Files the settings name (web.config) are relative to the root.
+            Directory.SetCurrentDirectory(root);
             SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", root);
             host.Listen("http://" + address + ":" + port + "/");
             return 0;

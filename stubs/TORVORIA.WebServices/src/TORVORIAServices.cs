@@ -67,6 +67,16 @@ namespace TORVORIA.WebServices
             return added.ToString();
         }
 
+        /// <summary>
+        /// The exception catalog XML (the file named by TORVORIAExCatalog in web.config). The login
+        /// form reads it before it knows whether the password was right, so no credentials are checked.
+        /// </summary>
+        [WebMethod]
+        public string ws_GetExceptionCatalog(string username, string pwhash)
+        {
+            return new ReadData(false, username, pwhash).GetExceptionCatalog();
+        }
+
         [WebMethod]
         public string ws_GetPractitioners(int userID, string username, string pwhash)
         {
