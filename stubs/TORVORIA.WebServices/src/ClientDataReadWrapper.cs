@@ -1,0 +1,48 @@
+// Stand-in for the server side of ClientDataReadWrapper.asmx, which ClientReadData calls through the
+// WsClientDataReadWrapper client (actions and namespace as that client gives them). Each web method does
+// its work through ClientReadData in server mode and hands back the DataSet the client merges.
+using System;
+using System.Data;
+using System.Web.Services;
+using TORVORIA.BusinessObjects.Services;
+
+namespace TORVORIA.WebServices
+{
+    [WebService(Namespace = ClientDataReadWrapper.NS)]
+    [WebServiceBinding(Name = "ClientDataReadWrapperSoap", Namespace = ClientDataReadWrapper.NS)]
+    public class ClientDataReadWrapper : WebService
+    {
+        public const string NS = "https://secure.fenrero.com/TORVORIA.Web.Services/";
+
+        /// <summary>
+        /// The care providers a user works for; the client merges the first table into its PractitionerList.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetPractitioners(int userID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetPractitioners(userID).PractitionerList.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// The transcriptionist's inbox (UserFolders), filtered as the client asks.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTranscriberInbox(int transcriberID, string cpFirstName, string cpLastName, DateTime uploadedFrom, DateTime uploadedTo,
+            int routing, string fileName, string tableName, string xmlSchema, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTranscriberInbox(transcriberID, cpFirstName, cpLastName,
+                uploadedFrom, uploadedTo, routing, fileName);
+        }
+
+        [WebMethod]
+        public string GetUsername(int userID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetUsername(userID);
+        }
+    }
+}
