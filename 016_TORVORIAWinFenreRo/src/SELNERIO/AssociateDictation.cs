@@ -16,6 +16,7 @@ using Application = System.Windows.Forms.Application;
 using Cursor = System.Windows.Forms.Cursor;
 using Cursors = System.Windows.Forms.Cursors;
 using TORVORIA.BusinessObjects.Structures;
+using DictationProperties = TORVORIA.BusinessObjects.Structures.DictationProperties;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Security;
 

@@ -10,6 +10,7 @@ using TORVORIA.BusinessObjects.Dictionary;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Entities.Settings;
 using TORVORIA.BusinessObjects.Structures;
+using DictationProperties = TORVORIA.BusinessObjects.Structures.DictationProperties;
 using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.BusinessRules;
 using TORVORIA.BusinessRules.BaseClasses;
