@@ -30,6 +30,11 @@ namespace TORVORIA.Tests.BusinessRulesClient
         /// </summary>
         private string MakeTemplate()
         {
+            return MakeTemplate(folder);
+        }
+
+        internal static string MakeTemplate(string folder)
+        {
             Application word = new Application();
             object missing = System.Reflection.Missing.Value;
             Document doc = word.Documents.Add(ref missing, ref missing, ref missing, ref missing);
@@ -43,7 +48,7 @@ namespace TORVORIA.Tests.BusinessRulesClient
             return (string)path;
         }
 
-        private static void Mark(Document doc, string name, int start, int end)
+        internal static void Mark(Document doc, string name, int start, int end)
         {
             Range range = doc.Content;
             range.Start = start;
