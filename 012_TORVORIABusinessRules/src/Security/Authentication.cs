@@ -13,6 +13,7 @@ using TORVORIA.SharedServices.Encryption;
 using TORVORIA.SharedServices.Exceptions;
 using TORVORIA.BusinessObjects;
 using TORVORIA.BusinessObjects.Services;
+using TORVORIA.BusinessObjects.Core;
 using TORVORIA.BusinessObjects.Entities;
 
 namespace TORVORIA.BusinessRules.Security {
