@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using System.Web;
+using TORVORIA.BusinessObjects;
 using TORVORIA.BusinessObjects.Services;
 using TORVORIA.BusinessRules.Security;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using TORVORIA.BusinessObjects;
+using TORVORIA.BusinessObjects.Dictionary;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Entities.MM;
 using TORVORIA.BusinessObjects.Services;

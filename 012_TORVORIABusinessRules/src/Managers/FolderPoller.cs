@@ -11,6 +11,7 @@ using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.DataAccess;
+using Utility = TORVORIA.BusinessObjects.Utility;
 
 namespace TORVORIA.BusinessRules.Managers
 {

@@ -2,10 +2,8 @@ using System;
 using System.IO;
 using TORVORIA.DataAccess;
 using TORVORIA.BusinessObjects;
-using TORVORIA.BusinessObjects.SearchCriteria;
 using TORVORIA.BusinessObjects.Reports;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessObjects.Documents;
 using TORVORIA.BusinessRules.Security;
 
 namespace TORVORIA.BusinessRules.Managers
