@@ -109,3 +109,60 @@ LANGUAGE sql STABLE AS $$
     SELECT CASE WHEN p_getaudio THEN d.dictation END, d.dictationmimetype, d.dictationfilesize, d.dictationfilename
     FROM dictations d WHERE d.dictationid = p_dictationid;
 $$;
+
+-- ---------------------------------------------------------------- [011] business objects
+
+-- A user's contact details and line rate (Entities.Person through ReadData.GetPerson).
+ALTER TABLE users ADD COLUMN IF NOT EXISTS address1 citext, ADD COLUMN IF NOT EXISTS address2 citext,
+    ADD COLUMN IF NOT EXISTS city citext, ADD COLUMN IF NOT EXISTS state citext, ADD COLUMN IF NOT EXISTS zip citext,
+    ADD COLUMN IF NOT EXISTS workphone citext, ADD COLUMN IF NOT EXISTS fax citext, ADD COLUMN IF NOT EXISTS mobile citext,
+    ADD COLUMN IF NOT EXISTS homephone citext, ADD COLUMN IF NOT EXISTS email citext, ADD COLUMN IF NOT EXISTS smsemail citext,
+    ADD COLUMN IF NOT EXISTS timezone integer NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS rateperline numeric NOT NULL DEFAULT 0;
+
+-- What a dictation carries beyond its upload (Entities.Dictation, DictationProperties).
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS dictationstatus citext, ADD COLUMN IF NOT EXISTS mrn citext,
+    ADD COLUMN IF NOT EXISTS esigned boolean NOT NULL DEFAULT false, ADD COLUMN IF NOT EXISTS templateid integer,
+    ADD COLUMN IF NOT EXISTS dov timestamp, ADD COLUMN IF NOT EXISTS interfacejobnumber citext,
+    ADD COLUMN IF NOT EXISTS attendingprovider integer, ADD COLUMN IF NOT EXISTS cosigner integer,
+    ADD COLUMN IF NOT EXISTS paytranscriberid integer, ADD COLUMN IF NOT EXISTS patientvisitid bigint;
+
+-- One person row of a user (DataReadAccess.torvoria_getPerson, @userID).
+CREATE OR REPLACE FUNCTION torvoria_getperson(p_userid integer)
+RETURNS TABLE ("userID" integer, "personID" integer, username citext, title citext, "officialTitle" citext,
+               "firstName" citext, "middleName" citext, "lastName" citext, address1 citext, address2 citext,
+               city citext, state citext, zip citext, "workPhone" citext, fax citext, mobile citext,
+               "homePhone" citext, email citext, "smsEmail" citext, "timeZone" integer, "ratePerLine" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT u.userid, u.userid, u.username, u.title, u.officialtitle, u.firstname, u.middlename, u.lastname,
+           u.address1, u.address2, u.city, u.state, u.zip, u.workphone, u.fax, u.mobile, u.homephone,
+           u.email, u.smsemail, u.timezone, u.rateperline
+    FROM users u WHERE u.userid = p_userid;
+$$;
+
+-- The properties of one dictation (ClientReadAccess.GetDictationProperties, p_dictationid); patient and
+-- visit columns stay empty until patients are stored.
+CREATE OR REPLACE FUNCTION torvoria_getdictationproperties(p_dictationid bigint)
+RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "transcriberID" integer, "officeID" integer,
+               "dictationFileName" citext, "dictationStatus" citext, mrn citext, "eSigned" boolean,
+               "dateDictated" timestamp, "dateUploaded" timestamp, "locationID" integer, "locationName" citext,
+               "templateID" integer, dov timestamp, "interfaceJobNumber" citext, "interfacePractitionerID" citext,
+               "attendingProvider" integer, "attendingDoctor" integer, "coSigner" integer,
+               "payTranscriberID" integer, "patientVisitID" bigint, "providerOfficeName" citext,
+               "isVRTrainingJob" boolean, "jobIDPhone" citext, "patientFirstName" citext,
+               "patientMiddleName" citext, "patientLastName" citext, "patientSex" citext, dob timestamp,
+               "encounterID" citext, "admitDate" timestamp, "dischargeDate" timestamp, "departmentName" citext,
+               "departmentID" citext, "pointOfCare" citext, "roomNumber" citext, "bedNumber" citext,
+               "facilityID" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.practitionerid, d.transcriberid, l.officeid, d.dictationfilename, d.dictationstatus,
+           d.mrn, d.esigned, d.dictateddate, d.uploaddate, d.locationid, l.name, d.templateid, d.dov,
+           d.interfacejobnumber, NULL::citext, d.attendingprovider, d.attendingprovider, d.cosigner,
+           d.paytranscriberid, d.patientvisitid, po.name, false, NULL::citext, NULL::citext, NULL::citext,
+           NULL::citext, NULL::citext, NULL::timestamp, NULL::citext, NULL::timestamp, NULL::timestamp,
+           NULL::citext, NULL::citext, NULL::citext, NULL::citext, NULL::citext, NULL::citext
+    FROM dictations d
+    LEFT JOIN locations l ON l.locationid = d.locationid
+    LEFT JOIN users pu ON pu.userid = d.practitionerid
+    LEFT JOIN offices po ON po.officeid = pu.officeid
+    WHERE d.dictationid = p_dictationid;
+$$;

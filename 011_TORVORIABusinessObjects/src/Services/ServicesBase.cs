@@ -31,8 +31,14 @@ namespace TORVORIA.BusinessObjects.Services
             username = userName;
             passwordHash = pwdHash;
             useWebServices = useWebServicesForDBAccess;
-            webServices = new TORVORIAServices.TORVORIAServices();
-            Utility.SetWebserviceUrl(ref webServices);
+            // As in BaseClasses.ServicesBase, the client is made only in web service mode: under
+            // Mono a SOAP client switches the configuration system, and a host whose settings do
+            // not come from its own exe's .config then loses its connection strings.
+            if (useWebServicesForDBAccess)
+            {
+                webServices = new TORVORIAServices.TORVORIAServices();
+                Utility.SetWebserviceUrl(ref webServices);
+            }
 
         }
 
