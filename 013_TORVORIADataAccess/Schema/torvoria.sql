@@ -126,14 +126,16 @@ ALTER TABLE dictations ADD COLUMN IF NOT EXISTS dictationstatus citext, ADD COLU
     ADD COLUMN IF NOT EXISTS attendingprovider integer, ADD COLUMN IF NOT EXISTS cosigner integer,
     ADD COLUMN IF NOT EXISTS paytranscriberid integer, ADD COLUMN IF NOT EXISTS patientvisitid bigint;
 
--- One person row of a user (DataReadAccess.torvoria_getPerson, @userID).
-CREATE OR REPLACE FUNCTION torvoria_getperson(p_userid integer)
-RETURNS TABLE ("userID" integer, "personID" integer, username citext, title citext, "officialTitle" citext,
-               "firstName" citext, "middleName" citext, "lastName" citext, address1 citext, address2 citext,
+-- One person row of a user (DataReadAccess.torvoria_getPerson, @userID). Dropped first so that it
+-- replaces a shorter torvoria_getperson with the same leading columns.
+DROP FUNCTION IF EXISTS torvoria_getperson(integer);
+CREATE FUNCTION torvoria_getperson(p_userid integer)
+RETURNS TABLE ("userID" integer, username citext, title citext, "officialTitle" citext, "firstName" citext,
+               "middleName" citext, "lastName" citext, "personID" integer, address1 citext, address2 citext,
                city citext, state citext, zip citext, "workPhone" citext, fax citext, mobile citext,
                "homePhone" citext, email citext, "smsEmail" citext, "timeZone" integer, "ratePerLine" numeric)
 LANGUAGE sql STABLE AS $$
-    SELECT u.userid, u.userid, u.username, u.title, u.officialtitle, u.firstname, u.middlename, u.lastname,
+    SELECT u.userid, u.username, u.title, u.officialtitle, u.firstname, u.middlename, u.lastname, u.userid,
            u.address1, u.address2, u.city, u.state, u.zip, u.workphone, u.fax, u.mobile, u.homephone,
            u.email, u.smsemail, u.timezone, u.rateperline
     FROM users u WHERE u.userid = p_userid;
