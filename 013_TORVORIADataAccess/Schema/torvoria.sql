@@ -156,14 +156,6 @@ LANGUAGE sql STABLE AS $$
     SELECT u.title, u.firstname, u.middlename, u.lastname FROM users u WHERE u.userid = p_uid;
 $$;
 
-CREATE FUNCTION torvoria_getperson(p_userid integer)
-RETURNS TABLE ("userID" integer, username citext, title citext, "officialTitle" citext, "firstName" citext,
-               "middleName" citext, "lastName" citext)
-LANGUAGE sql STABLE AS $$
-    SELECT u.userid, u.username, u.title, u.officialtitle, u.firstname, u.middlename, u.lastname
-    FROM users u WHERE u.userid = p_userid;
-$$;
-
 CREATE FUNCTION torvoria_getannouncement(p_officeid integer)
 RETURNS TABLE (announcement citext)
 LANGUAGE sql STABLE AS $$
