@@ -115,14 +115,14 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
             }
             try
             {
-                // The status test groups as (StatusID unchanged AND not uploading) OR (StatusID
+                // The status test groups as (IsUploading clean AND not uploading) OR (IsUploading
                 // changed locally), because && binds tighter than ||. A file counts as still
                 // assigned while the poller lists it or it is in UploadedDictations, so a file
                 // mid-upload does not raise the alert.
                 if (currentProperties != null)
                     if (currentProperties.DictationID2 > 0)
-                        if (currentProperties.IsColumnClean(DictationPropertiesColumns.StatusID) && !currentProperties.IsUploading ||
-                            !currentProperties.IsColumnClean(DictationPropertiesColumns.StatusID))
+                        if (currentProperties.IsColumnClean(DictationPropertiesColumns.IsUploading) && !currentProperties.IsUploading ||
+                            !currentProperties.IsColumnClean(DictationPropertiesColumns.IsUploading))
                             if (!folderPoller.HasDictation(currentProperties.DictationID2) && 
                                 !folderPoller.UploadedDictations.Contains(currentProperties.DictationID2))
                                 MessageBox.Show("The file you are currently typing is no longer routed to you", "Alert!", MessageBoxButtons.OK);

@@ -838,7 +838,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 				// Job info is shown only when there is a file name and a clean, non-zero
 				// DictationID2. The office name is added only if that column is clean and not
 				// empty.
-				if (!clearAssociation && currentProperties != null && ! string.IsNullOrEmpty(currentProperties.DictationFileName) && currentProperties.IsColumnClean(DictationPropertiesColumns.DictationID2) && currentProperties.DictationID2 != 0)
+				if (!clearAssociation && currentProperties != null && ! string.IsNullOrEmpty(currentProperties.DictationFileName) && currentProperties.IsColumnClean(DictationPropertiesColumns.DictationID) && currentProperties.DictationID2 != 0)
 				{
 					newText += " - " + currentProperties.DictationFileName + " - DID: " + currentProperties.DictationID2;
 

@@ -271,7 +271,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO.MiniClient {
                 // non-zero DID. When association is cleared, the MRN and work type displays are
                 // left as they were.
                 if (!clearAssociation && currentProperties != null && !String.IsNullOrEmpty(currentProperties.DictationFileName) &&
-                    currentProperties.IsColumnClean(DictationPropertiesColumns.DictationFileName) && currentProperties.DictationID2 != 0) {
+                    currentProperties.IsColumnClean(DictationPropertiesColumns.DictationID) && currentProperties.DictationID2 != 0) {
                     //only update this text if we have a valid file name
                     newText += " - " + currentProperties.DictationFileName + " - DID: " + currentProperties.DictationID2.ToString();
 
