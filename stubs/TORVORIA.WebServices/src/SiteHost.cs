@@ -62,6 +62,11 @@ namespace TORVORIA.WebServices
             this.context = context;
         }
 
+        // The whole path is the file path (the dictation API is api/dictation, no file of its own).
+        public override string GetUriPath() { return context.Request.Url.AbsolutePath; }
+        public override string GetFilePath() { return context.Request.Url.AbsolutePath; }
+        public override string GetPathInfo() { return ""; }
+        public override string GetFilePathTranslated() { return Path.Combine(GetAppPathTranslated(), context.Request.Url.AbsolutePath.TrimStart('/')); }
         public override string GetHttpVerbName() { return context.Request.HttpMethod; }
         public override string GetRawUrl() { return context.Request.RawUrl; }
         public override string GetRemoteAddress() { return context.Request.RemoteEndPoint.Address.ToString(); }

@@ -169,5 +169,29 @@ namespace TORVORIA.Tests.Server
                 }
             }
         }
+
+        [Fact]
+        public void ADictationUploadedThroughTheApiStandsInTheDatabase()
+        {
+            byte[] audio = new byte[] { 82, 73, 70, 70, 5, 6, 7, 8 };
+            string fileName = username + "-12132026-111500.wav";
+            long dictationID = new ClientWriteData(true, username, hash).AddDictation3(0, userID, userID, locationID, "Normal", audio,
+                "audio/wav", fileName, 30m, 0m, null, null, null, null, false, false, null);
+            Assert.True(dictationID > 0);
+
+            using (var conn = new NpgsqlConnection(ConnString))
+            {
+                conn.Open();
+                var cmd = new NpgsqlCommand("SELECT practitionerid, dictationfilename, dictationlength FROM dictations WHERE dictationid = @d", conn);
+                cmd.Parameters.AddWithValue("d", dictationID);
+                using (var reader = cmd.ExecuteReader())
+                {
+                    Assert.True(reader.Read());
+                    Assert.Equal(userID, reader.GetInt32(0));
+                    Assert.Equal(fileName, reader.GetString(1));
+                    Assert.Equal(30m, reader.GetDecimal(2));
+                }
+            }
+        }
     }
 }
