@@ -15,13 +15,14 @@ namespace TORVORIA.Tests.BusinessRulesClient
         const string Password = "Type8-Pass";
 
         public readonly int OfficeID, PractitionerID, TranscriberID;
+        public readonly string PractitionerUsername = "cp" + Guid.NewGuid().ToString("N").Substring(0, 12);
         readonly string mtUsername = "mt" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
         public ClientDatabase()
         {
             OfficeID = Scalar("INSERT INTO offices (name) VALUES ('Lakeside Clinic') RETURNING officeid");
             int locationID = Scalar("INSERT INTO locations (officeid, name) VALUES (@a, 'Main') RETURNING locationid", OfficeID);
-            PractitionerID = AddUser("cp" + Guid.NewGuid().ToString("N").Substring(0, 12), locationID);
+            PractitionerID = AddUser(PractitionerUsername, locationID);
             TranscriberID = AddUser(mtUsername, locationID);
             Scalar("INSERT INTO transcribers (transcriberid) VALUES (@a) RETURNING transcriberid", TranscriberID);
             Scalar("INSERT INTO practitioners (practitionerid, defaulttranscriberid) VALUES (@a, @b) RETURNING practitionerid", PractitionerID, TranscriberID);
@@ -50,6 +51,14 @@ namespace TORVORIA.Tests.BusinessRulesClient
         public Authentication LogInTranscriber()
         {
             return new Authentication(false, mtUsername, Password);
+        }
+
+        /// <summary>
+        /// The care provider logged in straight to the database (server mode).
+        /// </summary>
+        public Authentication LogInPractitioner()
+        {
+            return new Authentication(false, PractitionerUsername, Password);
         }
 
         public int Scalar(string sql, object a = null, object b = null)
