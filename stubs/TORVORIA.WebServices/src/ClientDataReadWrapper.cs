@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Web.Services;
 using TORVORIA.BusinessObjects.Services;
+using TORVORIA.BusinessObjects.XSD;
 
 namespace TORVORIA.WebServices
 {
@@ -43,6 +44,44 @@ namespace TORVORIA.WebServices
         {
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetUsername(userID);
+        }
+
+        /// <summary>
+        /// The transcriptionist's short text; the client merges the first table into its ShortText.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetShortText(int transcriberID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            bool fetchSucceeded = false;
+            UserSettings shortText = new ClientReadData(false, username, pwdhash).GetShortText(transcriberID, ref fetchSucceeded);
+            if (!fetchSucceeded)
+                throw new Exception("Unable to read the short text of user " + transcriberID);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(shortText.ShortText.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// The templates of the practitioners a transcriptionist types for (first table: Template2).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTemplatesForMT(int mtUserID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetTemplatesForMT2(mtUserID).Template2.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// The file of a template (templateFile).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTemplateFile(int documentTemplateID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTemplateFile(documentTemplateID);
         }
     }
 }

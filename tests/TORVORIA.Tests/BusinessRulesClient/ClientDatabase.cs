@@ -46,11 +46,11 @@ namespace TORVORIA.Tests.BusinessRulesClient
         }
 
         /// <summary>
-        /// The transcriptionist logged in straight to the database (server mode).
+        /// The transcriptionist logged in as the client logs in, through the web services stand-in.
         /// </summary>
         public Authentication LogInTranscriber()
         {
-            return new Authentication(false, mtUsername, Password);
+            return new Authentication(true, mtUsername, Password);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.BusinessRules.Managers;
+using TORVORIA.Tests.Server;
 using Xunit;
 
 namespace TORVORIA.Tests.BusinessRulesClient
@@ -9,7 +10,7 @@ namespace TORVORIA.Tests.BusinessRulesClient
     /// Short text settings: abbreviations added, changed and deleted on the server, and their
     /// expansion, which the tray's short text switch turns off.
     /// </summary>
-    public class ShortTextManagerTests : IDisposable
+    public class ShortTextManagerTests : IClassFixture<WebServicesSite>, IDisposable
     {
         private readonly ClientDatabase db = new ClientDatabase();
 

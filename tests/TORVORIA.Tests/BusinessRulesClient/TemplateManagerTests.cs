@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using TORVORIA.BusinessRules.Managers;
 using TORVORIA.BusinessRules.Wrappers;
+using TORVORIA.Tests.Server;
 using Xunit;
 
 namespace TORVORIA.Tests.BusinessRulesClient
@@ -10,7 +11,7 @@ namespace TORVORIA.Tests.BusinessRulesClient
     /// Document properties: the transcription begins as a new document from the template of the
     /// dictating practitioner, which the template manager keeps locally.
     /// </summary>
-    public class TemplateManagerTests : IDisposable
+    public class TemplateManagerTests : IClassFixture<WebServicesSite>, IDisposable
     {
         private readonly ClientDatabase db = new ClientDatabase();
         private readonly string folder = Path.Combine(Path.GetTempPath(), "templates-" + Guid.NewGuid().ToString("N"));
@@ -39,7 +40,7 @@ namespace TORVORIA.Tests.BusinessRulesClient
         public void ANewDocumentIsMadeFromThePractitionersTemplate()
         {
             int templateID = AddTemplate(File.ReadAllBytes(WordObjectTests.MakeTemplate(folder)));
-            TemplateManager templates = new TemplateManager(db.LogInTranscriber(), false, false);
+            TemplateManager templates = new TemplateManager(db.LogInTranscriber(), true, false);
 
             localTemplate = templates.GetTemplatePath(templateID);
 
@@ -54,7 +55,7 @@ namespace TORVORIA.Tests.BusinessRulesClient
         public void PullingReplacesATemplateChangedOnTheServer()
         {
             int templateID = AddTemplate(new byte[] { 1, 2, 3, 4 });
-            TemplateManager templates = new TemplateManager(db.LogInTranscriber(), false, false);
+            TemplateManager templates = new TemplateManager(db.LogInTranscriber(), true, false);
             localTemplate = templates.GetTemplatePath(templateID);
 
             db.Scalar("UPDATE documenttemplates SET templatefile = @b WHERE documenttemplateid = @a RETURNING documenttemplateid",
