@@ -168,3 +168,33 @@ LANGUAGE sql STABLE AS $$
     LEFT JOIN offices po ON po.officeid = pu.officeid
     WHERE d.dictationid = p_dictationid;
 $$;
+
+-- ---------------------------------------------------------------- [012] business rules
+
+-- A user's extended permission sets (GetAuthExtended: AuthenticationExtended's portal bits in acl1, the
+-- desktop client's options of Authentication and AuthenticationExtended in acl2) and speciality.
+ALTER TABLE users ADD COLUMN IF NOT EXISTS acl1 bigint NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS acl2 bigint NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS speciality citext;
+
+CREATE OR REPLACE FUNCTION torvoria_getauthex(p_userid integer)
+RETURNS TABLE (acl1 bigint, acl2 bigint, speciality citext)
+LANGUAGE sql STABLE AS $$
+    SELECT u.acl1, u.acl2, u.speciality FROM users u WHERE u.userid = p_userid;
+$$;
+
+-- An office (Entities.Office through ClientReadData.GetOffice): by ID, or by ID and interface ID.
+ALTER TABLE offices ADD COLUMN IF NOT EXISTS fax citext, ADD COLUMN IF NOT EXISTS interfaceid citext,
+    ADD COLUMN IF NOT EXISTS enableadvancedpooling boolean NOT NULL DEFAULT false;
+
+CREATE OR REPLACE FUNCTION torvoria_getoffice(p_officeid integer)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling FROM offices o WHERE o.officeid = p_officeid;
+$$;
+
+CREATE OR REPLACE FUNCTION torvoria_getoffice(p_officeid integer, p_interfaceid citext)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling FROM offices o
+    WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
+$$;

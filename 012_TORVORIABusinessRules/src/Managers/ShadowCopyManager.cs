@@ -74,7 +74,9 @@ namespace TORVORIA.BusinessRules.Managers
             {
                 searchFileType = fileType;
             }
-            fileWatcher = new FileSystemWatcher(searchPath, searchFileType);
+            // The folder paths are built with backslashes; the watcher takes the system's separator (Mono
+            // maps them for file access, not for the watch).
+            fileWatcher = new FileSystemWatcher(searchPath.Replace('\\', Path.DirectorySeparatorChar), searchFileType);
             // Only Changed is handled, so created, renamed and deleted files raise no copy even
             // though their filters are set.
             fileWatcher.NotifyFilter = NotifyFilters.LastWrite;

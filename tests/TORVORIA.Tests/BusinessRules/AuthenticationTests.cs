@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Npgsql;
 using TORVORIA.BusinessRules.Managers;
@@ -78,10 +80,15 @@ namespace TORVORIA.Tests.BusinessRules
             Authentication auth = new Authentication(false, username, Password);
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "FenreRo", "Data", "torvoriaAuthObj.dat");
             byte[] before = File.Exists(path) ? File.ReadAllBytes(path) : null;
+            // Under Mono the stored login's SOAP client (web service mode) swaps the application's
+            // configuration for System.Web's, which has no connection strings: put it back after.
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object appConfig = configSystem == null ? null : configSystem.GetValue(null);
             try
             {
                 new AuthObjectStorage(auth);
                 Authentication stored = new AuthObjectStorage().AuthObject;
+                if (configSystem != null) configSystem.SetValue(null, appConfig);
                 Assert.Equal(username, stored.Username);
                 Assert.Equal(auth.PasswordHash, stored.PasswordHash);
                 Assert.Equal(AccessCode, stored.PermissionCode);
