@@ -22,9 +22,19 @@ namespace TORVORIA.WebServices
             string root = args.Length > 2 ? Path.GetFullPath(args[2]) : Path.GetDirectoryName(Path.GetDirectoryName(Path.GetFullPath(typeof(SiteHost).Assembly.Location)));
             // Files the settings name (web.config) are relative to the root.
             Directory.SetCurrentDirectory(root);
-            SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", root);
-            host.Listen("http://" + address + ":" + port + "/");
-            return 0;
+            while (true)
+            {
+                // ASP.NET unloads the site's domain when bin/ or web.config changes: start it again.
+                try
+                {
+                    SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", root);
+                    host.Listen("http://" + address + ":" + port + "/");
+                }
+                catch (AppDomainUnloadedException)
+                {
+                    Thread.Sleep(1000);
+                }
+            }
         }
 
         public override object InitializeLifetimeService()
