@@ -17,6 +17,10 @@ namespace TORVORIA.Win.FenreRo
 			// Login.PurgeOldLogFiles reads the log folder from the root logger's first appender.
 			XmlConfigurator.Configure();
 
+			// No UI synchronization context: under Mono a web service call made on the UI thread
+			// (Login.DoLogin) waits for ever on a context that the same thread holds.
+			WindowsFormsSynchronizationContext.AutoInstall = false;
+
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 
