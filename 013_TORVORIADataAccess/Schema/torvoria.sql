@@ -356,3 +356,35 @@ LANGUAGE sql STABLE AS $$
     SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling FROM offices o
     WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
 $$;
+
+-- ---------------------------------------------------------------- [016] transcription client
+
+-- The client version a user last signed in with (ClientWriteAccess.UpdateAppVersion).
+ALTER TABLE users ADD COLUMN IF NOT EXISTS appversion citext;
+
+CREATE OR REPLACE FUNCTION torvoria_appversion(p_userid integer, p_appversion citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET appversion = p_appversion WHERE userid = p_userid;
+$$;
+
+-- A user's settings by type (DesktopClientSettings: SELNERIO_CLIENT_SETTINGS, the settings XML).
+CREATE TABLE IF NOT EXISTS usersettings (
+    userid          integer NOT NULL REFERENCES users,
+    settingtype     citext NOT NULL,
+    settingvalue    citext,
+    PRIMARY KEY (userid, settingtype)
+);
+
+CREATE OR REPLACE FUNCTION torvoria_getusersettings(p_userid integer, p_settingtype citext)
+RETURNS citext
+LANGUAGE sql STABLE AS $$
+    SELECT settingvalue FROM usersettings WHERE userid = p_userid AND settingtype = p_settingtype;
+$$;
+
+CREATE OR REPLACE FUNCTION torvoria_setusersettings(p_userid integer, p_settingtype citext, p_settingvalue citext)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO usersettings (userid, settingtype, settingvalue) VALUES (p_userid, p_settingtype, p_settingvalue)
+    ON CONFLICT (userid, settingtype) DO UPDATE SET settingvalue = excluded.settingvalue;
+$$;

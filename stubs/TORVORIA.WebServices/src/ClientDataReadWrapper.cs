@@ -11,7 +11,7 @@ namespace TORVORIA.WebServices
 {
     [WebService(Namespace = ClientDataReadWrapper.NS)]
     [WebServiceBinding(Name = "ClientDataReadWrapperSoap", Namespace = ClientDataReadWrapper.NS)]
-    public class ClientDataReadWrapper : WebService
+    public partial class ClientDataReadWrapper : WebService
     {
         public const string NS = "https://secure.fenrero.com/TORVORIA.Web.Services/";
 

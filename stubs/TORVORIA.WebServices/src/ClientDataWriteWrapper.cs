@@ -12,7 +12,7 @@ namespace TORVORIA.WebServices
 {
     [WebService(Namespace = ClientDataWriteWrapper.NS)]
     [WebServiceBinding(Name = "ClientDataWriteWrapperSoap", Namespace = ClientDataWriteWrapper.NS)]
-    public class ClientDataWriteWrapper : WebService
+    public partial class ClientDataWriteWrapper : WebService
     {
         public const string NS = "https://secure.transcription.example/TORVORIA.Web.Services/";
         // The namespace of the dictation upload requests' elements.
