@@ -23,9 +23,8 @@ using TORVORIA.BusinessRules.Wrappers;
 using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.BusinessObjects.Dictionary;
 using TORVORIA.BusinessObjects.Entities;
-using Syncfusion.DocIO;
-using Syncfusion.DocIO.DLS;
 using TORVORIA.BusinessRules.Security;
+using DictationProperties = TORVORIA.BusinessObjects.Structures.DictationProperties;
 
 namespace TORVORIA.BusinessRules.BaseClasses
 {

@@ -8,7 +8,6 @@ using TORVORIA.BusinessObjects.Services;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Managers;
-using TORVORIA.BusinessRules.Encryption;
 
 namespace TORVORIA.BusinessRules.EntityWrappers
 {

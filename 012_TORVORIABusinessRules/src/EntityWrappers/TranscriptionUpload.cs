@@ -9,7 +9,6 @@ using TORVORIA.BusinessObjects.Services;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Managers;
-using TORVORIA.BusinessRules.Encryption;
 
 namespace TORVORIA.BusinessRules.EntityWrappers
 {
@@ -81,7 +80,7 @@ namespace TORVORIA.BusinessRules.EntityWrappers
             try
             {
                 Dictation dictation = new Dictation(dictationID, true, authObject.Username, authObject.PasswordHash);
-                if(dictation.DictationStatus != 'I')
+                if(dictation.DictationStatus != "I")
                 {
                     isCompleted = true;
                 }

@@ -6,7 +6,6 @@ using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Utilities;
 using TORVORIA.BusinessRules.Policies;
-using TORVORIA.WebTools;
 using TORVORIA.SharedServices;
 using TORVORIA.SharedServices.Exceptions;
 using System.Collections;

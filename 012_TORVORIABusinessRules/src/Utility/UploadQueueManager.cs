@@ -95,7 +95,7 @@ namespace TORVORIA.BusinessRules.Utilities
 				UtilityClass.SetWebserviceUrl(ref ws);
 				while(true)
 				{
-					if(TORVORIA.BusinessObjects.Services.Utility.ConnectedToServer)
+					if(TORVORIA.BusinessObjects.Utility.ConnectedToServer)
 					{
 						dataManager.Trace("ConnectedToServer", "");
 						try
