@@ -15,6 +15,15 @@ using Xunit;
 namespace TORVORIA.Tests.Server
 {
     /// <summary>
+    /// Tests through the web service clients: they run after the others, one at a time (see
+    /// WebServicesSite.KeepTestSettings).
+    /// </summary>
+    [CollectionDefinition("WebServices", DisableParallelization = true)]
+    public class WebServicesCollection : ICollectionFixture<WebServicesSite>
+    {
+    }
+
+    /// <summary>
     /// The web services stand-in (stubs/TORVORIA.WebServices) at 127.0.0.1:8080, as .ci/run starts it;
     /// started here when nothing listens there.
     /// </summary>
@@ -44,6 +53,7 @@ namespace TORVORIA.Tests.Server
         /// Under Mono, the first SOAP client made in an AppDomain other than the process's first (as the
         /// tests' is) swaps in ASP.NET's configuration system, which reads machine.config there, and the
         /// clients lose WebServiceURL. One is made here, then the test assembly's configuration is put back.
+        /// The tests that read settings in parallel have run by then (the collection is not parallel).
         /// </summary>
         public static void KeepTestSettings()
         {
@@ -51,10 +61,8 @@ namespace TORVORIA.Tests.Server
             FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", flags);
             if (system == null)
                 return;
-            int keys = ConfigurationManager.AppSettings.Count;
-            object testSystem = system.GetValue(null);
             new TORVORIAServices();
-            system.SetValue(null, testSystem);
+            system.SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             typeof(ConfigurationSettings).GetField("config", flags).SetValue(null,
                 typeof(System.Web.Configuration.WebConfigurationManager).GetField("oldConfig", flags).GetValue(null));
         }
@@ -76,7 +84,8 @@ namespace TORVORIA.Tests.Server
     /// Login and dictation upload as the clients do them: the business objects with web services on
     /// (their SOAP clients, pointed at the stand-in by WebServiceURL in App.config), down to PostgreSQL.
     /// </summary>
-    public class WebServicesTests : IClassFixture<WebServicesSite>, IDisposable
+    [Collection("WebServices")]
+    public class WebServicesTests : IDisposable
     {
         const string ConnString = "Host=127.0.0.1;Port=5432;Database=torvoria;Username=torvoria;Password=torvoria";
         const string Password = "Dict8-Pass";
