@@ -4,7 +4,6 @@ using System.Threading;
 using Npgsql;
 using TORVORIA.BusinessRules.EntityWrappers;
 using TORVORIA.BusinessRules.Security;
-using TORVORIA.Tests.Server;
 using Xunit;
 
 namespace TORVORIA.Tests.BusinessRulesClient
@@ -13,7 +12,8 @@ namespace TORVORIA.Tests.BusinessRulesClient
     /// The CP screen's upload: a dictation queued in the audio folder reaches the server (the web
     /// services stand-in) and leaves the queue.
     /// </summary>
-    public class DictationUploadTests : IClassFixture<WebServicesSite>, IDisposable
+    [Collection("WebServices")]
+    public class DictationUploadTests : IDisposable
     {
         private readonly ClientDatabase db = new ClientDatabase();
         private readonly string folder = Path.Combine(Path.GetTempPath(), "upload-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;

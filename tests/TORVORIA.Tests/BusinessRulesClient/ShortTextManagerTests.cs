@@ -1,7 +1,6 @@
 using System;
 using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.BusinessRules.Managers;
-using TORVORIA.Tests.Server;
 using Xunit;
 
 namespace TORVORIA.Tests.BusinessRulesClient
@@ -10,7 +9,8 @@ namespace TORVORIA.Tests.BusinessRulesClient
     /// Short text settings: abbreviations added, changed and deleted on the server, and their
     /// expansion, which the tray's short text switch turns off.
     /// </summary>
-    public class ShortTextManagerTests : IClassFixture<WebServicesSite>, IDisposable
+    [Collection("WebServices")]
+    public class ShortTextManagerTests : IDisposable
     {
         private readonly ClientDatabase db = new ClientDatabase();
 

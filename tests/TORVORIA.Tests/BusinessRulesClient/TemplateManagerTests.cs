@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using TORVORIA.BusinessRules.Managers;
 using TORVORIA.BusinessRules.Wrappers;
-using TORVORIA.Tests.Server;
 using Xunit;
 
 namespace TORVORIA.Tests.BusinessRulesClient
@@ -11,7 +10,8 @@ namespace TORVORIA.Tests.BusinessRulesClient
     /// Document properties: the transcription begins as a new document from the template of the
     /// dictating practitioner, which the template manager keeps locally.
     /// </summary>
-    public class TemplateManagerTests : IClassFixture<WebServicesSite>, IDisposable
+    [Collection("WebServices")]
+    public class TemplateManagerTests : IDisposable
     {
         private readonly ClientDatabase db = new ClientDatabase();
         private readonly string folder = Path.Combine(Path.GetTempPath(), "templates-" + Guid.NewGuid().ToString("N"));
