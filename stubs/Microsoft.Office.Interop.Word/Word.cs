@@ -271,7 +271,8 @@ namespace Microsoft.Office.Interop.Word
 
         /// <summary>
         /// Puts value in place of [start, end). A bookmark lying inside the replaced text is
-        /// deleted, as Word deletes it; the others move with the text around them.
+        /// deleted, as Word deletes it; an empty one where the text goes stays before it; the
+        /// others move with the text around them.
         /// </summary>
         internal void Replace(int start, int end, string value)
         {
@@ -281,7 +282,9 @@ namespace Microsoft.Office.Interop.Word
                 return;
             foreach (Bookmark bm in Document.BookmarkList.ToArray())
             {
-                if (bm.Start >= start && bm.End <= end)
+                if (bm.Start == start && bm.End == start)
+                    continue;
+                if (end > start && bm.Start >= start && bm.End <= end)
                     Document.BookmarkList.Remove(bm);
                 else if (bm.Start >= end)
                 {
