@@ -507,7 +507,9 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                             mmDocumentSet.MarkAsClean();
                         }
 
-                        dataManager.SaveSplits(ref currentProperties.DictationSplits);
+                        MMSplitJobs splits = currentProperties.DictationSplits;
+                        dataManager.SaveSplits(ref splits);
+                        currentProperties.DictationSplits = splits;
 
                         // Updated even when nothing was dirty, so the label shows the last save
                         // attempt, not the last write.
@@ -879,6 +881,15 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
             }
 
             SetPlaybackSpeedLabel();
+        }
+
+        /// <summary>
+        /// Moves playback to a position in milliseconds
+        /// </summary>
+        public void SetAudioPosition(int position)
+        {
+            SetUpPlaybackProgressThread();
+            mmAudioPlayer.SetPlaybackPos(position);
         }
 
         /// <summary>

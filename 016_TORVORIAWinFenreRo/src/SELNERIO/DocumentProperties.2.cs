@@ -7,9 +7,6 @@ using log4net;
 
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.CustomManagers;
-using TORVORIA.BusinessRules.DataManagers;
-using TORVORIA.Win.FenreRo.Dialogs;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinGrid;
 using TORVORIA.BusinessObjects.Structures;

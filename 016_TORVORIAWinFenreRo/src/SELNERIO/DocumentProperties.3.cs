@@ -1,23 +1,17 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TORVORIA.Win.FenreRo.SELNERIO.Entities;
-using TORVORIA.Win.FenreRo.SELNERIO.Managers;
-using TORVORIA.Win.FenreRo.SELNERIO.UserControls;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolTip;
 using log4net.Core;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.Engines;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessRules.Managers;
 using TORVORIA.BusinessRules.Wrappers;
 using Infragistics.Win.UltraWinSchedule;
-using TORVORIA.BusinessRules.Framework;
 
 
 namespace TORVORIA.Win.FenreRo.SELNERIO

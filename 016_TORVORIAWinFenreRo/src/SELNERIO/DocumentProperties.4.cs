@@ -6,10 +6,6 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
     using System.Windows.Forms;
     using Entities = TORVORIA.BusinessObjects.Entities;
     using Dictionary = TORVORIA.BusinessObjects.Dictionary;
-    using DAL = TORVORIA.BusinessRules.DataAccess;
-    using BE = TORVORIA.BusinessRules.Entities;
-    using Controls = TORVORIA.BusinessRules.Controls;
-    using Utilities = TORVORIA.BusinessRules.Utilities;
     using BusinessObjects = TORVORIA.BusinessObjects;
     using TORVORIA.BusinessRules;
     using TORVORIA.BusinessRules.BaseClasses;

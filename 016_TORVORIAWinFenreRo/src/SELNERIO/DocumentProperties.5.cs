@@ -16,17 +16,12 @@ using TORVORIA.BusinessObjects.XSD;
 
 using TORVORIA.BusinessRules;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.Utils;
 
 using TORVORIA.Win.FenreRo;
-using TORVORIA.Win.FenreRo.Utils;
 using System.Windows.Forms.VisualStyles;
-using TORVORIA.BusinessObjects.Utils;
 using System.Diagnostics;
-using TORVORIA.Utils.Misc.Support;
 using System.Linq;
 using log4net;
-using TORVORIA.WebEncounter.SELNERIO;
 #endregion
 
 namespace TORVORIA.Win.FenreRo.SELNERIO

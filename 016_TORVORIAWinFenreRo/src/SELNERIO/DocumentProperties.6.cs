@@ -1,12 +1,7 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using TORVORIA.BusinessRules.Searching;
 using log4net;
-using TORVORIA.Win.FenreRo.Common.CommonMethods;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.Common;
-using TORVORIA.BusinessObjects.Searching;
-using TORVORIA.BusinessRules.Providers;
 
 
 namespace TORVORIA.Win.FenreRo.SELNERIO

@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using TORVORIA.BusinessRules;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Security;
-using TORVORIA.BusinessObjects.Entities.Constants;
 using TORVORIA.BusinessObjects.Entities.Settings;
 
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
-using System.Data.SqlClient;
 
 
 namespace TORVORIA.Win.FenreRo.SELNERIO

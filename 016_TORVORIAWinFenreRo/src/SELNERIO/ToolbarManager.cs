@@ -40,6 +40,8 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 		private BusinessRules.Timers.DictationTouchTimer touchTimer;
 
 		private WordToolbar toolbarWin;
+		private AnyModalEdit anyModalEdit;
+		private JobInfo jobInfo;
 
 		public event EventHandler VRProviderSet;
 		public event EventHandler VRDocumentLoaded;
@@ -530,6 +532,130 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 								case ToolbarAction.RejectDictation:
 									doRejectDictation();
 									break;
+
+								case ToolbarAction.ShowAnyModalEdit:
+									ShowAnyModalEdit();
+									break;
+								case ToolbarAction.SaveDocument:
+									RunInEditor(() => anyModalEdit.SaveDocument());
+									break;
+								case ToolbarAction.FormatSection:
+									RunInEditor(() => anyModalEdit.FormatSection());
+									break;
+								case ToolbarAction.FormatSubSection:
+									RunInEditor(() => anyModalEdit.FormatSubSection());
+									break;
+								case ToolbarAction.FormatList:
+									RunInEditor(() => anyModalEdit.FormatList());
+									break;
+								case ToolbarAction.FormatComment:
+									RunInEditor(() => anyModalEdit.FormatComment());
+									break;
+								case ToolbarAction.FormatBold:
+									RunInEditor(() => anyModalEdit.FormatBold());
+									break;
+								case ToolbarAction.FormatItalic:
+									RunInEditor(() => anyModalEdit.FormatItalic());
+									break;
+								case ToolbarAction.FormatUnderline:
+									RunInEditor(() => anyModalEdit.FormatUnderline());
+									break;
+								case ToolbarAction.FormatCase:
+									RunInEditor(() => anyModalEdit.FormatCase());
+									break;
+								case ToolbarAction.IncreaseIndent:
+									RunInEditor(() => anyModalEdit.ChangeIndent(true));
+									break;
+								case ToolbarAction.DecreaseIndent:
+									RunInEditor(() => anyModalEdit.ChangeIndent(false));
+									break;
+								case ToolbarAction.DeleteLeftWord:
+									RunInEditor(() => anyModalEdit.DeleteWord(false));
+									break;
+								case ToolbarAction.DeleteRightWord:
+									RunInEditor(() => anyModalEdit.DeleteWord(true));
+									break;
+								case ToolbarAction.RewindBeginning:
+									RunInEditor(() => anyModalEdit.RewindBeginning());
+									break;
+								case ToolbarAction.Rewind:
+									RunInEditor(() => anyModalEdit.Rewind());
+									break;
+								case ToolbarAction.Play:
+									RunInEditor(() => anyModalEdit.PlayStop());
+									break;
+								case ToolbarAction.FastForward:
+									RunInEditor(() => anyModalEdit.FastFoward());
+									break;
+								case ToolbarAction.DecreasePlaybackSpeed:
+									RunInEditor(() => anyModalEdit.ChangePlaybackSpeed(false));
+									break;
+								case ToolbarAction.IncreasePlaybackSpeed:
+									RunInEditor(() => anyModalEdit.ChangePlaybackSpeed(true));
+									break;
+								case ToolbarAction.ResetPlaybackSpeed:
+									RunInEditor(() => anyModalEdit.ResetPlaybackSpeed());
+									break;
+								case ToolbarAction.ToggleOptimizedPlayback:
+									RunInEditor(() => anyModalEdit.ToggleOptimizedPlayback());
+									break;
+								case ToolbarAction.AttachCursor:
+									RunInEditor(() => anyModalEdit.AttachCursorPlaybackHighlighter());
+									break;
+								case ToolbarAction.MoveHighlighterCursor:
+									RunInEditor(() => anyModalEdit.MovePlaybackHighlighterCursor());
+									break;
+								case ToolbarAction.SplitJob:
+									RunInEditor(() => anyModalEdit.SplitJob());
+									break;
+								case ToolbarAction.UndoSplitJob:
+									RunInEditor(() => anyModalEdit.UndoSplitJob());
+									break;
+								case ToolbarAction.CheckSpelling:
+									RunInEditor(() => anyModalEdit.CheckSpelling());
+									break;
+								case ToolbarAction.CheckGrammar:
+									RunInEditor(() => anyModalEdit.CheckGrammar());
+									break;
+								case ToolbarAction.DetectFootPedal:
+									ShowFootpedalWizard();
+									break;
+								case ToolbarAction.IncreaseFontSize:
+									RunInEditor(() => anyModalEdit.ChangeFontSize("+"));
+									break;
+								case ToolbarAction.DecreaseFontSize:
+									RunInEditor(() => anyModalEdit.ChangeFontSize("-"));
+									break;
+								case ToolbarAction.IncreaseVolume:
+									RunInEditor(() => anyModalEdit.ChangePlaybackVolume(true));
+									break;
+								case ToolbarAction.DecreaseVolume:
+									RunInEditor(() => anyModalEdit.ChangePlaybackVolume(false));
+									break;
+								case ToolbarAction.ToggleHiddenText:
+									RunInEditor(() => anyModalEdit.ToggleHiddenText());
+									break;
+								case ToolbarAction.FindAndReplace:
+									RunInEditor(() => anyModalEdit.FindAndReplace());
+									break;
+								case ToolbarAction.FormatAddTable:
+									PromptAddTable();
+									break;
+								case ToolbarAction.FormatAddTableRowAbove:
+									RunInEditor(() => anyModalEdit.AddTableRowAbove());
+									break;
+								case ToolbarAction.FormatAddTableRowBelow:
+									RunInEditor(() => anyModalEdit.AddTableRowBelow());
+									break;
+								case ToolbarAction.FormatAddTableColumnLeft:
+									RunInEditor(() => anyModalEdit.AddTableColumnLeft());
+									break;
+								case ToolbarAction.FormatAddTableColumnRight:
+									RunInEditor(() => anyModalEdit.AddTableColumnRight());
+									break;
+								case ToolbarAction.SetAudioPosition:
+									PromptAudioPosition();
+									break;
 							}
 
 							currentAction = ToolbarAction.None;
@@ -559,6 +685,12 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 		// checks to make sure the currently loaded MD file corresponds to the current dictation properties
 		private bool VerifyAssociation()
 		{
+			// A VR job has no Word document: its editor holds the association.
+			if (currentProperties.IsVRProvider2 && EditorOpen)
+			{
+				return true;
+			}
+
 			AudioPlayer player = new AudioPlayer(false, TORVORIAAuthObject);
 
 			bool goodAssociation = false;
@@ -812,6 +944,12 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 			if (!VerifyAssociation())
 			{
 				return;
+			}
+
+			// UploadDocument sends a VR job's document from currentProperties.DocumentText.
+			if (currentProperties.IsVRProvider2)
+			{
+				RunInEditor(() => { anyModalEdit.SaveDocument(); currentProperties.DocumentText = anyModalEdit.DocumentText; });
 			}
 
 			showUploadDocument();
@@ -1108,6 +1246,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 							{
 								this.documentProperties.FirstLoad = false;
 							}
+							this.action = ToolbarAction.ShowAnyModalEdit;
 						}
 						else
 						{
@@ -1344,8 +1483,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 					this.loadAMEDocumentModel = e.templateChanged;
 
 					// Written to the field directly, not through Action, so the actionInProgress
-					// guard is skipped. ShowAnyModalEdit has no case in the worker switch, so the
-					// loop only clears it.
+					// guard is skipped; the worker loop then opens the editor.
 					action = ToolbarAction.ShowAnyModalEdit;
 				}
 				if (e.templateChanged)
@@ -1423,6 +1561,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 		private void uploadDocument_DocumentUploaded(object sender, EventArgs e)
 		{
 			((UploadDocument)sender).Hide();
+			CloseAnyModalEdit(false);
 			// true forces the associate window when auto-association does not pick a job.
 			this.CheckAssociateNext(true);
 		}
@@ -1452,6 +1591,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 				{
 					wordObject.Close(true);
 				}
+				CloseAnyModalEdit(true);
 
 				// flag is one of 'N', 'R', 'B', 'G' or 'Y', taken from the hold action chosen in
 				// the worker loop.
@@ -1483,6 +1623,10 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
 		private void HideJobInfo()
 		{
+			if (jobInfo != null && !jobInfo.IsDisposed)
+			{
+				RunOnToolbarThread(jobInfo.HideForm);
+			}
 		}
 
 		private void ShowJobInfo()
@@ -1498,14 +1642,42 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
 		private void ShowJobInfoForm()
 		{
+			RunOnToolbarThread(() =>
+			{
+				if (jobInfo == null || jobInfo.IsDisposed)
+				{
+					jobInfo = new JobInfo();
+				}
+				jobInfo.TopMost = userSettings.JobInfoAlwaysOnTop;
+				if (jobInfo.Visible)
+				{
+					jobInfo.UpdateInformation();
+				}
+				else
+				{
+					jobInfo.ShowForm(toolbarWin);
+				}
+			});
 		}
 
         private void ToggleJobInfoForm()
         {
+            if (jobInfo != null && !jobInfo.IsDisposed && jobInfo.Visible)
+            {
+                HideJobInfo();
+            }
+            else
+            {
+                ShowJobInfoForm();
+            }
         }
 
         void UpdateJobInfo()
         {
+            if (jobInfo != null && !jobInfo.IsDisposed && jobInfo.Visible)
+            {
+                jobInfo.UpdateInformation();
+            }
         }
 
         #endregion
@@ -1579,6 +1751,137 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
         public delegate bool String_RetBoolDelegate(string s);
 
+		#region Voice Recognition Editor
+
+		private bool EditorOpen
+		{
+			get { return anyModalEdit != null && !anyModalEdit.IsDisposed; }
+		}
+
+		/// <summary>
+		/// Runs a call on the toolbar's UI thread, which owns the editor and job info windows.
+		/// </summary>
+		private void RunOnToolbarThread(NoParamVoidDelegate uiAction)
+		{
+			if (toolbarWin != null && toolbarWin.IsHandleCreated && toolbarWin.InvokeRequired)
+			{
+				toolbarWin.Invoke(uiAction);
+			}
+			else
+			{
+				uiAction();
+			}
+		}
+
+		/// <summary>
+		/// Runs an editor action on the editor's thread; without an open editor the action is dropped.
+		/// </summary>
+		private void RunInEditor(NoParamVoidDelegate editorAction)
+		{
+			if (EditorOpen)
+			{
+				RunOnToolbarThread(editorAction);
+			}
+		}
+
+		/// <summary>
+		/// Opens the editor with the associated VR job's document, or reloads its document model
+		/// when the template changed while it was open.
+		/// </summary>
+		private void ShowAnyModalEdit()
+		{
+			if (!currentProperties.IsVRProvider2)
+			{
+				return;
+			}
+
+			RunOnToolbarThread(() =>
+			{
+				if (!EditorOpen)
+				{
+					anyModalEdit = new AnyModalEdit(this);
+					anyModalEdit.DocumentLoaded += delegate(object sender, EventArgs e) { if (VRDocumentLoaded != null) VRDocumentLoaded(this, e); };
+					anyModalEdit.DocumentClosed += delegate(object sender, EventArgs e) { if (VRDocumentClosed != null) VRDocumentClosed(this, e); };
+					anyModalEdit.TabChanged += delegate(object sender, MModalTabChangeEventArgs e) { if (VRTabChanged != null) VRTabChanged(this, e); };
+					anyModalEdit.Show();
+					anyModalEdit.LoadDocument();
+				}
+				else if (loadAMEDocumentModel)
+				{
+					anyModalEdit.LoadingStatus(true);
+					anyModalEdit.LoadDocumentModel();
+				}
+				anyModalEdit.Activate();
+			});
+			loadAMEDocumentModel = false;
+		}
+
+		/// <summary>
+		/// Closes the editor once its job has left this transcriber, saved first or marked clean.
+		/// </summary>
+		private void CloseAnyModalEdit(bool save)
+		{
+			RunInEditor(() =>
+			{
+				if (save)
+				{
+					anyModalEdit.SaveDocument();
+				}
+				anyModalEdit.MarkDocumentAsClean();
+				anyModalEdit.Close();
+			});
+			anyModalEdit = null;
+		}
+
+		/// <summary>
+		/// Maps the pedals with the wizard, then has the editor start its pedal again.
+		/// </summary>
+		private void ShowFootpedalWizard()
+		{
+			using (FootpedalWizard wizard = new FootpedalWizard(TORVORIAAuthObject))
+			{
+				wizard.ShowDialog();
+			}
+			RunInEditor(() => anyModalEdit.DetectFootPedal());
+		}
+
+		private void PromptAddTable()
+		{
+			if (!EditorOpen)
+			{
+				return;
+			}
+			Prompt prompt = new Prompt("AddTable", "Add Table", "Rows:Columns", "99:99", "", new String_RetBoolDelegate(ValidateAddTableEntry));
+			string[] size = prompt.ShowDialog().Split(':');
+			int rows, columns;
+			if (size.Length == 2 && Int32.TryParse(size[0].Trim(), out rows) && Int32.TryParse(size[1].Trim(), out columns) && rows > 0 && columns > 0)
+			{
+				RunInEditor(() => anyModalEdit.AddTable(rows, columns));
+			}
+		}
+
+		private void PromptAudioPosition()
+		{
+			if (!EditorOpen)
+			{
+				return;
+			}
+			Prompt prompt = new Prompt("AudioPosition", "Go To Audio Position", "Position (h:m:s, m:s or s)", "", "", new String_RetBoolDelegate(ValidateAudioPositionEntry));
+			string position = prompt.ShowDialog();
+			if (position != "")
+			{
+				// "1:05:30" is 1 h 5 min 30 s, "2:10" is 2 min 10 s, "75" is 75 s.
+				int seconds = 0;
+				foreach (string part in position.Split(':'))
+				{
+					seconds = seconds * 60 + Convert.ToInt32(part);
+				}
+				RunInEditor(() => anyModalEdit.SetAudioPosition(seconds * 1000));
+			}
+		}
+
+		#endregion
+
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
@@ -1619,9 +1922,6 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
         /// <param name="positionString">The audio position text to validate</param>
         public bool ValidateAudioPositionEntry(String positionString)
         {
-            // Every path ends at the final return false, so a parse that succeeds and one that
-            // throws give the same result; the only visible difference is the warning logged when
-            // Convert.ToInt32 throws.
             try
             {
                 //Make sure there's something there and it's parseable
@@ -1666,6 +1966,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                     {
                         Convert.ToInt32(positionString);
                     }
+                    return positionString.Split(':').Length < 4;
                 }
             }
             catch (Exception ex)
