@@ -4,7 +4,7 @@ using System.Web;
 using System.Data;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.Utility;
+using TORVORIA.BusinessRules.Utilities;
 using TORVORIA.BusinessRules.Policies;
 using TORVORIA.WebTools;
 using TORVORIA.SharedServices;
@@ -21,6 +21,9 @@ namespace TORVORIA.BusinessRules.UI
 	public class DataManager : ManagerBase
 	{
 		private const string PAGENAME = "BusinessRules_UI_DataManager_cs";
+		// this class reads and writes through the older ReadData/WriteData services
+		protected new WriteData dataWriter;
+		protected new ReadData dataReader;
 		
 		private Policies.AuditPolicy			policyManager = null;
 		private UploadQueueManager				uploadQM	  = null;
