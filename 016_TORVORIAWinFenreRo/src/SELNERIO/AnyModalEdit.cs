@@ -205,7 +205,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 // Keeps quick-tap lock, font size, speed step and the tab audio option in step
                 // with later settings changes.
-                Settings.SELNERIOClientSettings.SettingsChanged += new EventHandler(SELNERIOClientSettings_SettingsChanged);
+                TORVORIA.BusinessObjects.Entities.Settings.DesktopClientSettings.SettingsChanged += new EventHandler(SELNERIOClientSettings_SettingsChanged);
             }
             catch (Exception ex)
             {
