@@ -1227,10 +1227,10 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //patient information labels
                 mmDocument.PatientID = currentProperties.MRN;
-                mmDocument.PatientGiven = currentProperties.PatientFirstName;
-                if (!string.IsNullOrEmpty(currentProperties.PatientMiddleName) && currentProperties.PatientMiddleName.Trim() != "")
-                    mmDocument.PatientMiddle = currentProperties.PatientMiddleName;
-                mmDocument.PatientFamily = currentProperties.PatientLastName;
+                mmDocument.PatientGiven = currentProperties.PatientName.First;
+                if (!string.IsNullOrEmpty(currentProperties.PatientName.Middle) && currentProperties.PatientName.Middle.Trim() != "")
+                    mmDocument.PatientMiddle = currentProperties.PatientName.Middle;
+                mmDocument.PatientFamily = currentProperties.PatientName.Last;
                 if (currentProperties.DOB.HasValue)
                     mmDocument.PatientDOB = currentProperties.DOB.Value.ToShortDateString();
            
@@ -1251,20 +1251,20 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
         {
             #region PATIENT LABELS
             mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_MRN", currentProperties.MRN, STRING_TEXT);
-            mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_FNAME", currentProperties.PatientFirstName, STRING_TEXT);
-            mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_MNAME", currentProperties.PatientMiddleName, STRING_TEXT);
-            mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_LNAME", currentProperties.PatientLastName, STRING_TEXT);
-            mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_NAME", currentProperties.PatientFullName, STRING_TEXT);
+            mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_FNAME", currentProperties.PatientName.First, STRING_TEXT);
+            mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_MNAME", currentProperties.PatientName.Middle, STRING_TEXT);
+            mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_LNAME", currentProperties.PatientName.Last, STRING_TEXT);
+            mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_NAME", currentProperties.PatientName.ToString(PatientName.NameFormat.Full), STRING_TEXT);
             mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_NOTES", currentProperties.Notes, STRING_TEXT);
             mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_MIDDLE_INITIAL", "", STRING_TEXT);
             mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_DOB", "", DATE_TEXT);
             mmDocument.AddProperty(PATIENT_TEXT, "TORVORIA_AGE", "", INT_TEXT);
 
-            if (!string.IsNullOrEmpty(currentProperties.PatientMiddleName) && currentProperties.PatientMiddleName.Trim() != "")
+            if (!string.IsNullOrEmpty(currentProperties.PatientName.Middle) && currentProperties.PatientName.Middle.Trim() != "")
             {
                 // Keeps only the first letter plus a period: "Ann" gives "A.".
                 mmDocument.SetProperty(PATIENT_TEXT, "TORVORIA_MIDDLE_INITIAL",
-                    currentProperties.PatientMiddleName[0].ToString() + '.');
+                    currentProperties.PatientName.Middle[0].ToString() + '.');
             }
             if (currentProperties.DOB.HasValue)
             {
@@ -1310,16 +1310,16 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
             }
             
             mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC", currentProperties.PrimaryCC.ToString(), STRING_TEXT);
-            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC_WITHPHONE", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.WithPhone), STRING_TEXT);
-            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC_WITHFAX", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.WithFax), STRING_TEXT);
-            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC_WITHPHONEANDFAX", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.WithPhoneAndFax), STRING_TEXT);
+            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC_WITHPHONE", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.MailingAndPhone), STRING_TEXT);
+            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC_WITHFAX", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.MailingAndFax), STRING_TEXT);
+            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC_WITHPHONEANDFAX", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.MailingPhoneAndFax), STRING_TEXT);
             mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC_NAME", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.Name), STRING_TEXT);
             mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_CC_NAMEANDFAX", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.Name), STRING_TEXT);
             mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_PRIMARY_FAX", currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.Fax), STRING_TEXT);
             mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_FAX", currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.Fax), STRING_TEXT);
             mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_CC", currentProperties.CCList.ToString(), STRING_TEXT);
-            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_CC_NAMEANDFAX", currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.WithFax), STRING_TEXT);
-            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_CC_NAMEANDFAX_BELOW", currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.WithFax, true), STRING_TEXT);
+            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_CC_NAMEANDFAX", currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.MailingAndFax), STRING_TEXT);
+            mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_CC_NAMEANDFAX_BELOW", currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.MailingAndFax, true), STRING_TEXT);
 
             mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_DT_DICT", FormatDate(currentProperties.DateDictated), DATE_TEXT);
             mmDocument.AddProperty(DICTATION_TEXT, "TORVORIA_DT_DICT_LONG", GetLongDate(currentProperties.DateDictated), DATE_TEXT);

@@ -91,12 +91,12 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //patient name variation
                 if (debug) log.Debug("Loading patient name variation bookmarks");
-                entry.Name = currentProperties.PatientName.ToString(PatientName.NameFormat.First_Middle_Last);
-                entry.NameFirstAndLast = currentProperties.PatientName.ToString(PatientName.NameFormat.First_Last);
-                entry.NameMiddleInitial = currentProperties.PatientName.ToString(PatientName.NameFormat.First_MI_Last);
-                entry.NameLastNameFirst = currentProperties.PatientName.ToString(PatientName.NameFormat.Last_First_Middle);//Last, First Middle 
-                entry.NameLastNameFirstNoMiddle = currentProperties.PatientName.ToString(PatientName.NameFormat.Last_First);//Last, First
-                entry.NameLastNameFirstMiddleInitial = currentProperties.PatientName.ToString(PatientName.NameFormat.Last_First_MI);//Last, First MI.
+                entry.Name = currentProperties.PatientName.ToString(PatientName.NameFormat.Full);
+                entry.NameFirstAndLast = currentProperties.PatientName.ToString(PatientName.NameFormat.Full_FirstAndLast);
+                entry.NameMiddleInitial = currentProperties.PatientName.ToString(PatientName.NameFormat.Full_MiddleInitial);
+                entry.NameLastNameFirst = currentProperties.PatientName.ToString(PatientName.NameFormat.Full_LastNameFirst);//Last, First Middle 
+                entry.NameLastNameFirstNoMiddle = currentProperties.PatientName.ToString(PatientName.NameFormat.Full_LastNameFirst_NoMiddle);//Last, First
+                entry.NameLastNameFirstMiddleInitial = currentProperties.PatientName.ToString(PatientName.NameFormat.Full_LastNameFirst_MiddleInitial);//Last, First MI.
 
                 //middle name
                 if (debug) log.Debug("Loading patient middle name bookmarks");
@@ -181,23 +181,23 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //primary carbon copy (CC) fax number
                 if (debug) log.Debug("Loading primary CC fax number bookmark");
-                entry.PrimaryCCFax = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.faxNumber);
+                entry.PrimaryCCFax = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.Fax);
 
                 //primary CC mailing string with phone number
                 if (debug) log.Debug("Loading primary CC mailing bookmark with phone number");
-                entry.PrimaryCCWithPhone = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.WithPhone);
+                entry.PrimaryCCWithPhone = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.MailingAndPhone);
 
                 //primary CC mailing string with fax number
                 if (debug) log.Debug("Loading primary CC mailing bookmark with fax number");
-                entry.PrimaryCCWithFax = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.WithFax);
+                entry.PrimaryCCWithFax = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.MailingAndFax);
 
                 //primary CC mailing string with phone and fax number
                 if (debug) log.Debug("Loading primary CC mailing bookmark with phone and fax number");
-                entry.PrimaryCCWithPhoneAndFax = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.WithPhoneAndFax);
+                entry.PrimaryCCWithPhoneAndFax = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.MailingPhoneAndFax);
 
                 //primary CC name only
                 if (debug) log.Debug("Loading primary CC name bookmark");
-                entry.PrimaryCCName = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.NameOnly);
+                entry.PrimaryCCName = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.Name);
 
                 //primary cc name and fax number
                 if (debug) log.Debug("Loading primary CC name and fax bookmark");
@@ -205,7 +205,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //primary CC name and fax number with FAX prefix
                 if (debug) log.Debug("Loading primary CC name and fax bookmark with fax prefix");
-                entry.PrimaryCCNameAndFax_Prefix = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.NameAndFax_Prefix);
+                entry.PrimaryCCNameAndFax_Prefix = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.NameAndFaxWithFaxPrefix);
 
                 //primary cc name and fax number - "Below, " at beginning of string
                 if (debug) log.Debug("Loading primary CC name and fax bookmark (Below)");
@@ -215,11 +215,11 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //primary cc name and fax number - "Below, " at beginning of string
                 if (debug) log.Debug("Loading primary CC name and fax bookmark (Below, with fax prefix)");
-                entry.PrimaryCCNameAndFax_Below_Prefix = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.NameAndFax_Prefix, true, false);
+                entry.PrimaryCCNameAndFax_Below_Prefix = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.NameAndFaxWithFaxPrefix, true, false);
 
                 //primary CC phone only
                 if (debug) log.Debug("Loading primary CC phone number bookmark");
-                entry.PrimaryCCPhone = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.phoneNumber);
+                entry.PrimaryCCPhone = currentProperties.PrimaryCC.ToString(CarbonCopyProvider.CCStringType.Phone);
 
                 //carbon copy string (CC) 
                 if (debug) log.Debug("Loading CC bookmark");
@@ -227,11 +227,11 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //carbon copy string with physicians fax number
                 if(debug) log.Debug("Loading CC fax number bookmark");
-                entry.CCFax = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.faxNumber);
+                entry.CCFax = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.Fax);
 
                 //carbon copy string with physicians phone number
                 if(debug) log.Debug("Loading CC phone number bookmark");
-                entry.CCPhone = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.phoneNumber);
+                entry.CCPhone = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.Phone);
 
                 //carbon copy name and fax 
                 if (debug) log.Debug("Loading CC name and fax number bookmark");
@@ -239,7 +239,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //carbon copy name and fax with fax prefix
                 if (debug) log.Debug("Loading CC name and fax number bookmark with fax prefix");
-                entry.CCPhysiciansNameAndFax_Prefix = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.NameAndFax_Prefix);
+                entry.CCPhysiciansNameAndFax_Prefix = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.NameAndFaxWithFaxPrefix);
 
                 //carbon copy name and fax with Below at begining of string
                 if (debug) log.Debug("Loading CC name and fax number bookmark (Below)");
@@ -247,7 +247,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //carbon copy name and fax fax prefix and Below at begining of string
                 if (debug) log.Debug("Loading CC name and fax number bookmark (Below, with fax prefix)");
-                entry.CCPhysiciansNameAndFax_Below_Prefix = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.NameAndFax_Prefix, true, false);
+                entry.CCPhysiciansNameAndFax_Below_Prefix = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.NameAndFaxWithFaxPrefix, true, false);
 
                 //carbon copy mailing string with mailing name
                 if (debug) log.Debug("Loading CC mailing bookmark");
@@ -255,15 +255,15 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                 //carbon copy mailing string with mailing name and phone number
                 if (debug) log.Debug("Loading CC mailing bookmark with phone number");
-                entry.CCPhysicians_Mailing_WithPhone = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.WithPhone);
+                entry.CCPhysicians_Mailing_WithPhone = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.MailingAndPhone);
 
                 //carbon copy mailing string with mailing name and fax number
                 if (debug) log.Debug("Loading CC mailing bookmark with fax number");
-                entry.CCPhysicians_Mailing_WithFax = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.WithFax);
+                entry.CCPhysicians_Mailing_WithFax = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.MailingAndFax);
 
                 //carbon copy mailing string with mailing name, phone number, fax number
                 if (debug) log.Debug("Loading CC mailing bookmark with phone and fax number");
-                entry.CCPhysicians_Mailing_WithPhoneAndFax = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.WithPhoneAndFax);
+                entry.CCPhysicians_Mailing_WithPhoneAndFax = currentProperties.CCList.ToString(CarbonCopyProviderList.CCStringType.MailingPhoneAndFax);
 
                 // An exception in this block sets success to false but does not stop the custom
                 // bookmarks below from loading. Any field after the failing line in this block

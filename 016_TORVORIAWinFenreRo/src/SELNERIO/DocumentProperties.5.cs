@@ -512,7 +512,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
         {
             if (templateID != 0)
             {
-                foreach (var row in currentProperties.TemplateList.Template2)
+                foreach (BasicEntities.Template2Row row in currentProperties.TemplateList.Template2)
                 {
                     if (row.TemplateID == templateID)
                     {

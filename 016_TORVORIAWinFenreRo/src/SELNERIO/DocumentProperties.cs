@@ -444,7 +444,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                 ucTemplate.DataSource = currentProperties.TemplateList;
                 ucTemplate.DataBind();
 
-                if (!currentProperties.IsColumnClean(DictationPropertiesColumns.Locations)) currentProperties.LoadLocations();
+                if (!currentProperties.IsColumnClean(DictationPropertiesColumns.LocationList)) currentProperties.LoadLocations();
 
                 try
                 {
@@ -473,7 +473,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                     throw;
                 }
 
-                if (!currentProperties.IsColumnClean(DictationPropertiesColumns.AttendingProviderList)) currentProperties.LoadAttendingProviders();
+                if (!currentProperties.IsColumnClean(DictationPropertiesColumns.AttendingDoctorList)) currentProperties.LoadAttendingProviders();
 
                 try
                 {
@@ -487,7 +487,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
                         // The saved attending provider is only selected when its column is clean.
                         // Otherwise the combo keeps its default selection after binding.
-                        if (currentProperties.IsColumnClean(DictationPropertiesColumns.AttendingProvider))
+                        if (currentProperties.IsColumnClean(DictationPropertiesColumns.AttendingDoctor))
                         {
                             cbAttending.SelectedValue = currentProperties.AttendingProvider;
                         }
@@ -511,7 +511,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                 }
 
                 log.Debug("Refreshing CC physician grid");
-                if (!currentProperties.IsColumnClean(DictationPropertiesColumns.CCPhysicianLIst)) currentProperties.LoadCCPhysicians2();
+                if (!currentProperties.IsColumnClean(DictationPropertiesColumns.CCPhysicianList)) currentProperties.LoadCCPhysicians2();
 
                 RefreshCCPhysGrid(currentProperties.CCPhysicianList);
 

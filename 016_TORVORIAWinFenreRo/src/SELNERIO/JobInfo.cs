@@ -72,7 +72,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                         // When PatientName is null, the patient label keeps its earlier text.
                         if (currentProperties.PatientName != null)
                         {
-                            ulPatientValue.Text = currentProperties.PatientName.ToString(TORVORIA.BusinessObjects.Entities.PatientName.NameFormat.FullName);
+                            ulPatientValue.Text = currentProperties.PatientName.ToString(TORVORIA.BusinessObjects.Entities.PatientName.NameFormat.Full);
                         }
 
                         ulMRNValue.Text = currentProperties.MRN;
