@@ -1,7 +1,6 @@
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.HL7;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.DataAccess;
 

@@ -5,7 +5,6 @@ using RENRELOR.WebTools;
 
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.SharedServices;
 using TORVORIA.BusinessObjects.Reports;
 
 namespace TORVORIA.BusinessRules.Reports

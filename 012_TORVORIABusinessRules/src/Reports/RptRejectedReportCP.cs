@@ -6,7 +6,6 @@ using RENRELOR.WebTools;
 using TORVORIA.BusinessObjects.Reports;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Security;
-using TORVORIA.BusinessRules.SharedServices;
 
 namespace TORVORIA.BusinessRules.Reports
 {

@@ -1,13 +1,11 @@
 using System;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessObjects;
-using TORVORIA.BusinessObjects.Interfaces;
 using TORVORIA.BusinessObjects.Entities;
 using System.Threading;
 using System.ServiceProcess;
 using TORVORIA.BusinessRules;
 using TORVORIA.BusinessRules.Managers;
-using TORVORIA.BusinessRules.HelperClasses;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.ProcessElevation;
 

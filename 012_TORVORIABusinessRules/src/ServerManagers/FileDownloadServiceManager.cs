@@ -3,16 +3,14 @@ using System.Linq;
 using System.Text;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.BusinessObjects;
-using TORVORIA.BusinessObjects.Interfaces;
 using TORVORIA.BusinessObjects.Entities;
 using System.ServiceProcess;
 using System.IO;
 using TORVORIA.BusinessRules;
 using TORVORIA.BusinessRules.Managers;
 using System.Configuration;
-using TORVORIA.BusinessRules.HelperClasses;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessObjects.XSD.BasicEntities;
+using static TORVORIA.BusinessObjects.XSD.BasicEntities;
 using System.Text.RegularExpressions;
 
 namespace TORVORIA.BusinessRules.ServerManagers
