@@ -4,6 +4,8 @@ namespace TORVORIA.BusinessObjects {
     /// </summary>
     public enum eFolderType {
         TranscriberInbox, TranscriberRejected, TranscriberQA,
-        PractitionerPending, PractitionerInbox, PractitionerRejected, PractitionerFinal
+        PractitionerPending, PractitionerInbox, PractitionerRejected, PractitionerFinal,
+        // the folders as the portal's Folders and ResourcePane name them
+        Inbox, QASubmit, QARework, Rejected, Pending, QA, None
     }
 }

@@ -7,13 +7,10 @@ using TORVORIA.DataAccess;
 using TORVORIA.SharedServices;
 using TORVORIA.SharedServices.Exceptions;
 using TORVORIA.SharedServices.Encryption;
-using TORVORIA.SharedServices.Queue;
 using TORVORIA.BusinessObjects.Services;
-using TORVORIA.BusinessObjects.Collections;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Core;
 using TORVORIA.BusinessObjects;
-using TORVORIA.BusinessObjects.Transcription;
 
 namespace TORVORIA.BusinessRules.UI {
 	/// <summary>
