@@ -388,3 +388,21 @@ LANGUAGE sql AS $$
     INSERT INTO usersettings (userid, settingtype, settingvalue) VALUES (p_userid, p_settingtype, p_settingvalue)
     ON CONFLICT (userid, settingtype) DO UPDATE SET settingvalue = excluded.settingvalue;
 $$;
+
+-- An office's city (Entities.Office.City, which the VR editor puts in the document's author data).
+ALTER TABLE offices ADD COLUMN IF NOT EXISTS city citext NOT NULL DEFAULT '';
+
+DROP FUNCTION IF EXISTS torvoria_getoffice(integer);
+CREATE FUNCTION torvoria_getoffice(p_officeid integer)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean, city citext)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling, o.city FROM offices o WHERE o.officeid = p_officeid;
+$$;
+
+DROP FUNCTION IF EXISTS torvoria_getoffice(integer, citext);
+CREATE FUNCTION torvoria_getoffice(p_officeid integer, p_interfaceid citext)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean, city citext)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling, o.city FROM offices o
+    WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
+$$;

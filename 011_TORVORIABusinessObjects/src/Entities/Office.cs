@@ -6,7 +6,7 @@ using TORVORIA.BusinessObjects.Services;
 namespace TORVORIA.BusinessObjects.Entities
 {
 	/// <summary>
-	/// An office (a care provider practice or a transcription office): its name, fax number,
+	/// An office (a care provider practice or a transcription office): its name, city, fax number,
 	/// interface ID and whether it pools dictations by the advanced rules; read with
 	/// ClientReadData.GetOffice.
 	/// </summary>
@@ -15,6 +15,7 @@ namespace TORVORIA.BusinessObjects.Entities
 		private int officeID;
 		private string name;
 		private string fax;
+		private string city;
 		private string officeUID;
 		private bool enableAdvancedPooling;
 
@@ -43,6 +44,7 @@ namespace TORVORIA.BusinessObjects.Entities
 			officeID = Convert.ToInt32(row["officeID"]);
 			name = Convert.ToString(row["name"]);
 			fax = Convert.ToString(row["fax"]);
+			city = row.Table.Columns.Contains("city") ? Convert.ToString(row["city"]) : "";
 			officeUID = Convert.ToString(row["officeUID"]);
 			enableAdvancedPooling = row["enableAdvancedPooling"] != DBNull.Value && Convert.ToBoolean(row["enableAdvancedPooling"]);
 		}
@@ -50,6 +52,7 @@ namespace TORVORIA.BusinessObjects.Entities
 		public int OfficeID { get { return officeID; } }
 		public string Name { get { return name; } }
 		public string Fax { get { return fax; } }
+		public string City { get { return city; } }
 		public string OfficeUID { get { return officeUID; } }
 		public bool EnableAdvancedPooling { get { return enableAdvancedPooling; } }
 	}
