@@ -406,3 +406,10 @@ LANGUAGE sql STABLE AS $$
     SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling, o.city FROM offices o
     WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
 $$;
+
+-- A user's login name by ID (ClientReadAccess.GetUsername: the upload screen names the recorder's care provider).
+CREATE OR REPLACE FUNCTION torvoria_getusernameold(p_userid integer)
+RETURNS citext
+LANGUAGE sql STABLE AS $$
+    SELECT username FROM users WHERE userid = p_userid;
+$$;
