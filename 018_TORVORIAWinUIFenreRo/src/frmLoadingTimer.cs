@@ -223,6 +223,7 @@ namespace TORVORIA.WinUI.FenreRo
 				// frmLogin gets its own thread and message loop, so the splash keeps painting
 				// while the login form loads.
 				mainThread = new Thread(new ThreadStart(StartMainForm));
+				mainThread.SetApartmentState(ApartmentState.STA);
 				mainThread.Start();
 			}
 			catch (Exception ex)

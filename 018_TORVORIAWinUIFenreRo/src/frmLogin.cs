@@ -25,9 +25,6 @@ using TORVORIA.BusinessObjects.UI;
 using TORVORIA.BusinessRules;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.SharedServices ;
-using TORVORIA.SharedServices.Cache ;
-using TORVORIA.SharedServices.Debug;
-using TORVORIA.SharedServices.Security;
 using TORVORIA.SharedServices.Exceptions ;
 using TORVORIA.WinUI.FenreRo;
 using TORVORIA.WinUI.Recorder ;
@@ -310,6 +307,7 @@ namespace TORVORIA.WinUI.FenreRo
 			// 
 			this.miLogoutCP.Index = 2;
 			this.miLogoutCP.Text = "Logout";
+			this.miLogoutCP.Click += new System.EventHandler(this.miExit_Click);
 			// 
 			// cmLogin
 			// 
@@ -439,6 +437,12 @@ namespace TORVORIA.WinUI.FenreRo
 
 					   mainForm.Show();
 				   }
+				   else if (currentUser.IsTranscriber || currentUser.IsTranscriptionManager)
+				   {
+					   log.Debug("User is SELNERIO");
+
+					   NotifyIcon.ContextMenu = this.cmSELNERIO;
+				   }
 				   
 				   log.Debug("Initialization Complate");
 			   }
@@ -551,6 +555,10 @@ namespace TORVORIA.WinUI.FenreRo
 		{
 			try
 			{
+				TORVORIA.BusinessObjects.Settings.WinUISettings.SELNERIOSettings settings = LoadSELNERIOSettings();
+				if (!Directory.Exists(settings.DictationDirectory))
+					Directory.CreateDirectory(settings.DictationDirectory);
+				Process.Start(settings.DictationDirectory);
 			}
 			catch (Exception ex)
 			{
@@ -562,6 +570,8 @@ namespace TORVORIA.WinUI.FenreRo
 		{
 			try
 			{
+				frmSettings settingsForm = new frmSettings(this.currentUser, LoadSELNERIOSettings());
+				settingsForm.ShowDialog();
 			}
 			catch (Exception ex)
 			{
@@ -578,6 +588,15 @@ namespace TORVORIA.WinUI.FenreRo
 			{
 				this.ProcessException(ex, "frmLogin::miTranscribe_Click");
 			}
+		}
+		/// <summary>
+		/// The user's SELNERIO settings, from the file that frmSettings saves them to.
+		/// </summary>
+		private TORVORIA.BusinessObjects.Settings.WinUISettings.SELNERIOSettings LoadSELNERIOSettings()
+		{
+			TORVORIA.BusinessObjects.Settings.WinUISettings.SELNERIOSettings settings = new TORVORIA.BusinessObjects.Settings.WinUISettings.SELNERIOSettings(currentUser.Username);
+			settings.Load(System.IO.Directory.GetParent(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar))) + "\\" + currentUser.Username + "_selnerio.xml");
+			return settings;
 		}
 		#endregion
 

@@ -618,7 +618,10 @@ namespace TORVORIA.WinUI.FenreRo
 		private void cbBackup_SelectedIndexChanged(object o, System.EventArgs e)
 		{
 			if (this.settings != null)
+			{
 				this.settings.Backup = this.cbBackup.SelectedIndex;
+				SaveSettings();
+			}
 		}
 
 		private void LoadSettings()
@@ -626,7 +629,7 @@ namespace TORVORIA.WinUI.FenreRo
 			this.settings = new TORVORIA.BusinessObjects.Settings.WinUISettings.CPSettings(currentUser.Username);
 			// The settings file sits one level above the executable's folder and is named after
 			// the username.
-			this.CPXML = Directory.GetParent(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\"))) + @"\" + currentUser.Username + "_cp.xml";
+			this.CPXML = Directory.GetParent(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar))) + @"\" + currentUser.Username + "_cp.xml";
 			this.settings.Load(this.CPXML);
 
 			this.cbBackup.SelectedIndex = this.settings.Backup;

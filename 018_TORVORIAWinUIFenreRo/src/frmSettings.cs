@@ -98,7 +98,7 @@ namespace TORVORIA.WinUI.FenreRo
         /// Holds the line count values shown on the Line, Character and Advanced tabs; it starts as
         /// a new instance.
         /// </summary>
-        private TORVORIA.BusinessObjects.Settings.WinUISettings.CounterSettings count = new CounterSettings();
+        private TORVORIA.BusinessObjects.Entities.Settings.CounterSettings count = new TORVORIA.BusinessObjects.Entities.Settings.CounterSettings();
 
 		/// <summary>
 		/// The auth object supplies both the user name and the permission checked on save. Settings
@@ -1270,10 +1270,10 @@ namespace TORVORIA.WinUI.FenreRo
 				settings.TemplateAsReportType = osTemplateAsType.CheckedIndex;
 				settings.AssociateNextDictation = osAssociateNextDictation.CheckedIndex;
 
-				// The executable path cut at its last backslash is the program folder, and
+				// The executable path cut at its last separator is the program folder, and
 				// GetParent climbs one level above it. For C:\A\B\app.exe the file is C:\A\ plus
 				// the user name plus _selnerio.xml, so each user gets a separate settings file.
-				string path = System.IO.Directory.GetParent(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"))) + "\\" + currentUser.Username + "_selnerio.xml";
+				string path = System.IO.Directory.GetParent(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar))) + "\\" + currentUser.Username + "_selnerio.xml";
 				settings.Save(path);
 
 				// Line count values are written only for users allowed to change them; everyone
