@@ -70,6 +70,9 @@ namespace TORVORIA.WinUI.FenreRo
 		public frmMain(TORVORIA.BusinessRules.Security.Authentication TORVORIAAuthObject)
 		{
 			InitializeComponent();
+			// Set before the window is shown: changing it recreates the window handle, and under
+			// Mono that raises Load (and so Login) a second time.
+			this.ShowInTaskbar = true;
             
 			this.currentDataFile = null;
 			this.currentFileList = new System.Collections.ArrayList();
@@ -497,7 +500,6 @@ namespace TORVORIA.WinUI.FenreRo
 		{
 			try
 			{
-				this.ShowInTaskbar = true;
 				this.cbBackup.SelectedIndex = 0;
 
 				this.lblInvalidLogin.SendToBack();
@@ -676,51 +678,56 @@ namespace TORVORIA.WinUI.FenreRo
                     log.Debug("Trying to connect...");
 					this.Connect();
 
-					// The upload path runs when the recorder has files or the pending folder still
-					// has supported files left from an earlier run.
-					if (this.Recorder.IsConnected() && (this.Recorder.GetNumberFilesTotal() > 0 || this.Recorder.FileFormats.GetSupportedFileCount(this.pendingDirectory) > 0))
+					// The checks below show dialogs and change the window's controls, so they run on the
+					// window's own thread; the worker only connects and waits.
+					this.Invoke((MethodInvoker)delegate
 					{
-						// User lookups, authorization and clock sync run only when a different
-						// recorder ID appears. lastRecorderInfo starts at -1 so that the first
-						// recorder always triggers them.
-						if (this.lastRecorderInfo != this.Recorder.GetRecorderInfo())
+						// The upload path runs when the recorder has files or the pending folder still
+						// has supported files left from an earlier run.
+						if (this.Recorder.IsConnected() && (this.Recorder.GetNumberFilesTotal() > 0 || this.Recorder.FileFormats.GetSupportedFileCount(this.pendingDirectory) > 0))
 						{
-							this.lblInvalidLogin.Text = "Obtaining user information.";
-							this.lblInvalidLogin.BringToFront();
-							this.GetUserAssociations(this.currentUser.UserID);
+							// User lookups, authorization and clock sync run only when a different
+							// recorder ID appears. lastRecorderInfo starts at -1 so that the first
+							// recorder always triggers them.
+							if (this.lastRecorderInfo != this.Recorder.GetRecorderInfo())
+							{
+								this.lblInvalidLogin.Text = "Obtaining user information.";
+								this.lblInvalidLogin.BringToFront();
+								this.GetUserAssociations(this.currentUser.UserID);
 
-							this.lblInvalidLogin.Text = "Checking authorization.";
-							this.AuthorizeRecorder();
+								this.lblInvalidLogin.Text = "Checking authorization.";
+								this.AuthorizeRecorder();
 
-							this.lblInvalidLogin.Text = "Obtaining user preferences.";
-							this.currentPractitionerID = this.Recorder.GetRecorderInfo();
-							this.GetUserDefaults(this.currentPractitionerID);
+								this.lblInvalidLogin.Text = "Obtaining user preferences.";
+								this.currentPractitionerID = this.Recorder.GetRecorderInfo();
+								this.GetUserDefaults(this.currentPractitionerID);
 
-							this.lblInvalidLogin.Text = "Synchronizing recorder.";
-							this.SetRecorderInfo(this.Recorder.GetRecorderInfo());
+								this.lblInvalidLogin.Text = "Synchronizing recorder.";
+								this.SetRecorderInfo(this.Recorder.GetRecorderInfo());
 
-							// lastRecorderInfo is also used below: -1 means no recorder has been
-							// processed yet. This decides which "no dictations" message is shown.
-							this.lastRecorderInfo = this.Recorder.GetRecorderInfo();
-							Recorder.SetSystemTime();
+								// lastRecorderInfo is also used below: -1 means no recorder has been
+								// processed yet. This decides which "no dictations" message is shown.
+								this.lastRecorderInfo = this.Recorder.GetRecorderInfo();
+								Recorder.SetSystemTime();
 
-							this.lblInvalidLogin.SendToBack();
+								this.lblInvalidLogin.SendToBack();
+							}
+
+							if (this.UserAuthorized())
+								this.ConfirmUpload();
 						}
-
-						if (this.UserAuthorized())
-							this.ConfirmUpload();
-					}
-					else if (this.Recorder.IsConnected() && this.Recorder.GetNumberFilesTotal() == 0)
-					{
-						// The branch order matters here. A connected recorder with zero files
-						// reaches this branch only when the pending folder is also empty.
-						if (this.lastRecorderInfo == -1)
-							this.DisplayMessage("No dictations found on recorder. Please plug in another recorder to continue.", true);
+						else if (this.Recorder.IsConnected() && this.Recorder.GetNumberFilesTotal() == 0)
+						{
+							// The branch order matters here. A connected recorder with zero files
+							// reaches this branch only when the pending folder is also empty.
+							if (this.lastRecorderInfo == -1)
+								this.DisplayMessage("No dictations found on recorder. Please plug in another recorder to continue.", true);
+							else
+								this.DisplayMessage("All files queued successfully! Please plug in another recorder to continue.", true);
+						}
 						else
-							this.DisplayMessage("All files queued successfully! Please plug in another recorder to continue.", true);
-					}
-					else
-						this.DisplayMessage("Looking for recorder. Please wait.", true);
+							this.DisplayMessage("Looking for recorder. Please wait.", true);
+					});
 
 
 					// This is the polling interval. Together with the 5-second sleep in Connect,
@@ -1005,8 +1012,9 @@ namespace TORVORIA.WinUI.FenreRo
 				try
 				{
 					// The polling loop is stopped once files are on screen for confirmation.
-					// ConfirmUpload runs on that same thread, so the abort ends the current thread
-					// after the dialog state is set. QueueUploads starts a new poller.
+					// ConfirmUpload runs on the window's thread for the poller, which waits for it,
+					// so the abort ends the poller after the dialog state is set. QueueUploads starts
+					// a new poller.
 					RecCheck.Abort();	
 				}
 				catch {}
@@ -1300,7 +1308,7 @@ namespace TORVORIA.WinUI.FenreRo
 				{
 					string tempLength = this.Recorder.GetFileLength(files[i]);
 					bool tempPriority = this.Recorder.GetFilePriority(files[i]);
-					this.AddRowToGrid(files[i].Substring(files[i].LastIndexOf(@"\")+1), tempLength, tempPriority);
+					this.AddRowToGrid(Path.GetFileName(files[i]), tempLength, tempPriority);
 				}
 			}
 		}
