@@ -139,6 +139,18 @@ namespace Infragistics.Win.UltraWinTabControl
             showing = true;
             try
             {
+                // Mono's tab control leaves the next page hidden when the selected page goes, so a
+                // tab being hidden hands the selection to a visible one first.
+                foreach (UltraTab tab in tabs)
+                {
+                    if (!tab.Visible && tab.Page == strip.SelectedTab)
+                        foreach (UltraTab other in tabs)
+                            if (other.Visible && strip.TabPages.Contains(other.Page))
+                            {
+                                strip.SelectedTab = other.Page;
+                                break;
+                            }
+                }
                 foreach (UltraTab tab in tabs)
                 {
                     if (tab.TabPage != null && tab.TabPage.Parent != tab.Page)
