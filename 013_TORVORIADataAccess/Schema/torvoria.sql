@@ -124,7 +124,7 @@ CREATE TABLE exceptionlog (
 );
 
 -- The care providers of the user's office (of office p_oid when given).
-CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer)
+CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer DEFAULT NULL)
 RETURNS TABLE ("practitionerID" integer, "practitionerFullName" text)
 LANGUAGE sql STABLE AS $$
     SELECT p.practitionerid, trim(u.firstname || ' ' || u.lastname)
@@ -150,10 +150,11 @@ LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT defaulttranscriberid FROM practitioners WHERE practitionerid = p_practitionerid), 0);
 $$;
 
+-- A user's name and username (the recorder uploader names a recorder's files after the username).
 CREATE FUNCTION torvoria_getname(p_uid integer)
-RETURNS TABLE (title citext, "firstName" citext, "middleName" citext, "lastName" citext)
+RETURNS TABLE (title citext, "firstName" citext, "middleName" citext, "lastName" citext, username citext)
 LANGUAGE sql STABLE AS $$
-    SELECT u.title, u.firstname, u.middlename, u.lastname FROM users u WHERE u.userid = p_uid;
+    SELECT u.title, u.firstname, u.middlename, u.lastname, u.username FROM users u WHERE u.userid = p_uid;
 $$;
 
 CREATE FUNCTION torvoria_getannouncement(p_officeid integer)
