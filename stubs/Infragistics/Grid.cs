@@ -524,6 +524,20 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!filling)
                     OnViewSelectionChanged();
             };
+            // Mono's combo cell shows the stored value itself: the value list's text is shown here.
+            View.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
+            {
+                DataGridViewComboBoxColumn combo = e.ColumnIndex < 0 ? null : View.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+                ValueListItemsCollection items = combo == null ? null : combo.DataSource as ValueListItemsCollection;
+                if (items == null || e.Value == null)
+                    return;
+                foreach (ValueListItem item in items)
+                    if (item.DataValue != null && item.DataValue.ToString() == e.Value.ToString())
+                    {
+                        e.Value = item.DisplayText;
+                        e.FormattingApplied = true;
+                    }
+            };
             View.KeyDown += delegate(object sender, KeyEventArgs e) { OnKeyDown(e); };
             View.KeyUp += delegate(object sender, KeyEventArgs e) { OnKeyUp(e); };
             View.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
