@@ -24,7 +24,9 @@ namespace TORVORIA.BusinessRules.Security
         {
 			dataReader = new ReadData(useWebServices, username, passwordHash);
             dataWriter = new WriteData(useWebServices, username, passwordHash);
-            long[] newAcl = dataReader.GetAuthExtended(userID);
+            // ReadData.GetAuthExtended answers null over web services; ClientReadData reads both ways
+            string speciality;
+            long[] newAcl = new ClientReadData(useWebServices, username, passwordHash).GetAuthExtended(userID, out speciality);
 
             this.userID = userID;
             this.acl1 = newAcl[0];

@@ -20,7 +20,7 @@ namespace TORVORIA.Tests.BusinessRules
     {
         const string ConnString = "Host=127.0.0.1;Port=5432;Database=torvoria;Username=torvoria;Password=torvoria";
         const string Password = "Typ1st-Pass";
-        const int AccessCode = 4 | 0x10000000; // transcriber, mini transcriber
+        const int AccessCode = 4 | 0x400000 | 0x10000000; // transcriber, client folders, mini transcriber
 
         readonly string username = "mt" + Guid.NewGuid().ToString("N").Substring(0, 12);
         readonly int officeID, userID;
@@ -69,9 +69,35 @@ namespace TORVORIA.Tests.BusinessRules
             Assert.True(auth.IsTranscriber);
             Assert.True(auth.MiniTranscriber);
             Assert.False(auth.IsPractitioner);
+            Assert.True(auth.CanAccessClientFolders);
+            Assert.False(auth.CanEditAddressBook);
 
             Assert.False(new Authentication(false, username, "Typ1st-Wrong").Authenticated);
             Assert.False(new Authentication(false, "nobody" + username, Password).Authenticated);
+        }
+
+        [Fact]
+        public void DesktopOptionsComeFromTheExtendedPermissionsAndTheOffice()
+        {
+            using (var conn = new NpgsqlConnection(ConnString))
+            {
+                conn.Open();
+                var cmd = new NpgsqlCommand("UPDATE users SET acl1 = 8, acl2 = 3 WHERE userid = @u; " +
+                    "UPDATE offices SET enableadvancedpooling = true WHERE officeid = @o", conn);
+                cmd.Parameters.AddWithValue("u", userID);
+                cmd.Parameters.AddWithValue("o", officeID);
+                cmd.ExecuteNonQuery();
+            }
+            Authentication auth = new Authentication(false, username, Password);
+            AuthenticationExtended authEx = new AuthenticationExtended(userID, false, username, auth.PasswordHash);
+
+            Assert.True(authEx.EnableShadowCopy);
+            Assert.True(authEx.IsPortalFinalVisible);
+            Assert.False(authEx.IsPortalInboxVisible);
+            Assert.True(auth.EnableGrammarCheck);
+            Assert.False(auth.ShowPoolInfoInBallonTip);
+            Assert.False(auth.ShowAttendingDropdown);
+            Assert.True(auth.EnableAdvancedPooling);
         }
 
         [Fact]
