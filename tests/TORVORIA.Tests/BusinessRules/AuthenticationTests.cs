@@ -16,6 +16,14 @@ namespace TORVORIA.Tests.BusinessRules
     /// database), the stored login (AuthObjectStorage, SerializeEx) and the shadow copies a
     /// logged-in transcriptionist gets. Each test adds its own office and user and removes them.
     /// </summary>
+    // The stored login makes a SOAP client, which under Mono swaps the configuration: these tests
+    // run alone.
+    [CollectionDefinition("Authentication", DisableParallelization = true)]
+    public class AuthenticationCollection
+    {
+    }
+
+    [Collection("Authentication")]
     public class AuthenticationTests : IDisposable
     {
         const string ConnString = "Host=127.0.0.1;Port=5432;Database=torvoria;Username=torvoria;Password=torvoria";
