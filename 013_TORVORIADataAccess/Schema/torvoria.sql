@@ -183,7 +183,7 @@ CREATE TABLE exceptionlog (
 );
 
 -- The care providers of the user's office (of office p_oid when given).
-CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer)
+CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer DEFAULT NULL)
 RETURNS TABLE ("practitionerID" integer, "practitionerFullName" text)
 LANGUAGE sql STABLE AS $$
     SELECT p.practitionerid, trim(u.firstname || ' ' || u.lastname)
@@ -249,4 +249,14 @@ CREATE FUNCTION torvoria_addexceptionlog(p_userid integer, p_summary citext, p_d
 RETURNS void
 LANGUAGE sql AS $$
     INSERT INTO exceptionlog (userid, callingfunction, message) VALUES (p_userid, p_summary, p_details);
+$$;
+
+-- ---------------------------------------------------------------- [server] the transcription client's reads
+-- (016's jobs through ClientDataReadWrapper.asmx; the stand-in server runs them through ClientReadData)
+
+-- A user's login name.
+CREATE FUNCTION torvoria_getusernameold(p_userid integer)
+RETURNS citext
+LANGUAGE sql STABLE AS $$
+    SELECT u.username FROM users u WHERE u.userid = p_userid;
 $$;

@@ -394,7 +394,7 @@ namespace TORVORIA.BusinessObjects.Services
 			else
 			{
 				ds = ClientReadAccess.GetTranscriberInbox(transcriberID, cpFirstName, cpLastName, startDate, endDate,
-					routing, fileName, entityData.GetXmlSchema(), entityData.TranscriberInbox.TableName);
+					routing, fileName, entityData.TranscriberInbox.TableName, entityData.GetXmlSchema());
 			}
 			entityData.Merge(ds);
 			return entityData;
