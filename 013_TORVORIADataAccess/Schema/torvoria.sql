@@ -260,3 +260,71 @@ RETURNS citext
 LANGUAGE sql STABLE AS $$
     SELECT u.username FROM users u WHERE u.userid = p_userid;
 $$;
+
+-- Settings that hold for the whole system, one typed value each (GlobalSettings).
+CREATE TABLE globalsettings (
+    settingname     citext PRIMARY KEY,
+    intvalue        integer,
+    boolvalue       boolean,
+    bigintvalue     bigint,
+    varcharvalue    citext,
+    floatvalue      real,
+    datetimevalue   timestamp
+);
+
+CREATE FUNCTION torvoria_getglobalsetting(p_settingname citext)
+RETURNS TABLE ("IntValue" integer, "BoolValue" boolean, "BigIntValue" bigint, "VarcharValue" citext,
+               "FloatValue" real, "DateTimeValue" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT g.intvalue, g.boolvalue, g.bigintvalue, g.varcharvalue, g.floatvalue, g.datetimevalue
+    FROM globalsettings g WHERE g.settingname = p_settingname;
+$$;
+
+-- ---------------------------------------------------------------- [server] the transcription client's writes
+-- (016's jobs through ClientDataWriteWrapper.asmx; the stand-in server runs them through ClientWriteData)
+
+ALTER TABLE users ADD COLUMN IF NOT EXISTS lastactive timestamp, ADD COLUMN IF NOT EXISTS appversion citext,
+                  ADD COLUMN IF NOT EXISTS inpool boolean NOT NULL DEFAULT false;
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS dictationstatus citext, ADD COLUMN IF NOT EXISTS holdflag citext,
+                       ADD COLUMN IF NOT EXISTS holdbyuser integer, ADD COLUMN IF NOT EXISTS rejectionreason citext,
+                       ADD COLUMN IF NOT EXISTS rejectedby integer, ADD COLUMN IF NOT EXISTS rejectedtranscription bytea;
+
+-- A transcriptionist is active (the toolbar's keep-alive).
+CREATE FUNCTION torvoria_resetlastactive(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET lastactive = now() WHERE userid = p_userid;
+$$;
+
+-- The client version a user logged in with.
+CREATE FUNCTION torvoria_appversion(p_userid integer, p_appversion citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET appversion = p_appversion WHERE userid = p_userid;
+$$;
+
+-- A transcriptionist leaves the dictation pools (logout).
+CREATE FUNCTION torvoria_pool_logoutmt(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET inpool = false WHERE userid = p_userid;
+$$;
+
+-- Puts a dictation on hold with a coloured flag (the hold button's flag letter).
+CREATE FUNCTION torvoria_holddictation(p_dictationid bigint, p_flag citext, p_holdbyuser integer DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dictationstatus = 'Hold', holdflag = p_flag, holdbyuser = p_holdbyuser
+    WHERE dictationid = p_dictationid;
+$$;
+
+-- Rejects a dictation with its reason, keeping the (encrypted) transcription typed so far.
+CREATE FUNCTION torvoria_rejectdictation(p_dictationid bigint, p_transcription bytea, p_transcriptiontime numeric,
+                                         p_transcriptionuploadby integer, p_transcriptionfilesize numeric,
+                                         p_rejectionreason citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dictationstatus = 'Rejected', rejectionreason = p_rejectionreason,
+                          rejectedby = p_transcriptionuploadby, rejectedtranscription = p_transcription
+    WHERE dictationid = p_dictationid;
+$$;

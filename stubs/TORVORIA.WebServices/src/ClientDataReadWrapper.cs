@@ -44,5 +44,15 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetUsername(userID);
         }
+
+        /// <summary>
+        /// One global setting's row (IntValue, BoolValue, ... columns), as GlobalSettings reads it.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetGlobalSetting(string settingName, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetGlobalSetting(settingName);
+        }
     }
 }

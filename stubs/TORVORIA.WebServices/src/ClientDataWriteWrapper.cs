@@ -59,5 +59,52 @@ namespace TORVORIA.WebServices
                 priority, enCryptData, mimeType, fileName, dictationLength, phoneMinutes, workTypeKey, mrn, dov, jobNumber,
                 ignoreVisitProvider, mrnIsEncounterID, locationKey, phoneJobID);
         }
+
+        [WebMethod]
+        public void HoldDictation(long dictationID, char flag, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).HoldDictation(dictationID, flag);
+        }
+
+        [WebMethod]
+        public void HoldDictation2(long dictationID, char flag, int holdByUser, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).HoldDictation(dictationID, flag, holdByUser);
+        }
+
+        [WebMethod]
+        public void RejectDictation(long dictationID, [XmlElement(DataType = "base64Binary")] byte[] transcriptionData, string rejectReason,
+            int rejectedByUser, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).RejectDictation(dictationID, transcriptionData, rejectReason, rejectedByUser);
+        }
+
+        [WebMethod]
+        public bool ResetLastActive(int userID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).ResetLastActive(userID);
+            return true;
+        }
+
+        /// <summary>
+        /// The client sends no credentials with this one.
+        /// </summary>
+        [WebMethod]
+        public bool UpdateAppVersion(int userID, string version)
+        {
+            new ClientWriteData(false, null, null).UpdateAppVersion(userID, version);
+            return true;
+        }
+
+        [WebMethod]
+        public void PoolLogoutMT(int userID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).PoolLogoutMT(userID);
+        }
     }
 }

@@ -202,5 +202,46 @@ namespace TORVORIA.Tests.Server
                 }
             }
         }
+
+        long AddDictation(string fileName)
+        {
+            return new ClientWriteData(true, username, hash).AddDictation3(userID, userID, userID, locationID, "Normal", new byte[] { 1, 2, 3 },
+                "audio/wav", fileName, 10m, 0m, null, null, null, null, false, false, null);
+        }
+
+        object[] DictationRow(long dictationID, string columns)
+        {
+            using (var conn = new NpgsqlConnection(ConnString))
+            {
+                conn.Open();
+                var cmd = new NpgsqlCommand("SELECT " + columns + " FROM dictations WHERE dictationid = @d", conn);
+                cmd.Parameters.AddWithValue("d", dictationID);
+                using (var reader = cmd.ExecuteReader())
+                {
+                    Assert.True(reader.Read());
+                    object[] values = new object[reader.FieldCount];
+                    reader.GetValues(values);
+                    return values;
+                }
+            }
+        }
+
+        [Fact]
+        public void AHeldDictationKeepsItsFlag()
+        {
+            long dictationID = AddDictation(username + "-12132026-121500.wav");
+            new ClientWriteData(true, username, hash).HoldDictation(dictationID, 'R', userID);
+            Assert.Equal(new object[] { "Hold", "R", userID }, DictationRow(dictationID, "dictationstatus::text, holdflag::text, holdbyuser"));
+        }
+
+        [Fact]
+        public void ARejectedDictationKeepsItsReason()
+        {
+            long dictationID = AddDictation(username + "-12132026-131500.wav");
+            new ClientWriteData(true, username, hash).RejectDictation(dictationID, new byte[] { 7, 7, 7 }, "SELNERIO: no audio", userID);
+            object[] row = DictationRow(dictationID, "dictationstatus::text, rejectionreason::text, rejectedby, rejectedtranscription");
+            Assert.Equal(new object[] { "Rejected", "SELNERIO: no audio", userID }, new[] { row[0], row[1], row[2] });
+            Assert.NotEqual(new byte[] { 7, 7, 7 }, (byte[])row[3]);
+        }
     }
 }
