@@ -54,5 +54,36 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return TORVORIA.DataAccess.ClientReadAccess.GetGlobalSetting(settingName);
         }
+
+        /// <summary>
+        /// The transcriptionist's short text; the client merges the first table into its ShortText.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetShortText(int transcriberID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            bool fetched = false;
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetShortText(transcriberID, ref fetched).ShortText.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// The templates of the transcriptionist's care providers, as the data layer gives them (the client
+        /// merges them into Template or Template2).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTemplatesForMT(int mtUserID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetTemplatesForMT(mtUserID);
+        }
+
+        [WebMethod]
+        public DataSet GetTemplateFile(int documentTemplateID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTemplateFile(documentTemplateID);
+        }
     }
 }

@@ -106,5 +106,23 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdHash);
             new ClientWriteData(false, username, pwdHash).PoolLogoutMT(userID);
         }
+
+        [WebMethod]
+        [SoapDocumentMethod(NS + "UpdateShortText", RequestNamespace = DICTATION_NS, ResponseNamespace = NS, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public void UpdateShortText(long shortTextID, int officeID, [XmlElement(IsNullable = true)] int? practitionerID,
+            [XmlElement(IsNullable = true)] int? transcriberID, [XmlElement(IsNullable = true)] char? visibility,
+            [XmlElement(IsNullable = true)] char? serverExpansionStep, string typedText, string expandedText, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).UpdateShortText(shortTextID, officeID, practitionerID, transcriberID, visibility,
+                serverExpansionStep, typedText, expandedText);
+        }
+
+        [WebMethod]
+        public void DeleteShortText(long shortTextID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).DeleteShortText(shortTextID);
+        }
     }
 }
