@@ -328,3 +328,45 @@ LANGUAGE sql AS $$
                           rejectedby = p_transcriptionuploadby, rejectedtranscription = p_transcription
     WHERE dictationid = p_dictationid;
 $$;
+
+-- A transcription (the typed document) uploaded for a dictation.
+CREATE TABLE transcriptions (
+    transcriptionid bigserial PRIMARY KEY,
+    dictationid     bigint NOT NULL,
+    transcription   bytea,
+    mimetype        citext,
+    filename        citext,
+    reporttype      citext,
+    comments        citext,
+    clinicnote      citext,
+    icd9            citext,
+    transcriberid   integer,
+    uploaddate      timestamp NOT NULL DEFAULT now()
+);
+
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS routetoid integer;
+
+-- Adds the transcription of a dictation and returns its ID. On submit the dictation goes to QA (status
+-- Q, routed to p_qarouteto) unless there is no QA reviewer or the transcriptionist may submit straight
+-- to the care provider (status N); the patient, DOV, flag and job number given are kept on the dictation.
+CREATE FUNCTION torvoria_addtranscription4(p_dictationid bigint, p_dov timestamp, p_mrn citext, p_reporttype citext,
+                                           p_data bytea, p_mimetype citext, p_filename citext, p_comments citext,
+                                           p_transcriberid integer, p_dosubmit boolean, p_qarouteto integer,
+                                           p_firstname citext, p_lastname citext, p_clinicnote citext, p_flag citext,
+                                           p_icd9 citext, p_interfacejobnumber citext, p_cansubmitdirect boolean,
+                                           p_miniclient boolean)
+RETURNS bigint
+LANGUAGE sql AS $$
+    UPDATE dictations SET
+        mrn = coalesce(p_mrn, mrn), dov = coalesce(p_dov, dov), holdflag = p_flag,
+        interfacejobnumber = coalesce(p_interfacejobnumber, interfacejobnumber),
+        dictationstatus = CASE WHEN NOT p_dosubmit THEN dictationstatus
+                               WHEN p_cansubmitdirect OR coalesce(p_qarouteto, 0) = 0 THEN 'N' ELSE 'Q' END,
+        routetoid = CASE WHEN p_dosubmit AND NOT p_cansubmitdirect AND coalesce(p_qarouteto, 0) <> 0
+                         THEN p_qarouteto ELSE routetoid END
+    WHERE dictationid = p_dictationid;
+    INSERT INTO transcriptions (dictationid, transcription, mimetype, filename, reporttype, comments, clinicnote, icd9,
+                                transcriberid)
+    VALUES (p_dictationid, p_data, p_mimetype, p_filename, p_reporttype, p_comments, p_clinicnote, p_icd9, p_transcriberid)
+    RETURNING transcriptionid;
+$$;

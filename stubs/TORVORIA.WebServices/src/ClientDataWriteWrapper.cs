@@ -17,6 +17,8 @@ namespace TORVORIA.WebServices
         public const string NS = "https://secure.transcription.example/TORVORIA.Web.Services/";
         // The namespace of the dictation upload requests' elements.
         const string DICTATION_NS = "https://services.example/Dictation.Web.Services/";
+        // The namespace of the transcription upload request's elements.
+        const string TRANSCRIPTION_NS = "https://secure.dictation-services.example/TORVORIA.Web.Services/";
 
         [WebMethod]
         [SoapDocumentMethod(NS + "AddDictation4", RequestNamespace = DICTATION_NS, ResponseNamespace = NS, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
@@ -123,6 +125,20 @@ namespace TORVORIA.WebServices
         {
             TORVORIAServices.Authorize(username, pwdHash);
             new ClientWriteData(false, username, pwdHash).DeleteShortText(shortTextID);
+        }
+
+        /// <summary>
+        /// A finished transcription: stored with its dictation, which goes on to QA or the care provider.
+        /// </summary>
+        [WebMethod]
+        [SoapDocumentMethod(NS + "AddTranscription4", RequestNamespace = TRANSCRIPTION_NS, ResponseNamespace = NS, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public long AddTranscription4(long dictationID, object dov, string mrn, string reportType, [XmlElement(DataType = "base64Binary")] byte[] data,
+            string mimeType, string fileName, string comments, int transcriberID, bool doSubmit, int qaRouteTo, string firstName, string lastName,
+            string clinicNote, char flag, string icd9, string interfaceJobNumber, bool canSubmitDirect, bool miniClient, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return new ClientWriteData(false, username, pwdHash).AddTranscription4(dictationID, fileName, data, dov, mrn, reportType, comments,
+                transcriberID, doSubmit, qaRouteTo, firstName, lastName, clinicNote, flag, icd9, interfaceJobNumber, canSubmitDirect, miniClient);
         }
     }
 }

@@ -127,7 +127,7 @@ namespace TORVORIA.Tests.Server
             using (var conn = new NpgsqlConnection(ConnString))
             {
                 conn.Open();
-                var cmd = new NpgsqlCommand("DELETE FROM dictations WHERE practitionerid = @u; DELETE FROM practitioners WHERE practitionerid = @u; " +
+                var cmd = new NpgsqlCommand("DELETE FROM transcriptions WHERE transcriberid = @u; DELETE FROM dictations WHERE practitionerid = @u; DELETE FROM practitioners WHERE practitionerid = @u; " +
                     "DELETE FROM users WHERE userid = @u; DELETE FROM locations WHERE officeid = @o; DELETE FROM offices WHERE officeid = @o", conn);
                 cmd.Parameters.AddWithValue("u", userID);
                 cmd.Parameters.AddWithValue("o", officeID);
@@ -242,6 +242,16 @@ namespace TORVORIA.Tests.Server
             object[] row = DictationRow(dictationID, "dictationstatus::text, rejectionreason::text, rejectedby, rejectedtranscription");
             Assert.Equal(new object[] { "Rejected", "SELNERIO: no audio", userID }, new[] { row[0], row[1], row[2] });
             Assert.NotEqual(new byte[] { 7, 7, 7 }, (byte[])row[3]);
+        }
+
+        [Fact]
+        public void AnUploadedTranscriptionGoesToQA()
+        {
+            long dictationID = AddDictation(username + "-12132026-141500.wav");
+            long transcriptionID = new ClientWriteData(true, username, hash).AddTranscription4(dictationID, "report.doc", new byte[] { 9, 9 },
+                new DateTime(2026, 12, 1), "MRN-7", "Consult", "", userID, 42, "Ann", "Lee", "", 'G', "", "J-1", false, false);
+            Assert.True(transcriptionID > 0);
+            Assert.Equal(new object[] { "Q", 42, "MRN-7" }, DictationRow(dictationID, "dictationstatus::text, routetoid, mrn::text"));
         }
     }
 }
