@@ -85,5 +85,22 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetTemplateFile(documentTemplateID);
         }
+
+        /// <summary>
+        /// A dictation's file row, its audio decrypted (the client plays it as it comes).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetDictationFile(long dictationID, bool getAudioFile, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDictationFile(dictationID, getAudioFile);
+        }
+
+        [WebMethod]
+        public DataSet GetDictationProperties(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDictationProperties(dictationID);
+        }
     }
 }

@@ -253,5 +253,14 @@ namespace TORVORIA.Tests.Server
             Assert.True(transcriptionID > 0);
             Assert.Equal(new object[] { "Q", 42, "MRN-7" }, DictationRow(dictationID, "dictationstatus::text, routetoid, mrn::text"));
         }
+
+        [Fact]
+        public void AnUploadedDictationPlaysBackAsRecorded()
+        {
+            long dictationID = AddDictation(username + "-12132026-151500.wav");
+            System.Data.DataSet file = new ClientReadData(true, username, hash).GetDictationFile(dictationID, true);
+            Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])file.Tables[0].Rows[0][0]);
+            Assert.Equal(username + "-12132026-151500.wav", file.Tables[0].Rows[0]["dictationFileName"]);
+        }
     }
 }
