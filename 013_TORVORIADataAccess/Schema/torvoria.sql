@@ -370,3 +370,49 @@ LANGUAGE sql AS $$
     VALUES (p_dictationid, p_data, p_mimetype, p_filename, p_reporttype, p_comments, p_clinicnote, p_icd9, p_transcriberid)
     RETURNING transcriptionid;
 $$;
+
+-- Who did what to a dictation, and when.
+CREATE TABLE dictationaudit (
+    dictationauditid bigserial PRIMARY KEY,
+    dictationid     bigint NOT NULL,
+    userid          integer,
+    accesstype      citext,
+    accessdetails   citext,
+    accessdate      timestamp NOT NULL DEFAULT now()
+);
+
+CREATE FUNCTION torvoria_adddictationaudit(p_dictationid bigint, p_userid integer, p_accesstype citext, p_accessdetails citext)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO dictationaudit (dictationid, userid, accesstype, accessdetails)
+    VALUES (p_dictationid, p_userid, p_accesstype, p_accessdetails);
+$$;
+
+-- Dictations waiting for a QA reviewer's check (status Q, routed to the reviewer); the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberqa(p_transcriberid integer, p_mrn citext, p_firstname citext, p_lastname citext,
+                                          p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "Priority" citext, "DictationFileName" citext, "DictationUploadTime" timestamp,
+               "PractitionerID" integer, "DictationLength" numeric, "MRN" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.priority, d.dictationfilename, d.uploaddate, d.practitionerid, d.dictationlength, d.mrn
+    FROM dictations d
+    WHERE d.dictationstatus = 'Q' AND d.routetoid = p_transcriberid
+      AND (coalesce(p_mrn, '') = '' OR d.mrn = p_mrn)
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate;
+$$;
+
+-- A transcriptionist's rejected dictations; the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberrejected(p_transcriberid integer, p_mrn citext, p_firstname citext, p_lastname citext,
+                                                p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "Priority" citext, "DictationFileName" citext, "DictationUploadTime" timestamp,
+               "PractitionerID" integer, "DictationLength" numeric, "MRN" citext, "RejectionReason" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.priority, d.dictationfilename, d.uploaddate, d.practitionerid, d.dictationlength, d.mrn,
+           d.rejectionreason
+    FROM dictations d
+    WHERE d.dictationstatus = 'Rejected' AND d.transcriberid = p_transcriberid
+      AND (coalesce(p_mrn, '') = '' OR d.mrn = p_mrn)
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate;
+$$;

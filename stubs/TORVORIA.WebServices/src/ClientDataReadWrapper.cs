@@ -102,5 +102,27 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetDictationProperties(dictationID);
         }
+
+        /// <summary>
+        /// The QA reviewer's queue (UserFolders TranscriberQA).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTranscriberQA(int transcriberID, string mrn, string fileName, string firstName, string lastName, string tableName,
+            string xmlSchema, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTranscriberQA(transcriberID, mrn, fileName, firstName, lastName);
+        }
+
+        /// <summary>
+        /// The transcriptionist's rejected dictations (UserFolders TranscriberRejected).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTranscriberRejected(int transcriberID, string mrn, string fileName, string firstName, string lastName, string tableName,
+            string xmlSchema, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTranscriberRejected(transcriberID, mrn, fileName, firstName, lastName);
+        }
     }
 }

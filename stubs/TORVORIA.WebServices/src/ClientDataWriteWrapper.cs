@@ -140,5 +140,12 @@ namespace TORVORIA.WebServices
             return new ClientWriteData(false, username, pwdHash).AddTranscription4(dictationID, fileName, data, dov, mrn, reportType, comments,
                 transcriberID, doSubmit, qaRouteTo, firstName, lastName, clinicNote, flag, icd9, interfaceJobNumber, canSubmitDirect, miniClient);
         }
+
+        [WebMethod]
+        public void AuditDictation(long dictationID, int userID, string accessType, string accessDetails, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).AuditDictation(dictationID, userID, accessType, accessDetails);
+        }
     }
 }
