@@ -124,5 +124,59 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetTranscriberRejected(transcriberID, mrn, fileName, firstName, lastName);
         }
+
+        // The document properties screen's lists (templates, CC physicians, patients, locations,
+        // QA reviewers, split jobs), as the data layer gives them to ClientReadData.
+
+        [WebMethod]
+        public DataSet GetTemplatesForPractitioner(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTemplatesForPractitioner(dictationID);
+        }
+
+        [WebMethod]
+        public DataSet GetCCPhysicianList(long dictationID, string queryText, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetCCPhysicianList(dictationID, queryText);
+        }
+
+        [WebMethod]
+        public DataSet GetPatientList(long dictationID, string queryText, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPatientList(dictationID, queryText);
+        }
+
+        [WebMethod]
+        public int GetPriorLocationForDictation(long dictationID, string mrn, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetPriorLocationForDictation(dictationID, mrn);
+        }
+
+        [WebMethod]
+        public DataSet GetLocations(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetLocations(dictationID).Locations.Copy());
+            return ds;
+        }
+
+        [WebMethod]
+        public DataSet GetQARoutingList(int officeID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetQARoutingList(officeID);
+        }
+
+        [WebMethod]
+        public DataSet GetSplitJobProperties(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetSplitJobProperties(dictationID);
+        }
     }
 }

@@ -147,5 +147,79 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdHash);
             new ClientWriteData(false, username, pwdHash).AuditDictation(dictationID, userID, accessType, accessDetails);
         }
+
+        // The document properties a transcriptionist sets on a dictation.
+
+        [WebMethod]
+        public void AddCCPhysicianToDictation2(long dictationID, long addressBookID, object addressBookContactID, bool primaryCC, int splitIndex,
+            string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).AddCCPhysicianToDictation(dictationID, addressBookID, addressBookContactID, primaryCC, splitIndex);
+        }
+
+        [WebMethod]
+        public void DelCCPhysicianFromDictation2(long dictationID, long addressBookID, object addressBookContactID, int splitIndex,
+            string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).DelCCPhysicianFromDictation(dictationID, addressBookID, addressBookContactID, splitIndex);
+        }
+
+        [WebMethod]
+        public void AttachPatientToDictation(long dictationID, string mrn, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).AttachPatientToDictation(dictationID, mrn);
+        }
+
+        [WebMethod]
+        public void AttachTemplateToDictation(long dictationID, int templateID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).AttachTemplateToDictation(dictationID, templateID);
+        }
+
+        [WebMethod]
+        public void AttachLocationToDictation(long dictationID, int locationID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).AttachLocationToDictation(dictationID, locationID);
+        }
+
+        [WebMethod]
+        public void ChangeClinicNote(long dictationID, string clinicNote, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).ChangeClinicNote(dictationID, clinicNote);
+        }
+
+        [WebMethod]
+        public void ChangeICD9(long dictationID, string icd9Code, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).ChangeICD9Codes(dictationID, icd9Code);
+        }
+
+        [WebMethod]
+        public void UpdateDictationTouchTimer(long dictationID, int userID, float addDuration, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).UpdateDictationTouchTimer(dictationID, userID, addDuration);
+        }
+
+        [WebMethod]
+        public void ChangeDictationFlag(long dictationID, char flag, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).ChangeDictationFlag(dictationID, flag);
+        }
+
+        [WebMethod]
+        public void AddDocument(long dictationID, string document, int uploadBy, string comments, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).AddDocument(dictationID, document, uploadBy, comments);
+        }
     }
 }
