@@ -259,7 +259,7 @@ CREATE TABLE exceptionlog (
 );
 
 -- The care providers of the user's office (of office p_oid when given).
-CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer)
+CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer DEFAULT NULL)
 RETURNS TABLE ("practitionerID" integer, "practitionerFullName" text)
 LANGUAGE sql STABLE AS $$
     SELECT p.practitionerid, trim(u.firstname || ' ' || u.lastname)
@@ -355,4 +355,170 @@ RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, 
 LANGUAGE sql STABLE AS $$
     SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling FROM offices o
     WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
+$$;
+
+-- ---------------------------------------------------------------- [server] the transcription client's reads
+-- (016's jobs through ClientDataReadWrapper.asmx; the stand-in server runs them through ClientReadData)
+
+-- A user's login name.
+CREATE FUNCTION torvoria_getusernameold(p_userid integer)
+RETURNS citext
+LANGUAGE sql STABLE AS $$
+    SELECT u.username FROM users u WHERE u.userid = p_userid;
+$$;
+
+-- Settings that hold for the whole system, one typed value each (GlobalSettings).
+CREATE TABLE globalsettings (
+    settingname     citext PRIMARY KEY,
+    intvalue        integer,
+    boolvalue       boolean,
+    bigintvalue     bigint,
+    varcharvalue    citext,
+    floatvalue      real,
+    datetimevalue   timestamp
+);
+
+CREATE FUNCTION torvoria_getglobalsetting(p_settingname citext)
+RETURNS TABLE ("IntValue" integer, "BoolValue" boolean, "BigIntValue" bigint, "VarcharValue" citext,
+               "FloatValue" real, "DateTimeValue" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT g.intvalue, g.boolvalue, g.bigintvalue, g.varcharvalue, g.floatvalue, g.datetimevalue
+    FROM globalsettings g WHERE g.settingname = p_settingname;
+$$;
+
+-- ---------------------------------------------------------------- [server] the transcription client's writes
+-- (016's jobs through ClientDataWriteWrapper.asmx; the stand-in server runs them through ClientWriteData)
+
+ALTER TABLE users ADD COLUMN IF NOT EXISTS lastactive timestamp, ADD COLUMN IF NOT EXISTS appversion citext,
+                  ADD COLUMN IF NOT EXISTS inpool boolean NOT NULL DEFAULT false;
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS dictationstatus citext, ADD COLUMN IF NOT EXISTS holdflag citext,
+                       ADD COLUMN IF NOT EXISTS holdbyuser integer, ADD COLUMN IF NOT EXISTS rejectionreason citext,
+                       ADD COLUMN IF NOT EXISTS rejectedby integer, ADD COLUMN IF NOT EXISTS rejectedtranscription bytea;
+
+-- A transcriptionist is active (the toolbar's keep-alive).
+CREATE FUNCTION torvoria_resetlastactive(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET lastactive = now() WHERE userid = p_userid;
+$$;
+
+-- The client version a user logged in with.
+CREATE FUNCTION torvoria_appversion(p_userid integer, p_appversion citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET appversion = p_appversion WHERE userid = p_userid;
+$$;
+
+-- A transcriptionist leaves the dictation pools (logout).
+CREATE FUNCTION torvoria_pool_logoutmt(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET inpool = false WHERE userid = p_userid;
+$$;
+
+-- Puts a dictation on hold with a coloured flag (the hold button's flag letter).
+CREATE FUNCTION torvoria_holddictation(p_dictationid bigint, p_flag citext, p_holdbyuser integer DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dictationstatus = 'Hold', holdflag = p_flag, holdbyuser = p_holdbyuser
+    WHERE dictationid = p_dictationid;
+$$;
+
+-- Rejects a dictation with its reason, keeping the (encrypted) transcription typed so far.
+CREATE FUNCTION torvoria_rejectdictation(p_dictationid bigint, p_transcription bytea, p_transcriptiontime numeric,
+                                         p_transcriptionuploadby integer, p_transcriptionfilesize numeric,
+                                         p_rejectionreason citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dictationstatus = 'Rejected', rejectionreason = p_rejectionreason,
+                          rejectedby = p_transcriptionuploadby, rejectedtranscription = p_transcription
+    WHERE dictationid = p_dictationid;
+$$;
+
+-- A transcription (the typed document) uploaded for a dictation.
+CREATE TABLE transcriptions (
+    transcriptionid bigserial PRIMARY KEY,
+    dictationid     bigint NOT NULL,
+    transcription   bytea,
+    mimetype        citext,
+    filename        citext,
+    reporttype      citext,
+    comments        citext,
+    clinicnote      citext,
+    icd9            citext,
+    transcriberid   integer,
+    uploaddate      timestamp NOT NULL DEFAULT now()
+);
+
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS routetoid integer;
+
+-- Adds the transcription of a dictation and returns its ID. On submit the dictation goes to QA (status
+-- Q, routed to p_qarouteto) unless there is no QA reviewer or the transcriptionist may submit straight
+-- to the care provider (status N); the patient, DOV, flag and job number given are kept on the dictation.
+CREATE FUNCTION torvoria_addtranscription4(p_dictationid bigint, p_dov timestamp, p_mrn citext, p_reporttype citext,
+                                           p_data bytea, p_mimetype citext, p_filename citext, p_comments citext,
+                                           p_transcriberid integer, p_dosubmit boolean, p_qarouteto integer,
+                                           p_firstname citext, p_lastname citext, p_clinicnote citext, p_flag citext,
+                                           p_icd9 citext, p_interfacejobnumber citext, p_cansubmitdirect boolean,
+                                           p_miniclient boolean)
+RETURNS bigint
+LANGUAGE sql AS $$
+    UPDATE dictations SET
+        mrn = coalesce(p_mrn, mrn), dov = coalesce(p_dov, dov), holdflag = p_flag,
+        interfacejobnumber = coalesce(p_interfacejobnumber, interfacejobnumber),
+        dictationstatus = CASE WHEN NOT p_dosubmit THEN dictationstatus
+                               WHEN p_cansubmitdirect OR coalesce(p_qarouteto, 0) = 0 THEN 'N' ELSE 'Q' END,
+        routetoid = CASE WHEN p_dosubmit AND NOT p_cansubmitdirect AND coalesce(p_qarouteto, 0) <> 0
+                         THEN p_qarouteto ELSE routetoid END
+    WHERE dictationid = p_dictationid;
+    INSERT INTO transcriptions (dictationid, transcription, mimetype, filename, reporttype, comments, clinicnote, icd9,
+                                transcriberid)
+    VALUES (p_dictationid, p_data, p_mimetype, p_filename, p_reporttype, p_comments, p_clinicnote, p_icd9, p_transcriberid)
+    RETURNING transcriptionid;
+$$;
+
+-- Who did what to a dictation, and when.
+CREATE TABLE dictationaudit (
+    dictationauditid bigserial PRIMARY KEY,
+    dictationid     bigint NOT NULL,
+    userid          integer,
+    accesstype      citext,
+    accessdetails   citext,
+    accessdate      timestamp NOT NULL DEFAULT now()
+);
+
+CREATE FUNCTION torvoria_adddictationaudit(p_dictationid bigint, p_userid integer, p_accesstype citext, p_accessdetails citext)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO dictationaudit (dictationid, userid, accesstype, accessdetails)
+    VALUES (p_dictationid, p_userid, p_accesstype, p_accessdetails);
+$$;
+
+-- Dictations waiting for a QA reviewer's check (status Q, routed to the reviewer); the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberqa(p_transcriberid integer, p_mrn citext, p_firstname citext, p_lastname citext,
+                                          p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "Priority" citext, "DictationFileName" citext, "DictationUploadTime" timestamp,
+               "PractitionerID" integer, "DictationLength" numeric, "MRN" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.priority, d.dictationfilename, d.uploaddate, d.practitionerid, d.dictationlength, d.mrn
+    FROM dictations d
+    WHERE d.dictationstatus = 'Q' AND d.routetoid = p_transcriberid
+      AND (coalesce(p_mrn, '') = '' OR d.mrn = p_mrn)
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate;
+$$;
+
+-- A transcriptionist's rejected dictations; the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberrejected(p_transcriberid integer, p_mrn citext, p_firstname citext, p_lastname citext,
+                                                p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "Priority" citext, "DictationFileName" citext, "DictationUploadTime" timestamp,
+               "PractitionerID" integer, "DictationLength" numeric, "MRN" citext, "RejectionReason" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.priority, d.dictationfilename, d.uploaddate, d.practitionerid, d.dictationlength, d.mrn,
+           d.rejectionreason
+    FROM dictations d
+    WHERE d.dictationstatus = 'Rejected' AND d.transcriberid = p_transcriberid
+      AND (coalesce(p_mrn, '') = '' OR d.mrn = p_mrn)
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate;
 $$;

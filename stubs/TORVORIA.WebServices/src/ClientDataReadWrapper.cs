@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Web.Services;
 using TORVORIA.BusinessObjects.Services;
-using TORVORIA.BusinessObjects.XSD;
 
 namespace TORVORIA.WebServices
 {
@@ -47,41 +46,137 @@ namespace TORVORIA.WebServices
         }
 
         /// <summary>
+        /// One global setting's row (IntValue, BoolValue, ... columns), as GlobalSettings reads it.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetGlobalSetting(string settingName, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetGlobalSetting(settingName);
+        }
+
+        /// <summary>
         /// The transcriptionist's short text; the client merges the first table into its ShortText.
         /// </summary>
         [WebMethod]
         public DataSet GetShortText(int transcriberID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            bool fetchSucceeded = false;
-            UserSettings shortText = new ClientReadData(false, username, pwdhash).GetShortText(transcriberID, ref fetchSucceeded);
-            if (!fetchSucceeded)
-                throw new Exception("Unable to read the short text of user " + transcriberID);
+            bool fetched = false;
             DataSet ds = new DataSet();
-            ds.Tables.Add(shortText.ShortText.Copy());
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetShortText(transcriberID, ref fetched).ShortText.Copy());
             return ds;
         }
 
         /// <summary>
-        /// The templates of the practitioners a transcriptionist types for (first table: Template2).
+        /// The templates of the transcriptionist's care providers, as the data layer gives them (the client
+        /// merges them into Template or Template2).
         /// </summary>
         [WebMethod]
         public DataSet GetTemplatesForMT(int mtUserID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetTemplatesForMT2(mtUserID).Template2.Copy());
-            return ds;
+            return TORVORIA.DataAccess.ClientReadAccess.GetTemplatesForMT(mtUserID);
         }
 
-        /// <summary>
-        /// The file of a template (templateFile).
-        /// </summary>
         [WebMethod]
         public DataSet GetTemplateFile(int documentTemplateID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetTemplateFile(documentTemplateID);
+        }
+
+        /// <summary>
+        /// A dictation's file row, its audio decrypted (the client plays it as it comes).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetDictationFile(long dictationID, bool getAudioFile, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDictationFile(dictationID, getAudioFile);
+        }
+
+        [WebMethod]
+        public DataSet GetDictationProperties(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDictationProperties(dictationID);
+        }
+
+        /// <summary>
+        /// The QA reviewer's queue (UserFolders TranscriberQA).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTranscriberQA(int transcriberID, string mrn, string fileName, string firstName, string lastName, string tableName,
+            string xmlSchema, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTranscriberQA(transcriberID, mrn, fileName, firstName, lastName);
+        }
+
+        /// <summary>
+        /// The transcriptionist's rejected dictations (UserFolders TranscriberRejected).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTranscriberRejected(int transcriberID, string mrn, string fileName, string firstName, string lastName, string tableName,
+            string xmlSchema, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTranscriberRejected(transcriberID, mrn, fileName, firstName, lastName);
+        }
+
+        // The document properties screen's lists (templates, CC physicians, patients, locations,
+        // QA reviewers, split jobs), as the data layer gives them to ClientReadData.
+
+        [WebMethod]
+        public DataSet GetTemplatesForPractitioner(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTemplatesForPractitioner(dictationID);
+        }
+
+        [WebMethod]
+        public DataSet GetCCPhysicianList(long dictationID, string queryText, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetCCPhysicianList(dictationID, queryText);
+        }
+
+        [WebMethod]
+        public DataSet GetPatientList(long dictationID, string queryText, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPatientList(dictationID, queryText);
+        }
+
+        [WebMethod]
+        public int GetPriorLocationForDictation(long dictationID, string mrn, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetPriorLocationForDictation(dictationID, mrn);
+        }
+
+        [WebMethod]
+        public DataSet GetLocations(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetLocations(dictationID).Locations.Copy());
+            return ds;
+        }
+
+        [WebMethod]
+        public DataSet GetQARoutingList(int officeID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetQARoutingList(officeID);
+        }
+
+        [WebMethod]
+        public DataSet GetSplitJobProperties(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetSplitJobProperties(dictationID);
         }
     }
 }
