@@ -522,3 +522,61 @@ LANGUAGE sql STABLE AS $$
       AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
     ORDER BY d.uploaddate;
 $$;
+
+-- ---------------------------------------------------------------- e-signature (ServerManagers.ESignManager)
+
+-- A server's settings (ServerSettings.GetSetting): ESignThreadCount, WordDocFolder, ...
+CREATE TABLE serverconfig (
+    servername      citext NOT NULL,
+    configkey       citext NOT NULL,
+    configvalue     citext,
+    PRIMARY KEY (servername, configkey)
+);
+
+CREATE FUNCTION torvoria_sc_getconfigforserver(p_servername citext)
+RETURNS TABLE ("ConfigKey" citext, "ConfigValue" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT c.configkey, c.configvalue FROM serverconfig c WHERE c.servername = p_servername;
+$$;
+
+-- A care provider's signature on a dictation waits (esigned, not applied) until an e-sign server
+-- has written it into the dictation's document, at the bookmark of its signing step.
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS esigneddate timestamp, ADD COLUMN IF NOT EXISTS esignedby integer,
+    ADD COLUMN IF NOT EXISTS esignstep integer NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS esignserver citext,
+    ADD COLUMN IF NOT EXISTS esignapplied boolean NOT NULL DEFAULT false;
+
+-- Takes the oldest signature that no server has taken yet for p_servername, with the signer's name.
+CREATE FUNCTION torvoria_esign_getesigndata(p_servername citext)
+RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "firstName" citext, "middleName" citext,
+               "lastName" citext, "officialTitle" citext, title citext, "timeZone" integer,
+               "workflowStepNumber" integer, "esignedDate" timestamp)
+LANGUAGE sql AS $$
+    WITH job AS (
+        UPDATE dictations SET esignserver = p_servername
+        WHERE dictationid = (SELECT d.dictationid FROM dictations d
+                             WHERE d.esigned AND NOT d.esignapplied AND d.esignserver IS NULL
+                             ORDER BY d.esigneddate LIMIT 1 FOR UPDATE SKIP LOCKED)
+        RETURNING dictationid, coalesce(esignedby, practitionerid) AS signer, esignstep, esigneddate)
+    SELECT job.dictationid, u.userid, u.firstname, u.middlename, u.lastname, u.officialtitle, u.title, u.timezone,
+           job.esignstep, job.esigneddate
+    FROM job JOIN users u ON u.userid = job.signer;
+$$;
+
+CREATE FUNCTION torvoria_esign_markasapplied(p_dictationid bigint, p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET esignapplied = true
+    WHERE dictationid = p_dictationid AND coalesce(esignedby, practitionerid) = p_userid;
+$$;
+
+-- Without p_getaudio, a dictation's file is its latest transcription (the typed document).
+CREATE OR REPLACE FUNCTION torvoria_getdictationfile(p_dictationid bigint, p_getaudio boolean)
+RETURNS TABLE (dictation bytea, "dictationMimeType" citext, "dictationFileSize" numeric, "dictationFileName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictation, d.dictationmimetype, d.dictationfilesize, d.dictationfilename
+    FROM dictations d WHERE p_getaudio AND d.dictationid = p_dictationid
+    UNION ALL
+    (SELECT t.transcription, t.mimetype, length(t.transcription)::numeric, t.filename
+     FROM transcriptions t WHERE NOT p_getaudio AND t.dictationid = p_dictationid
+     ORDER BY t.transcriptionid DESC LIMIT 1);
+$$;
