@@ -110,6 +110,141 @@ LANGUAGE sql STABLE AS $$
     FROM dictations d WHERE d.dictationid = p_dictationid;
 $$;
 
+-- ---------------------------------------------------------------- templates and short text
+
+-- Report templates (Word files) of a practitioner.
+CREATE TABLE documenttemplates (
+    documenttemplateid serial PRIMARY KEY,
+    practitionerid  integer NOT NULL REFERENCES practitioners,
+    templatename    citext NOT NULL,
+    description     citext,
+    templatefile    bytea NOT NULL
+);
+
+-- A transcriptionist's abbreviations and their expansions.
+CREATE TABLE shorttext (
+    shorttextid     bigserial PRIMARY KEY,
+    officeid        integer,
+    practitionerid  integer,
+    transcriberid   integer,
+    visibility      citext,
+    serverexpansionstep citext,
+    typedtext       citext NOT NULL,
+    expandedtext    citext NOT NULL DEFAULT ''
+);
+
+-- The templates of the practitioners a transcriptionist types for (as default transcriptionist or
+-- by a dictation), with the Base64 MD5 of each file (BasicEntities.Template2).
+CREATE FUNCTION torvoria_gettemplatesformt(p_mtid integer)
+RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext, "TemplateHash" text)
+LANGUAGE sql STABLE AS $$
+    SELECT t.documenttemplateid, t.templatename, t.description, encode(decode(md5(t.templatefile), 'hex'), 'base64')
+    FROM documenttemplates t JOIN practitioners p ON p.practitionerid = t.practitionerid
+    WHERE p.defaulttranscriberid = p_mtid
+       OR EXISTS (SELECT 1 FROM dictations d WHERE d.practitionerid = t.practitionerid AND d.transcriberid = p_mtid)
+    ORDER BY t.templatename;
+$$;
+
+-- The file of a template.
+CREATE FUNCTION torvoria_retrievetemplatefile(p_documenttemplateid integer)
+RETURNS TABLE ("templateFile" bytea, "templateName" citext, "templateHash" text)
+LANGUAGE sql STABLE AS $$
+    SELECT t.templatefile, t.templatename, encode(decode(md5(t.templatefile), 'hex'), 'base64')
+    FROM documenttemplates t WHERE t.documenttemplateid = p_documenttemplateid;
+$$;
+
+-- A transcriptionist's short text (UserSettings.ShortText).
+CREATE FUNCTION torvoria_getshorttext(p_transcriberid integer)
+RETURNS TABLE ("ShortTextID" integer, "TypedText" citext, "ExpandedText" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT s.shorttextid::integer, s.typedtext, s.expandedtext FROM shorttext s
+    WHERE s.transcriberid = p_transcriberid ORDER BY s.typedtext;
+$$;
+
+-- Adds a short text entry (p_shorttextid 0) or changes one.
+CREATE FUNCTION torvoria_updateshorttext(p_shorttextid bigint, p_officeid integer, p_practitionerid integer,
+                                         p_transcriberid integer, p_visibility citext, p_serverexpansionstep citext,
+                                         p_typedtext citext, p_expandedtext citext)
+RETURNS void
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF p_shorttextid = 0 THEN
+        INSERT INTO shorttext (officeid, practitionerid, transcriberid, visibility, serverexpansionstep, typedtext, expandedtext)
+        VALUES (p_officeid, p_practitionerid, p_transcriberid, p_visibility, p_serverexpansionstep, p_typedtext, p_expandedtext);
+    ELSE
+        UPDATE shorttext SET officeid = p_officeid, practitionerid = p_practitionerid, transcriberid = p_transcriberid,
+               visibility = p_visibility, serverexpansionstep = p_serverexpansionstep, typedtext = p_typedtext,
+               expandedtext = p_expandedtext
+        WHERE shorttextid = p_shorttextid;
+    END IF;
+END;
+$$;
+
+CREATE FUNCTION torvoria_deleteshorttext(p_shorttextid bigint)
+RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM shorttext WHERE shorttextid = p_shorttextid;
+$$;
+
+-- ---------------------------------------------------------------- [011] business objects
+
+-- A user's contact details and line rate (Entities.Person through ReadData.GetPerson).
+ALTER TABLE users ADD COLUMN IF NOT EXISTS address1 citext, ADD COLUMN IF NOT EXISTS address2 citext,
+    ADD COLUMN IF NOT EXISTS city citext, ADD COLUMN IF NOT EXISTS state citext, ADD COLUMN IF NOT EXISTS zip citext,
+    ADD COLUMN IF NOT EXISTS workphone citext, ADD COLUMN IF NOT EXISTS fax citext, ADD COLUMN IF NOT EXISTS mobile citext,
+    ADD COLUMN IF NOT EXISTS homephone citext, ADD COLUMN IF NOT EXISTS email citext, ADD COLUMN IF NOT EXISTS smsemail citext,
+    ADD COLUMN IF NOT EXISTS timezone integer NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS rateperline numeric NOT NULL DEFAULT 0;
+
+-- What a dictation carries beyond its upload (Entities.Dictation, DictationProperties).
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS dictationstatus citext, ADD COLUMN IF NOT EXISTS mrn citext,
+    ADD COLUMN IF NOT EXISTS esigned boolean NOT NULL DEFAULT false, ADD COLUMN IF NOT EXISTS templateid integer,
+    ADD COLUMN IF NOT EXISTS dov timestamp, ADD COLUMN IF NOT EXISTS interfacejobnumber citext,
+    ADD COLUMN IF NOT EXISTS attendingprovider integer, ADD COLUMN IF NOT EXISTS cosigner integer,
+    ADD COLUMN IF NOT EXISTS paytranscriberid integer, ADD COLUMN IF NOT EXISTS patientvisitid bigint;
+
+-- One person row of a user (DataReadAccess.torvoria_getPerson, @userID). Dropped first so that it
+-- replaces a shorter torvoria_getperson with the same leading columns.
+DROP FUNCTION IF EXISTS torvoria_getperson(integer);
+CREATE FUNCTION torvoria_getperson(p_userid integer)
+RETURNS TABLE ("userID" integer, username citext, title citext, "officialTitle" citext, "firstName" citext,
+               "middleName" citext, "lastName" citext, "personID" integer, address1 citext, address2 citext,
+               city citext, state citext, zip citext, "workPhone" citext, fax citext, mobile citext,
+               "homePhone" citext, email citext, "smsEmail" citext, "timeZone" integer, "ratePerLine" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT u.userid, u.username, u.title, u.officialtitle, u.firstname, u.middlename, u.lastname, u.userid,
+           u.address1, u.address2, u.city, u.state, u.zip, u.workphone, u.fax, u.mobile, u.homephone,
+           u.email, u.smsemail, u.timezone, u.rateperline
+    FROM users u WHERE u.userid = p_userid;
+$$;
+
+-- The properties of one dictation (ClientReadAccess.GetDictationProperties, p_dictationid); patient and
+-- visit columns stay empty until patients are stored.
+CREATE OR REPLACE FUNCTION torvoria_getdictationproperties(p_dictationid bigint)
+RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "transcriberID" integer, "officeID" integer,
+               "dictationFileName" citext, "dictationStatus" citext, mrn citext, "eSigned" boolean,
+               "dateDictated" timestamp, "dateUploaded" timestamp, "locationID" integer, "locationName" citext,
+               "templateID" integer, dov timestamp, "interfaceJobNumber" citext, "interfacePractitionerID" citext,
+               "attendingProvider" integer, "attendingDoctor" integer, "coSigner" integer,
+               "payTranscriberID" integer, "patientVisitID" bigint, "providerOfficeName" citext,
+               "isVRTrainingJob" boolean, "jobIDPhone" citext, "patientFirstName" citext,
+               "patientMiddleName" citext, "patientLastName" citext, "patientSex" citext, dob timestamp,
+               "encounterID" citext, "admitDate" timestamp, "dischargeDate" timestamp, "departmentName" citext,
+               "departmentID" citext, "pointOfCare" citext, "roomNumber" citext, "bedNumber" citext,
+               "facilityID" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.practitionerid, d.transcriberid, l.officeid, d.dictationfilename, d.dictationstatus,
+           d.mrn, d.esigned, d.dictateddate, d.uploaddate, d.locationid, l.name, d.templateid, d.dov,
+           d.interfacejobnumber, NULL::citext, d.attendingprovider, d.attendingprovider, d.cosigner,
+           d.paytranscriberid, d.patientvisitid, po.name, false, NULL::citext, NULL::citext, NULL::citext,
+           NULL::citext, NULL::citext, NULL::timestamp, NULL::citext, NULL::timestamp, NULL::timestamp,
+           NULL::citext, NULL::citext, NULL::citext, NULL::citext, NULL::citext, NULL::citext
+    FROM dictations d
+    LEFT JOIN locations l ON l.locationid = d.locationid
+    LEFT JOIN users pu ON pu.userid = d.practitionerid
+    LEFT JOIN offices po ON po.officeid = pu.officeid
+    WHERE d.dictationid = p_dictationid;
+$$;
+
 -- ---------------------------------------------------------------- [server] the recorder uploader's reads and logs
 -- (018's jobs through TORVORIAServices.asmx; the stand-in server runs them through ReadData/WriteData)
 
@@ -193,61 +328,256 @@ LANGUAGE sql AS $$
     INSERT INTO exceptionlog (userid, callingfunction, message) VALUES (p_userid, p_summary, p_details);
 $$;
 
--- ---------------------------------------------------------------- [011] business objects
+-- ---------------------------------------------------------------- [012] business rules
 
--- A user's contact details and line rate (Entities.Person through ReadData.GetPerson).
-ALTER TABLE users ADD COLUMN IF NOT EXISTS address1 citext, ADD COLUMN IF NOT EXISTS address2 citext,
-    ADD COLUMN IF NOT EXISTS city citext, ADD COLUMN IF NOT EXISTS state citext, ADD COLUMN IF NOT EXISTS zip citext,
-    ADD COLUMN IF NOT EXISTS workphone citext, ADD COLUMN IF NOT EXISTS fax citext, ADD COLUMN IF NOT EXISTS mobile citext,
-    ADD COLUMN IF NOT EXISTS homephone citext, ADD COLUMN IF NOT EXISTS email citext, ADD COLUMN IF NOT EXISTS smsemail citext,
-    ADD COLUMN IF NOT EXISTS timezone integer NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS rateperline numeric NOT NULL DEFAULT 0;
+-- A user's extended permission sets (GetAuthExtended: AuthenticationExtended's portal bits in acl1, the
+-- desktop client's options of Authentication and AuthenticationExtended in acl2) and speciality.
+ALTER TABLE users ADD COLUMN IF NOT EXISTS acl1 bigint NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS acl2 bigint NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS speciality citext;
 
--- What a dictation carries beyond its upload (Entities.Dictation, DictationProperties).
-ALTER TABLE dictations ADD COLUMN IF NOT EXISTS dictationstatus citext, ADD COLUMN IF NOT EXISTS mrn citext,
-    ADD COLUMN IF NOT EXISTS esigned boolean NOT NULL DEFAULT false, ADD COLUMN IF NOT EXISTS templateid integer,
-    ADD COLUMN IF NOT EXISTS dov timestamp, ADD COLUMN IF NOT EXISTS interfacejobnumber citext,
-    ADD COLUMN IF NOT EXISTS attendingprovider integer, ADD COLUMN IF NOT EXISTS cosigner integer,
-    ADD COLUMN IF NOT EXISTS paytranscriberid integer, ADD COLUMN IF NOT EXISTS patientvisitid bigint;
-
--- One person row of a user (DataReadAccess.torvoria_getPerson, @userID). Dropped first so that it
--- replaces a shorter torvoria_getperson with the same leading columns.
-DROP FUNCTION IF EXISTS torvoria_getperson(integer);
-CREATE FUNCTION torvoria_getperson(p_userid integer)
-RETURNS TABLE ("userID" integer, username citext, title citext, "officialTitle" citext, "firstName" citext,
-               "middleName" citext, "lastName" citext, "personID" integer, address1 citext, address2 citext,
-               city citext, state citext, zip citext, "workPhone" citext, fax citext, mobile citext,
-               "homePhone" citext, email citext, "smsEmail" citext, "timeZone" integer, "ratePerLine" numeric)
+CREATE OR REPLACE FUNCTION torvoria_getauthex(p_userid integer)
+RETURNS TABLE (acl1 bigint, acl2 bigint, speciality citext)
 LANGUAGE sql STABLE AS $$
-    SELECT u.userid, u.username, u.title, u.officialtitle, u.firstname, u.middlename, u.lastname, u.userid,
-           u.address1, u.address2, u.city, u.state, u.zip, u.workphone, u.fax, u.mobile, u.homephone,
-           u.email, u.smsemail, u.timezone, u.rateperline
-    FROM users u WHERE u.userid = p_userid;
+    SELECT u.acl1, u.acl2, u.speciality FROM users u WHERE u.userid = p_userid;
 $$;
 
--- The properties of one dictation (ClientReadAccess.GetDictationProperties, p_dictationid); patient and
--- visit columns stay empty until patients are stored.
-CREATE OR REPLACE FUNCTION torvoria_getdictationproperties(p_dictationid bigint)
-RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "transcriberID" integer, "officeID" integer,
-               "dictationFileName" citext, "dictationStatus" citext, mrn citext, "eSigned" boolean,
-               "dateDictated" timestamp, "dateUploaded" timestamp, "locationID" integer, "locationName" citext,
-               "templateID" integer, dov timestamp, "interfaceJobNumber" citext, "interfacePractitionerID" citext,
-               "attendingProvider" integer, "attendingDoctor" integer, "coSigner" integer,
-               "payTranscriberID" integer, "patientVisitID" bigint, "providerOfficeName" citext,
-               "isVRTrainingJob" boolean, "jobIDPhone" citext, "patientFirstName" citext,
-               "patientMiddleName" citext, "patientLastName" citext, "patientSex" citext, dob timestamp,
-               "encounterID" citext, "admitDate" timestamp, "dischargeDate" timestamp, "departmentName" citext,
-               "departmentID" citext, "pointOfCare" citext, "roomNumber" citext, "bedNumber" citext,
-               "facilityID" citext)
+-- An office (Entities.Office through ClientReadData.GetOffice): by ID, or by ID and interface ID.
+ALTER TABLE offices ADD COLUMN IF NOT EXISTS fax citext, ADD COLUMN IF NOT EXISTS interfaceid citext,
+    ADD COLUMN IF NOT EXISTS enableadvancedpooling boolean NOT NULL DEFAULT false;
+
+CREATE OR REPLACE FUNCTION torvoria_getoffice(p_officeid integer)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean)
 LANGUAGE sql STABLE AS $$
-    SELECT d.dictationid, d.practitionerid, d.transcriberid, l.officeid, d.dictationfilename, d.dictationstatus,
-           d.mrn, d.esigned, d.dictateddate, d.uploaddate, d.locationid, l.name, d.templateid, d.dov,
-           d.interfacejobnumber, NULL::citext, d.attendingprovider, d.attendingprovider, d.cosigner,
-           d.paytranscriberid, d.patientvisitid, po.name, false, NULL::citext, NULL::citext, NULL::citext,
-           NULL::citext, NULL::citext, NULL::timestamp, NULL::citext, NULL::timestamp, NULL::timestamp,
-           NULL::citext, NULL::citext, NULL::citext, NULL::citext, NULL::citext, NULL::citext
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling FROM offices o WHERE o.officeid = p_officeid;
+$$;
+
+CREATE OR REPLACE FUNCTION torvoria_getoffice(p_officeid integer, p_interfaceid citext)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling FROM offices o
+    WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
+$$;
+
+-- ---------------------------------------------------------------- [server] the transcription client's reads
+-- (016's jobs through ClientDataReadWrapper.asmx; the stand-in server runs them through ClientReadData)
+
+-- A user's login name.
+CREATE FUNCTION torvoria_getusernameold(p_userid integer)
+RETURNS citext
+LANGUAGE sql STABLE AS $$
+    SELECT u.username FROM users u WHERE u.userid = p_userid;
+$$;
+
+-- Settings that hold for the whole system, one typed value each (GlobalSettings).
+CREATE TABLE globalsettings (
+    settingname     citext PRIMARY KEY,
+    intvalue        integer,
+    boolvalue       boolean,
+    bigintvalue     bigint,
+    varcharvalue    citext,
+    floatvalue      real,
+    datetimevalue   timestamp
+);
+
+CREATE FUNCTION torvoria_getglobalsetting(p_settingname citext)
+RETURNS TABLE ("IntValue" integer, "BoolValue" boolean, "BigIntValue" bigint, "VarcharValue" citext,
+               "FloatValue" real, "DateTimeValue" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT g.intvalue, g.boolvalue, g.bigintvalue, g.varcharvalue, g.floatvalue, g.datetimevalue
+    FROM globalsettings g WHERE g.settingname = p_settingname;
+$$;
+
+-- ---------------------------------------------------------------- [server] the transcription client's writes
+-- (016's jobs through ClientDataWriteWrapper.asmx; the stand-in server runs them through ClientWriteData)
+
+ALTER TABLE users ADD COLUMN IF NOT EXISTS lastactive timestamp, ADD COLUMN IF NOT EXISTS appversion citext,
+                  ADD COLUMN IF NOT EXISTS inpool boolean NOT NULL DEFAULT false;
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS dictationstatus citext, ADD COLUMN IF NOT EXISTS holdflag citext,
+                       ADD COLUMN IF NOT EXISTS holdbyuser integer, ADD COLUMN IF NOT EXISTS rejectionreason citext,
+                       ADD COLUMN IF NOT EXISTS rejectedby integer, ADD COLUMN IF NOT EXISTS rejectedtranscription bytea;
+
+-- A transcriptionist is active (the toolbar's keep-alive).
+CREATE FUNCTION torvoria_resetlastactive(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET lastactive = now() WHERE userid = p_userid;
+$$;
+
+-- The client version a user logged in with.
+CREATE FUNCTION torvoria_appversion(p_userid integer, p_appversion citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET appversion = p_appversion WHERE userid = p_userid;
+$$;
+
+-- A transcriptionist leaves the dictation pools (logout).
+CREATE FUNCTION torvoria_pool_logoutmt(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET inpool = false WHERE userid = p_userid;
+$$;
+
+-- Puts a dictation on hold with a coloured flag (the hold button's flag letter).
+CREATE FUNCTION torvoria_holddictation(p_dictationid bigint, p_flag citext, p_holdbyuser integer DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dictationstatus = 'Hold', holdflag = p_flag, holdbyuser = p_holdbyuser
+    WHERE dictationid = p_dictationid;
+$$;
+
+-- Rejects a dictation with its reason, keeping the (encrypted) transcription typed so far.
+CREATE FUNCTION torvoria_rejectdictation(p_dictationid bigint, p_transcription bytea, p_transcriptiontime numeric,
+                                         p_transcriptionuploadby integer, p_transcriptionfilesize numeric,
+                                         p_rejectionreason citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dictationstatus = 'Rejected', rejectionreason = p_rejectionreason,
+                          rejectedby = p_transcriptionuploadby, rejectedtranscription = p_transcription
+    WHERE dictationid = p_dictationid;
+$$;
+
+-- A transcription (the typed document) uploaded for a dictation.
+CREATE TABLE transcriptions (
+    transcriptionid bigserial PRIMARY KEY,
+    dictationid     bigint NOT NULL,
+    transcription   bytea,
+    mimetype        citext,
+    filename        citext,
+    reporttype      citext,
+    comments        citext,
+    clinicnote      citext,
+    icd9            citext,
+    transcriberid   integer,
+    uploaddate      timestamp NOT NULL DEFAULT now()
+);
+
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS routetoid integer;
+
+-- Adds the transcription of a dictation and returns its ID. On submit the dictation goes to QA (status
+-- Q, routed to p_qarouteto) unless there is no QA reviewer or the transcriptionist may submit straight
+-- to the care provider (status N); the patient, DOV, flag and job number given are kept on the dictation.
+CREATE FUNCTION torvoria_addtranscription4(p_dictationid bigint, p_dov timestamp, p_mrn citext, p_reporttype citext,
+                                           p_data bytea, p_mimetype citext, p_filename citext, p_comments citext,
+                                           p_transcriberid integer, p_dosubmit boolean, p_qarouteto integer,
+                                           p_firstname citext, p_lastname citext, p_clinicnote citext, p_flag citext,
+                                           p_icd9 citext, p_interfacejobnumber citext, p_cansubmitdirect boolean,
+                                           p_miniclient boolean)
+RETURNS bigint
+LANGUAGE sql AS $$
+    UPDATE dictations SET
+        mrn = coalesce(p_mrn, mrn), dov = coalesce(p_dov, dov), holdflag = p_flag,
+        interfacejobnumber = coalesce(p_interfacejobnumber, interfacejobnumber),
+        dictationstatus = CASE WHEN NOT p_dosubmit THEN dictationstatus
+                               WHEN p_cansubmitdirect OR coalesce(p_qarouteto, 0) = 0 THEN 'N' ELSE 'Q' END,
+        routetoid = CASE WHEN p_dosubmit AND NOT p_cansubmitdirect AND coalesce(p_qarouteto, 0) <> 0
+                         THEN p_qarouteto ELSE routetoid END
+    WHERE dictationid = p_dictationid;
+    INSERT INTO transcriptions (dictationid, transcription, mimetype, filename, reporttype, comments, clinicnote, icd9,
+                                transcriberid)
+    VALUES (p_dictationid, p_data, p_mimetype, p_filename, p_reporttype, p_comments, p_clinicnote, p_icd9, p_transcriberid)
+    RETURNING transcriptionid;
+$$;
+
+-- Who did what to a dictation, and when.
+CREATE TABLE dictationaudit (
+    dictationauditid bigserial PRIMARY KEY,
+    dictationid     bigint NOT NULL,
+    userid          integer,
+    accesstype      citext,
+    accessdetails   citext,
+    accessdate      timestamp NOT NULL DEFAULT now()
+);
+
+CREATE FUNCTION torvoria_adddictationaudit(p_dictationid bigint, p_userid integer, p_accesstype citext, p_accessdetails citext)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO dictationaudit (dictationid, userid, accesstype, accessdetails)
+    VALUES (p_dictationid, p_userid, p_accesstype, p_accessdetails);
+$$;
+
+-- Dictations waiting for a QA reviewer's check (status Q, routed to the reviewer); the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberqa(p_transcriberid integer, p_mrn citext, p_firstname citext, p_lastname citext,
+                                          p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "Priority" citext, "DictationFileName" citext, "DictationUploadTime" timestamp,
+               "PractitionerID" integer, "DictationLength" numeric, "MRN" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.priority, d.dictationfilename, d.uploaddate, d.practitionerid, d.dictationlength, d.mrn
     FROM dictations d
-    LEFT JOIN locations l ON l.locationid = d.locationid
-    LEFT JOIN users pu ON pu.userid = d.practitionerid
-    LEFT JOIN offices po ON po.officeid = pu.officeid
-    WHERE d.dictationid = p_dictationid;
+    WHERE d.dictationstatus = 'Q' AND d.routetoid = p_transcriberid
+      AND (coalesce(p_mrn, '') = '' OR d.mrn = p_mrn)
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate;
+$$;
+
+-- A transcriptionist's rejected dictations; the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberrejected(p_transcriberid integer, p_mrn citext, p_firstname citext, p_lastname citext,
+                                                p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "Priority" citext, "DictationFileName" citext, "DictationUploadTime" timestamp,
+               "PractitionerID" integer, "DictationLength" numeric, "MRN" citext, "RejectionReason" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.priority, d.dictationfilename, d.uploaddate, d.practitionerid, d.dictationlength, d.mrn,
+           d.rejectionreason
+    FROM dictations d
+    WHERE d.dictationstatus = 'Rejected' AND d.transcriberid = p_transcriberid
+      AND (coalesce(p_mrn, '') = '' OR d.mrn = p_mrn)
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate;
+$$;
+
+-- ---------------------------------------------------------------- e-signature (ServerManagers.ESignManager)
+
+-- A server's settings (ServerSettings.GetSetting): ESignThreadCount, WordDocFolder, ...
+CREATE TABLE serverconfig (
+    servername      citext NOT NULL,
+    configkey       citext NOT NULL,
+    configvalue     citext,
+    PRIMARY KEY (servername, configkey)
+);
+
+CREATE FUNCTION torvoria_sc_getconfigforserver(p_servername citext)
+RETURNS TABLE ("ConfigKey" citext, "ConfigValue" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT c.configkey, c.configvalue FROM serverconfig c WHERE c.servername = p_servername;
+$$;
+
+-- A care provider's signature on a dictation waits (esigned, not applied) until an e-sign server
+-- has written it into the dictation's document, at the bookmark of its signing step.
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS esigneddate timestamp, ADD COLUMN IF NOT EXISTS esignedby integer,
+    ADD COLUMN IF NOT EXISTS esignstep integer NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS esignserver citext,
+    ADD COLUMN IF NOT EXISTS esignapplied boolean NOT NULL DEFAULT false;
+
+-- Takes the oldest signature that no server has taken yet for p_servername, with the signer's name.
+CREATE FUNCTION torvoria_esign_getesigndata(p_servername citext)
+RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "firstName" citext, "middleName" citext,
+               "lastName" citext, "officialTitle" citext, title citext, "timeZone" integer,
+               "workflowStepNumber" integer, "esignedDate" timestamp)
+LANGUAGE sql AS $$
+    WITH job AS (
+        UPDATE dictations SET esignserver = p_servername
+        WHERE dictationid = (SELECT d.dictationid FROM dictations d
+                             WHERE d.esigned AND NOT d.esignapplied AND d.esignserver IS NULL
+                             ORDER BY d.esigneddate LIMIT 1 FOR UPDATE SKIP LOCKED)
+        RETURNING dictationid, coalesce(esignedby, practitionerid) AS signer, esignstep, esigneddate)
+    SELECT job.dictationid, u.userid, u.firstname, u.middlename, u.lastname, u.officialtitle, u.title, u.timezone,
+           job.esignstep, job.esigneddate
+    FROM job JOIN users u ON u.userid = job.signer;
+$$;
+
+CREATE FUNCTION torvoria_esign_markasapplied(p_dictationid bigint, p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET esignapplied = true
+    WHERE dictationid = p_dictationid AND coalesce(esignedby, practitionerid) = p_userid;
+$$;
+
+-- Without p_getaudio, a dictation's file is its latest transcription (the typed document).
+CREATE OR REPLACE FUNCTION torvoria_getdictationfile(p_dictationid bigint, p_getaudio boolean)
+RETURNS TABLE (dictation bytea, "dictationMimeType" citext, "dictationFileSize" numeric, "dictationFileName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictation, d.dictationmimetype, d.dictationfilesize, d.dictationfilename
+    FROM dictations d WHERE p_getaudio AND d.dictationid = p_dictationid
+    UNION ALL
+    (SELECT t.transcription, t.mimetype, length(t.transcription)::numeric, t.filename
+     FROM transcriptions t WHERE NOT p_getaudio AND t.dictationid = p_dictationid
+     ORDER BY t.transcriptionid DESC LIMIT 1);
 $$;

@@ -15,6 +15,15 @@ using Xunit;
 namespace TORVORIA.Tests.Server
 {
     /// <summary>
+    /// Tests through the web service clients: they run after the others, one at a time (see
+    /// WebServicesSite.KeepTestSettings).
+    /// </summary>
+    [CollectionDefinition("WebServices", DisableParallelization = true)]
+    public class WebServicesCollection : ICollectionFixture<WebServicesSite>
+    {
+    }
+
+    /// <summary>
     /// The web services stand-in (stubs/TORVORIA.WebServices) at 127.0.0.1:8080, as .ci/run starts it;
     /// started here when nothing listens there.
     /// </summary>
@@ -44,6 +53,7 @@ namespace TORVORIA.Tests.Server
         /// Under Mono, the first SOAP client made in an AppDomain other than the process's first (as the
         /// tests' is) swaps in ASP.NET's configuration system, which reads machine.config there, and the
         /// clients lose WebServiceURL. One is made here, then the test assembly's configuration is put back.
+        /// The tests that read settings in parallel have run by then (the collection is not parallel).
         /// </summary>
         public static void KeepTestSettings()
         {
@@ -51,10 +61,8 @@ namespace TORVORIA.Tests.Server
             FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", flags);
             if (system == null)
                 return;
-            int keys = ConfigurationManager.AppSettings.Count;
-            object testSystem = system.GetValue(null);
             new TORVORIAServices();
-            system.SetValue(null, testSystem);
+            system.SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             typeof(ConfigurationSettings).GetField("config", flags).SetValue(null,
                 typeof(System.Web.Configuration.WebConfigurationManager).GetField("oldConfig", flags).GetValue(null));
         }
@@ -76,7 +84,8 @@ namespace TORVORIA.Tests.Server
     /// Login and dictation upload as the clients do them: the business objects with web services on
     /// (their SOAP clients, pointed at the stand-in by WebServiceURL in App.config), down to PostgreSQL.
     /// </summary>
-    public class WebServicesTests : IClassFixture<WebServicesSite>, IDisposable
+    [Collection("WebServices")]
+    public class WebServicesTests : IDisposable
     {
         const string ConnString = "Host=127.0.0.1;Port=5432;Database=torvoria;Username=torvoria;Password=torvoria";
         const string Password = "Dict8-Pass";
@@ -118,7 +127,7 @@ namespace TORVORIA.Tests.Server
             using (var conn = new NpgsqlConnection(ConnString))
             {
                 conn.Open();
-                var cmd = new NpgsqlCommand("DELETE FROM dictations WHERE practitionerid = @u; DELETE FROM practitioners WHERE practitionerid = @u; " +
+                var cmd = new NpgsqlCommand("DELETE FROM transcriptions WHERE transcriberid = @u; DELETE FROM dictations WHERE practitionerid = @u; DELETE FROM practitioners WHERE practitionerid = @u; " +
                     "DELETE FROM users WHERE userid = @u; DELETE FROM locations WHERE officeid = @o; DELETE FROM offices WHERE officeid = @o", conn);
                 cmd.Parameters.AddWithValue("u", userID);
                 cmd.Parameters.AddWithValue("o", officeID);
@@ -168,6 +177,90 @@ namespace TORVORIA.Tests.Server
                     Assert.False(reader.Read());
                 }
             }
+        }
+
+        [Fact]
+        public void ADictationUploadedThroughTheApiStandsInTheDatabase()
+        {
+            byte[] audio = new byte[] { 82, 73, 70, 70, 5, 6, 7, 8 };
+            string fileName = username + "-12132026-111500.wav";
+            long dictationID = new ClientWriteData(true, username, hash).AddDictation3(0, userID, userID, locationID, "Normal", audio,
+                "audio/wav", fileName, 30m, 0m, null, null, null, null, false, false, null);
+            Assert.True(dictationID > 0);
+
+            using (var conn = new NpgsqlConnection(ConnString))
+            {
+                conn.Open();
+                var cmd = new NpgsqlCommand("SELECT practitionerid, dictationfilename, dictationlength FROM dictations WHERE dictationid = @d", conn);
+                cmd.Parameters.AddWithValue("d", dictationID);
+                using (var reader = cmd.ExecuteReader())
+                {
+                    Assert.True(reader.Read());
+                    Assert.Equal(userID, reader.GetInt32(0));
+                    Assert.Equal(fileName, reader.GetString(1));
+                    Assert.Equal(30m, reader.GetDecimal(2));
+                }
+            }
+        }
+
+        long AddDictation(string fileName)
+        {
+            return new ClientWriteData(true, username, hash).AddDictation3(userID, userID, userID, locationID, "Normal", new byte[] { 1, 2, 3 },
+                "audio/wav", fileName, 10m, 0m, null, null, null, null, false, false, null);
+        }
+
+        object[] DictationRow(long dictationID, string columns)
+        {
+            using (var conn = new NpgsqlConnection(ConnString))
+            {
+                conn.Open();
+                var cmd = new NpgsqlCommand("SELECT " + columns + " FROM dictations WHERE dictationid = @d", conn);
+                cmd.Parameters.AddWithValue("d", dictationID);
+                using (var reader = cmd.ExecuteReader())
+                {
+                    Assert.True(reader.Read());
+                    object[] values = new object[reader.FieldCount];
+                    reader.GetValues(values);
+                    return values;
+                }
+            }
+        }
+
+        [Fact]
+        public void AHeldDictationKeepsItsFlag()
+        {
+            long dictationID = AddDictation(username + "-12132026-121500.wav");
+            new ClientWriteData(true, username, hash).HoldDictation(dictationID, 'R', userID);
+            Assert.Equal(new object[] { "Hold", "R", userID }, DictationRow(dictationID, "dictationstatus::text, holdflag::text, holdbyuser"));
+        }
+
+        [Fact]
+        public void ARejectedDictationKeepsItsReason()
+        {
+            long dictationID = AddDictation(username + "-12132026-131500.wav");
+            new ClientWriteData(true, username, hash).RejectDictation(dictationID, new byte[] { 7, 7, 7 }, "SELNERIO: no audio", userID);
+            object[] row = DictationRow(dictationID, "dictationstatus::text, rejectionreason::text, rejectedby, rejectedtranscription");
+            Assert.Equal(new object[] { "Rejected", "SELNERIO: no audio", userID }, new[] { row[0], row[1], row[2] });
+            Assert.NotEqual(new byte[] { 7, 7, 7 }, (byte[])row[3]);
+        }
+
+        [Fact]
+        public void AnUploadedTranscriptionGoesToQA()
+        {
+            long dictationID = AddDictation(username + "-12132026-141500.wav");
+            long transcriptionID = new ClientWriteData(true, username, hash).AddTranscription4(dictationID, "report.doc", new byte[] { 9, 9 },
+                new DateTime(2026, 12, 1), "MRN-7", "Consult", "", userID, 42, "Ann", "Lee", "", 'G', "", "J-1", false, false);
+            Assert.True(transcriptionID > 0);
+            Assert.Equal(new object[] { "Q", 42, "MRN-7" }, DictationRow(dictationID, "dictationstatus::text, routetoid, mrn::text"));
+        }
+
+        [Fact]
+        public void AnUploadedDictationPlaysBackAsRecorded()
+        {
+            long dictationID = AddDictation(username + "-12132026-151500.wav");
+            System.Data.DataSet file = new ClientReadData(true, username, hash).GetDictationFile(dictationID, true);
+            Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])file.Tables[0].Rows[0][0]);
+            Assert.Equal(username + "-12132026-151500.wav", file.Tables[0].Rows[0]["dictationFileName"]);
         }
     }
 }
