@@ -416,3 +416,36 @@ LANGUAGE sql STABLE AS $$
       AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
     ORDER BY d.uploaddate;
 $$;
+
+ALTER TABLE users ADD COLUMN IF NOT EXISTS lastpoll timestamp;
+
+-- A transcriptionist's client asked for work (the pool poll).
+CREATE FUNCTION torvoria_resetlastpoll(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET lastpoll = now() WHERE userid = p_userid;
+$$;
+
+-- Routes a dictation to another transcriptionist (cut job, reassign).
+CREATE FUNCTION torvoria_changedictationrouting(p_dictationid bigint, p_transcriberid integer,
+                                                p_currentuserid integer DEFAULT NULL, p_manuallyrouted boolean DEFAULT false)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET transcriberid = p_transcriberid WHERE dictationid = p_dictationid;
+$$;
+
+-- Copies a dictation p_numcopies times (file name with _1, _2, ... before the extension) and returns
+-- each copy's ID and file name.
+CREATE FUNCTION torvoria_copydictation(p_dictationid bigint, p_dictationuploadby integer, p_numcopies integer)
+RETURNS TABLE ("dictationID" bigint, "dictationFileName" text)
+LANGUAGE sql AS $$
+    INSERT INTO dictations (transcriberid, practitionerid, locationid, priority, dictation, dictationmimetype,
+                            dictationfilesize, dictationfilename, dictationuploadby, dictationlength, dictateddate,
+                            dictationphoneminutes)
+    SELECT d.transcriberid, d.practitionerid, d.locationid, d.priority, d.dictation, d.dictationmimetype,
+           d.dictationfilesize, regexp_replace(d.dictationfilename::text, '(\.[^.]*)?$', '_' || n || '\1'),
+           p_dictationuploadby, d.dictationlength, d.dictateddate, d.dictationphoneminutes
+    FROM dictations d, generate_series(1, p_numcopies) n
+    WHERE d.dictationid = p_dictationid
+    RETURNING dictationid, dictationfilename::text;
+$$;

@@ -2,6 +2,7 @@
 // WsClientDataWriteWrapper client (actions, wrapper names and namespaces as that client gives them).
 // Each web method does its work through ClientWriteData in server mode.
 using System;
+using System.Data;
 using System.Web.Services;
 using System.Web.Services.Description;
 using System.Web.Services.Protocols;
@@ -220,6 +221,30 @@ namespace TORVORIA.WebServices
         {
             TORVORIAServices.Authorize(username, pwdHash);
             new ClientWriteData(false, username, pwdHash).AddDocument(dictationID, document, uploadBy, comments);
+        }
+
+        [WebMethod]
+        public bool ResetLastPoll(int userID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return new ClientWriteData(false, username, pwdHash).ResetLastPoll(userID);
+        }
+
+        [WebMethod]
+        public void ChangeDictationRouting(long dictationID, int transcriberID, bool manuallyRouted, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).ChangeDictationRouting(dictationID, transcriberID, manuallyRouted);
+        }
+
+        /// <summary>
+        /// The copies' IDs and file names, as the data layer gives them (the client makes its table of them).
+        /// </summary>
+        [WebMethod]
+        public DataSet CopyDictation2(long dictationID, int transcriberID, int numCopies, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.CopyDictation2(dictationID, transcriberID, numCopies);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -261,6 +262,17 @@ namespace TORVORIA.Tests.Server
             System.Data.DataSet file = new ClientReadData(true, username, hash).GetDictationFile(dictationID, true);
             Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])file.Tables[0].Rows[0][0]);
             Assert.Equal(username + "-12132026-151500.wav", file.Tables[0].Rows[0]["dictationFileName"]);
+        }
+
+        [Fact]
+        public void ACopiedDictationGetsNewIDsAndNames()
+        {
+            long dictationID = AddDictation(username + "-12132026-161500.wav");
+            System.Collections.Hashtable copies = new ClientWriteData(true, username, hash).CopyDictation2(dictationID, userID, 2);
+            Assert.Equal(2, copies.Count);
+            Assert.DoesNotContain(dictationID, copies.Keys.Cast<long>());
+            Assert.Equal(new[] { username + "-12132026-161500_1.wav", username + "-12132026-161500_2.wav" },
+                copies.Values.Cast<string>().OrderBy(name => name));
         }
     }
 }
