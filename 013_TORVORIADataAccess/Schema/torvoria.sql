@@ -110,6 +110,82 @@ LANGUAGE sql STABLE AS $$
     FROM dictations d WHERE d.dictationid = p_dictationid;
 $$;
 
+-- ---------------------------------------------------------------- templates and short text
+
+-- Report templates (Word files) of a practitioner.
+CREATE TABLE documenttemplates (
+    documenttemplateid serial PRIMARY KEY,
+    practitionerid  integer NOT NULL REFERENCES practitioners,
+    templatename    citext NOT NULL,
+    description     citext,
+    templatefile    bytea NOT NULL
+);
+
+-- A transcriptionist's abbreviations and their expansions.
+CREATE TABLE shorttext (
+    shorttextid     bigserial PRIMARY KEY,
+    officeid        integer,
+    practitionerid  integer,
+    transcriberid   integer,
+    visibility      citext,
+    serverexpansionstep citext,
+    typedtext       citext NOT NULL,
+    expandedtext    citext NOT NULL DEFAULT ''
+);
+
+-- The templates of the practitioners a transcriptionist types for (as default transcriptionist or
+-- by a dictation), with the Base64 MD5 of each file (BasicEntities.Template2).
+CREATE FUNCTION torvoria_gettemplatesformt(p_mtid integer)
+RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext, "TemplateHash" text)
+LANGUAGE sql STABLE AS $$
+    SELECT t.documenttemplateid, t.templatename, t.description, encode(decode(md5(t.templatefile), 'hex'), 'base64')
+    FROM documenttemplates t JOIN practitioners p ON p.practitionerid = t.practitionerid
+    WHERE p.defaulttranscriberid = p_mtid
+       OR EXISTS (SELECT 1 FROM dictations d WHERE d.practitionerid = t.practitionerid AND d.transcriberid = p_mtid)
+    ORDER BY t.templatename;
+$$;
+
+-- The file of a template.
+CREATE FUNCTION torvoria_retrievetemplatefile(p_documenttemplateid integer)
+RETURNS TABLE ("templateFile" bytea, "templateName" citext, "templateHash" text)
+LANGUAGE sql STABLE AS $$
+    SELECT t.templatefile, t.templatename, encode(decode(md5(t.templatefile), 'hex'), 'base64')
+    FROM documenttemplates t WHERE t.documenttemplateid = p_documenttemplateid;
+$$;
+
+-- A transcriptionist's short text (UserSettings.ShortText).
+CREATE FUNCTION torvoria_getshorttext(p_transcriberid integer)
+RETURNS TABLE ("ShortTextID" integer, "TypedText" citext, "ExpandedText" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT s.shorttextid::integer, s.typedtext, s.expandedtext FROM shorttext s
+    WHERE s.transcriberid = p_transcriberid ORDER BY s.typedtext;
+$$;
+
+-- Adds a short text entry (p_shorttextid 0) or changes one.
+CREATE FUNCTION torvoria_updateshorttext(p_shorttextid bigint, p_officeid integer, p_practitionerid integer,
+                                         p_transcriberid integer, p_visibility citext, p_serverexpansionstep citext,
+                                         p_typedtext citext, p_expandedtext citext)
+RETURNS void
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF p_shorttextid = 0 THEN
+        INSERT INTO shorttext (officeid, practitionerid, transcriberid, visibility, serverexpansionstep, typedtext, expandedtext)
+        VALUES (p_officeid, p_practitionerid, p_transcriberid, p_visibility, p_serverexpansionstep, p_typedtext, p_expandedtext);
+    ELSE
+        UPDATE shorttext SET officeid = p_officeid, practitionerid = p_practitionerid, transcriberid = p_transcriberid,
+               visibility = p_visibility, serverexpansionstep = p_serverexpansionstep, typedtext = p_typedtext,
+               expandedtext = p_expandedtext
+        WHERE shorttextid = p_shorttextid;
+    END IF;
+END;
+$$;
+
+CREATE FUNCTION torvoria_deleteshorttext(p_shorttextid bigint)
+RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM shorttext WHERE shorttextid = p_shorttextid;
+$$;
+
 -- ---------------------------------------------------------------- [011] business objects
 
 -- A user's contact details and line rate (Entities.Person through ReadData.GetPerson).
@@ -249,6 +325,36 @@ CREATE FUNCTION torvoria_addexceptionlog(p_userid integer, p_summary citext, p_d
 RETURNS void
 LANGUAGE sql AS $$
     INSERT INTO exceptionlog (userid, callingfunction, message) VALUES (p_userid, p_summary, p_details);
+$$;
+
+-- ---------------------------------------------------------------- [012] business rules
+
+-- A user's extended permission sets (GetAuthExtended: AuthenticationExtended's portal bits in acl1, the
+-- desktop client's options of Authentication and AuthenticationExtended in acl2) and speciality.
+ALTER TABLE users ADD COLUMN IF NOT EXISTS acl1 bigint NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS acl2 bigint NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS speciality citext;
+
+CREATE OR REPLACE FUNCTION torvoria_getauthex(p_userid integer)
+RETURNS TABLE (acl1 bigint, acl2 bigint, speciality citext)
+LANGUAGE sql STABLE AS $$
+    SELECT u.acl1, u.acl2, u.speciality FROM users u WHERE u.userid = p_userid;
+$$;
+
+-- An office (Entities.Office through ClientReadData.GetOffice): by ID, or by ID and interface ID.
+ALTER TABLE offices ADD COLUMN IF NOT EXISTS fax citext, ADD COLUMN IF NOT EXISTS interfaceid citext,
+    ADD COLUMN IF NOT EXISTS enableadvancedpooling boolean NOT NULL DEFAULT false;
+
+CREATE OR REPLACE FUNCTION torvoria_getoffice(p_officeid integer)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling FROM offices o WHERE o.officeid = p_officeid;
+$$;
+
+CREATE OR REPLACE FUNCTION torvoria_getoffice(p_officeid integer, p_interfaceid citext)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling FROM offices o
+    WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
 $$;
 
 -- ---------------------------------------------------------------- [server] the transcription client's reads

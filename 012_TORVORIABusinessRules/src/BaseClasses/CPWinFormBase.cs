@@ -64,7 +64,7 @@ namespace TORVORIA.BusinessRules.BaseClasses
         protected string torvoriaShadowCopyFolder;
         protected int backupDuration;
         protected bool autoUpload;
-        protected Settings.DesktopClientAppSettings appSettings;
+        protected DesktopClientAppSettings appSettings;
 
         // File Extension Definitions
         const string EXTENSION_DSS = "dss";
@@ -102,7 +102,7 @@ namespace TORVORIA.BusinessRules.BaseClasses
             queuedFilesClearThread = new Thread(dmNewFTS);
             queuedFilesClearThread.Start();
 
-            appSettings = new Settings.DesktopClientAppSettings();
+            appSettings = new DesktopClientAppSettings();
 
             if (TORVORIAAuthObject != null)
             {

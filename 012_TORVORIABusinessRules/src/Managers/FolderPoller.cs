@@ -11,6 +11,7 @@ using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.DataAccess;
+using Utility = TORVORIA.BusinessObjects.Utility;
 
 namespace TORVORIA.BusinessRules.Managers
 {
@@ -137,6 +138,16 @@ namespace TORVORIA.BusinessRules.Managers
 		public override void Stop()
 		{
 			base.Stop ();
+		}
+
+		/// <summary>
+		/// Sets the inbox poll interval from the user's poll delay setting ("1m" to "10m"); with no
+		/// setting the default stays.
+		/// </summary>
+		public void SetPollOverride(string pollDelay)
+		{
+			if(!string.IsNullOrEmpty(pollDelay))
+				POLL_INTERVAL_OVERRIDE = Utility.GetMilliseconds(pollDelay);
 		}
 
 		public void Pause()

@@ -24,7 +24,9 @@ namespace TORVORIA.BusinessRules.Security
         {
 			dataReader = new ReadData(useWebServices, username, passwordHash);
             dataWriter = new WriteData(useWebServices, username, passwordHash);
-            long[] newAcl = dataReader.GetAuthExtended(userID);
+            // ReadData.GetAuthExtended answers null over web services; ClientReadData reads both ways
+            string speciality;
+            long[] newAcl = new ClientReadData(useWebServices, username, passwordHash).GetAuthExtended(userID, out speciality);
 
             this.userID = userID;
             this.acl1 = newAcl[0];
@@ -92,6 +94,17 @@ namespace TORVORIA.BusinessRules.Security
                     acl1 &= ~4L;
 
                 dataWriter.UpdateAuthEx(this.userID, acl1, acl2);
+            }
+        }
+
+        /// <summary>
+        /// The desktop client keeps timed copies of the documents being typed (ShadowCopyManager).
+        /// </summary>
+        public bool EnableShadowCopy
+        {
+            get
+            {
+                return ((acl2 & (long)ePermissionsEx2.ENABLE_SHADOW_COPY) > 0);
             }
         }
 

@@ -10,7 +10,7 @@ using TORVORIA.BusinessRules.UI;
 using TORVORIA.BusinessObjects.Entities;
 using TORVORIA.BusinessObjects.Services;
 
-namespace TORVORIA.BusinessRules.Utility
+namespace TORVORIA.BusinessRules.Utilities
 {
 	public class UploadQueueManager
 	{
@@ -95,7 +95,7 @@ namespace TORVORIA.BusinessRules.Utility
 				UtilityClass.SetWebserviceUrl(ref ws);
 				while(true)
 				{
-					if(TORVORIA.BusinessObjects.Services.Utility.ConnectedToServer)
+					if(TORVORIA.BusinessObjects.Utility.ConnectedToServer)
 					{
 						dataManager.Trace("ConnectedToServer", "");
 						try
