@@ -187,5 +187,20 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return TORVORIA.DataAccess.ClientReadAccess.GetSplitJobProperties(dictationID);
         }
+
+        /// <summary>
+        /// The user's extended rights (acl1, acl2, speciality), the row ClientReadData reads first.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetAuthExtended(int userID, string username, string pwhash)
+        {
+            TORVORIAServices.Authorize(username, pwhash);
+            DataRow row = TORVORIA.DataAccess.ClientReadAccess.GetAuthEx(userID);
+            if (row.Table.DataSet != null)
+                return row.Table.DataSet;
+            DataSet ds = new DataSet();
+            ds.Tables.Add(row.Table);
+            return ds;
+        }
     }
 }

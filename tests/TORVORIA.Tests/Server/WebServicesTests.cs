@@ -113,6 +113,7 @@ namespace TORVORIA.Tests.Server
                 cmd.Parameters.AddWithValue("l", locationID);
                 userID = (int)cmd.ExecuteScalar();
                 Scalar(conn, "INSERT INTO practitioners (practitionerid) VALUES (@o) RETURNING practitionerid", userID);
+                Scalar(conn, "UPDATE users SET acl1 = 5, acl2 = 9 WHERE userid = @o RETURNING userid", userID);
             }
         }
 
@@ -148,6 +149,9 @@ namespace TORVORIA.Tests.Server
             Assert.Equal(userID, details.torvoria_currentUser[0].userID);
             Assert.Equal(7, details.torvoria_currentUser[0].accessCode);
             Assert.Equal(officeID, details.torvoria_currentUser[0].officeID);
+
+            string speciality;
+            Assert.Equal(new long[] { 5, 9 }, new ClientReadData(true, username, dbHash).GetAuthExtended(userID, out speciality));
         }
 
         [Fact]
