@@ -202,5 +202,29 @@ namespace TORVORIA.WebServices
             ds.Tables.Add(row.Table);
             return ds;
         }
+
+        [WebMethod]
+        public DataSet GetOffice(int officeID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetOffice(officeID, false, username, pwdhash);
+        }
+
+        /// <summary>
+        /// The patient of a dictation by MRN; the client merges the first table into its Patient.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetPatientDetails(long dictationID, string mrn, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPatientDetails(dictationID, mrn);
+        }
+
+        [WebMethod]
+        public DataSet GetDocumentModel(int documentTemplateID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDocumentModel(documentTemplateID);
+        }
     }
 }

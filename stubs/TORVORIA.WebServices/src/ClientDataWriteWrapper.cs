@@ -246,5 +246,19 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdHash);
             return TORVORIA.DataAccess.ClientWriteAccess.CopyDictation2(dictationID, transcriberID, numCopies);
         }
+
+        [WebMethod]
+        public void ChangeDOV(long dictationID, [XmlElement(IsNullable = true)] DateTime? dov, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).ChangeDOV(dictationID, dov);
+        }
+
+        [WebMethod]
+        public void MarkAsViewed(long dictationID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).MarkAsViewed(dictationID);
+        }
     }
 }
