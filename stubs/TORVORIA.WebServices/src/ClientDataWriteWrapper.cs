@@ -260,5 +260,20 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdHash);
             new ClientWriteData(false, username, pwdHash).MarkAsViewed(dictationID);
         }
+
+        /// <summary>
+        /// A VR job's finished document (the editor's text), submitted as AddTranscription4 does.
+        /// </summary>
+        [WebMethod]
+        [SoapDocumentMethod(NS + "AddVRDocument2", RequestNamespace = TRANSCRIPTION_NS, ResponseNamespace = NS, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public void AddVRDocument2(long dictationID, string document, int uploadBy, string splitStr, string comments, bool doSubmit, int qaRouteTo,
+            bool canSubmitDirect, string clinicNote, [XmlElement(IsNullable = true)] char? flag, string icd9, string interfaceJobNumber,
+            [XmlElement(IsNullable = true)] int? editorLevel, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            if (!new ClientWriteData(false, username, pwdHash).AddVRDocument(dictationID, document, uploadBy, splitStr, comments, doSubmit,
+                    qaRouteTo, canSubmitDirect, clinicNote, flag, icd9, interfaceJobNumber, editorLevel))
+                throw new Exception("The VR document of dictation " + dictationID + " was not stored");
+        }
     }
 }
