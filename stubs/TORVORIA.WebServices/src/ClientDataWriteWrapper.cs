@@ -275,5 +275,26 @@ namespace TORVORIA.WebServices
                     qaRouteTo, canSubmitDirect, clinicNote, flag, icd9, interfaceJobNumber, editorLevel))
                 throw new Exception("The VR document of dictation " + dictationID + " was not stored");
         }
+
+        [WebMethod]
+        public string AddCCPhysician(long dictationID, object addressBookID, object addressBookContactID, string practiceName, string practiceLocation,
+            string recepientName, string fax, string phone, string address1, string address2, string address3, string address4, string city,
+            string state, string zip, bool autoFax, bool toFax, bool toPrint, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return new ClientWriteData(false, username, pwdHash).AddCCPhysician(dictationID, addressBookID, addressBookContactID, practiceName,
+                practiceLocation, recepientName, fax, phone, address1, address2, address3, address4, city, state, zip, autoFax, toFax, toPrint);
+        }
+
+        [WebMethod]
+        public string AddCCPhysician2(long dictationID, object addressBookID, object addressBookContactID, string practiceName, string practiceLocation,
+            string recepientName, string fax, string phone, string address1, string address2, string address3, string address4, string city,
+            string state, string zip, bool autoFax, bool toFax, bool toPrint, char autoFaxTrigger, int splitIndex, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return new ClientWriteData(false, username, pwdHash).AddCCPhysician(dictationID, addressBookID, addressBookContactID, practiceName,
+                practiceLocation, recepientName, fax, phone, address1, address2, address3, address4, city, state, zip, autoFax, toFax, toPrint,
+                autoFaxTrigger, splitIndex);
+        }
     }
 }
