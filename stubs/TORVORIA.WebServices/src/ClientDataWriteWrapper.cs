@@ -296,5 +296,41 @@ namespace TORVORIA.WebServices
                 practiceLocation, recepientName, fax, phone, address1, address2, address3, address4, city, state, zip, autoFax, toFax, toPrint,
                 autoFaxTrigger, splitIndex);
         }
+
+        // A patient added from the document properties screen; the reply is the new patient's ID, which
+        // ClientWriteData's server mode does not hand back, so these go to the data layer it calls.
+
+        [WebMethod]
+        public long AddPatient2(long dictationID, string mrn, string firstName, string middleName, string lastName, object dob,
+            string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.AddPatient2(dictationID, mrn, firstName, middleName, lastName, dob);
+        }
+
+        [WebMethod]
+        public long AddPatient3(long dictationID, string mrn, string firstName, string middleName, string lastName, object dob, int locationID,
+            string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.AddPatient(dictationID, mrn, firstName, middleName, lastName, dob, locationID);
+        }
+
+        [WebMethod]
+        public long AddPatient4(long dictationID, string mrn, string firstName, string middleName, string lastName, object dob, int locationID,
+            string sex, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.AddPatient(dictationID, mrn, firstName, middleName, lastName, dob, (int?)locationID, sex);
+        }
+
+        [WebMethod]
+        [SoapDocumentMethod(NS + "AddPatient4_2", RequestNamespace = DICTATION_NS, ResponseNamespace = NS, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public long AddPatient4_2(long dictationID, string mrn, string firstName, string middleName, string lastName,
+            [XmlElement(IsNullable = true)] DateTime? dob, string sex, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.AddPatient(dictationID, mrn, firstName, middleName, lastName, dob, sex);
+        }
     }
 }
