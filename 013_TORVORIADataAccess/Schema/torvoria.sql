@@ -613,3 +613,91 @@ LANGUAGE sql STABLE AS $$
      FROM transcriptions t WHERE NOT p_getaudio AND t.dictationid = p_dictationid
      ORDER BY t.transcriptionid DESC LIMIT 1);
 $$;
+
+-- ---------------------------------------------------------------- [server] the document properties screen
+-- (016's DocumentProperties through ClientDataReadWrapper/ClientDataWriteWrapper.asmx)
+
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS clinicnote citext, ADD COLUMN IF NOT EXISTS viewed boolean NOT NULL DEFAULT false,
+                       ADD COLUMN IF NOT EXISTS touchseconds numeric NOT NULL DEFAULT 0;
+
+CREATE FUNCTION torvoria_changedov(p_dictationid bigint, p_dov timestamp)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dov = p_dov WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_changeclinicnote(p_dictationid bigint, p_clinicnote citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET clinicnote = p_clinicnote WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_changedictationflag(p_dictationid bigint, p_flag citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET holdflag = p_flag WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_changedictationlocation(p_dictationid bigint, p_locationid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET locationid = p_locationid WHERE dictationid = p_dictationid;
+$$;
+
+-- The patient of a dictation is known by MRN.
+CREATE FUNCTION torvoria_attachpatienttodictation(p_dictationid bigint, p_mrn citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET mrn = p_mrn WHERE dictationid = p_dictationid;
+$$;
+
+-- Time a transcriptionist spent on a dictation (the job timer), in seconds.
+CREATE FUNCTION torvoria_updatedictationtouchtimer(p_dictationid bigint, p_userid integer, p_addduration numeric)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET touchseconds = touchseconds + p_addduration WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_marktranscriptionviewed(p_dictationid bigint)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET viewed = true WHERE dictationid = p_dictationid;
+$$;
+
+-- The location of the patient's (same MRN, same care provider) latest earlier dictation; 0 when none.
+CREATE FUNCTION torvoria_getpriorlocationfordictation(p_dictationid bigint, p_mrn citext)
+RETURNS integer
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT p.locationid FROM dictations d JOIN dictations p ON p.practitionerid = d.practitionerid
+                     WHERE d.dictationid = p_dictationid AND p.mrn = p_mrn AND p.dictationid <> d.dictationid
+                       AND p.locationid IS NOT NULL
+                     ORDER BY p.uploaddate DESC LIMIT 1), 0);
+$$;
+
+-- The locations of the office of a dictation's care provider.
+CREATE FUNCTION torvoria_getlocationsfordictation(p_dictationid bigint)
+RETURNS TABLE ("LocationID" integer, "LocationName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT l.locationid, l.name FROM dictations d JOIN users u ON u.userid = d.practitionerid
+    JOIN locations l ON l.officeid = u.officeid
+    WHERE d.dictationid = p_dictationid ORDER BY l.name;
+$$;
+
+-- The QA reviewers an office's transcriptionists can route to: its transcriptionists (ClientReadData makes
+-- the display names).
+CREATE FUNCTION torvoria_getqaroutinglist(p_officeid integer)
+RETURNS TABLE ("userID" integer, acl integer, title citext, "firstName" citext, "middleName" citext, "lastName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT u.userid, u.accesscode, u.title, u.firstname, u.middlename, u.lastname
+    FROM transcribers t JOIN users u ON u.userid = t.transcriberid
+    WHERE u.officeid = p_officeid ORDER BY u.lastname, u.firstname;
+$$;
+
+-- The templates of a dictation's care provider.
+CREATE FUNCTION torvoria_gettemplatesforcp(p_dictationid bigint)
+RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT t.documenttemplateid, t.templatename, t.description
+    FROM dictations d JOIN documenttemplates t ON t.practitionerid = d.practitionerid
+    WHERE d.dictationid = p_dictationid ORDER BY t.templatename;
+$$;
