@@ -278,5 +278,18 @@ namespace TORVORIA.Tests.Server
             Assert.Equal(new[] { username + "-12132026-161500_1.wav", username + "-12132026-161500_2.wav" },
                 copies.Values.Cast<string>().OrderBy(name => name));
         }
+
+        [Fact]
+        public void DocumentPropertiesAreSavedOnTheDictation()
+        {
+            long dictationID = AddDictation(username + "-12132026-171500.wav");
+            ClientWriteData writer = new ClientWriteData(true, username, hash);
+            writer.ChangeDOV(dictationID, new DateTime(2026, 12, 2));
+            writer.AttachLocationToDictation(dictationID, locationID);
+            writer.AttachPatientToDictation(dictationID, "MRN-9");
+            writer.ChangeClinicNote(dictationID, "follow up in 2 weeks");
+            Assert.Equal(new object[] { new DateTime(2026, 12, 2), locationID, "MRN-9", "follow up in 2 weeks" },
+                DictationRow(dictationID, "dov, locationid, mrn::text, clinicnote::text"));
+        }
     }
 }
