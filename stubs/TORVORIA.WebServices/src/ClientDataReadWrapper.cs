@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Web.Services;
 using TORVORIA.BusinessObjects.Services;
+using TORVORIA.BusinessObjects.XSD;
 
 namespace TORVORIA.WebServices
 {
@@ -62,22 +63,30 @@ namespace TORVORIA.WebServices
         public DataSet GetShortText(int transcriberID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            bool fetched = false;
+            bool fetchSucceeded = false;
+            UserSettings shortText = new ClientReadData(false, username, pwdhash).GetShortText(transcriberID, ref fetchSucceeded);
+            if (!fetchSucceeded)
+                throw new Exception("Unable to read the short text of user " + transcriberID);
             DataSet ds = new DataSet();
-            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetShortText(transcriberID, ref fetched).ShortText.Copy());
+            ds.Tables.Add(shortText.ShortText.Copy());
             return ds;
         }
 
         /// <summary>
-        /// The templates of the transcriptionist's care providers, as the data layer gives them (the client
-        /// merges them into Template or Template2).
+        /// The templates of the practitioners a transcriptionist types for (first table: Template2).
         /// </summary>
         [WebMethod]
         public DataSet GetTemplatesForMT(int mtUserID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            return TORVORIA.DataAccess.ClientReadAccess.GetTemplatesForMT(mtUserID);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetTemplatesForMT2(mtUserID).Template2.Copy());
+            return ds;
         }
+
+        /// <summary>
+        /// The file of a template (templateFile).
+        /// </summary>
 
         [WebMethod]
         public DataSet GetTemplateFile(int documentTemplateID, string username, string pwdhash)
@@ -177,6 +186,45 @@ namespace TORVORIA.WebServices
         {
             TORVORIAServices.Authorize(username, pwdhash);
             return TORVORIA.DataAccess.ClientReadAccess.GetSplitJobProperties(dictationID);
+        }
+
+        /// <summary>
+        /// The user's extended rights (acl1, acl2, speciality), the row ClientReadData reads first.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetAuthExtended(int userID, string username, string pwhash)
+        {
+            TORVORIAServices.Authorize(username, pwhash);
+            DataRow row = TORVORIA.DataAccess.ClientReadAccess.GetAuthEx(userID);
+            if (row.Table.DataSet != null)
+                return row.Table.DataSet;
+            DataSet ds = new DataSet();
+            ds.Tables.Add(row.Table);
+            return ds;
+        }
+
+        [WebMethod]
+        public DataSet GetOffice(int officeID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetOffice(officeID, false, username, pwdhash);
+        }
+
+        /// <summary>
+        /// The patient of a dictation by MRN; the client merges the first table into its Patient.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetPatientDetails(long dictationID, string mrn, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPatientDetails(dictationID, mrn);
+        }
+
+        [WebMethod]
+        public DataSet GetDocumentModel(int documentTemplateID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDocumentModel(documentTemplateID);
         }
     }
 }

@@ -2,6 +2,7 @@
 // WsClientDataWriteWrapper client (actions, wrapper names and namespaces as that client gives them).
 // Each web method does its work through ClientWriteData in server mode.
 using System;
+using System.Data;
 using System.Web.Services;
 using System.Web.Services.Description;
 using System.Web.Services.Protocols;
@@ -220,6 +221,116 @@ namespace TORVORIA.WebServices
         {
             TORVORIAServices.Authorize(username, pwdHash);
             new ClientWriteData(false, username, pwdHash).AddDocument(dictationID, document, uploadBy, comments);
+        }
+
+        [WebMethod]
+        public bool ResetLastPoll(int userID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return new ClientWriteData(false, username, pwdHash).ResetLastPoll(userID);
+        }
+
+        [WebMethod]
+        public void ChangeDictationRouting(long dictationID, int transcriberID, bool manuallyRouted, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).ChangeDictationRouting(dictationID, transcriberID, manuallyRouted);
+        }
+
+        /// <summary>
+        /// The copies' IDs and file names, as the data layer gives them (the client makes its table of them).
+        /// </summary>
+        [WebMethod]
+        public DataSet CopyDictation2(long dictationID, int transcriberID, int numCopies, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.CopyDictation2(dictationID, transcriberID, numCopies);
+        }
+
+        [WebMethod]
+        public void ChangeDOV(long dictationID, [XmlElement(IsNullable = true)] DateTime? dov, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).ChangeDOV(dictationID, dov);
+        }
+
+        [WebMethod]
+        public void MarkAsViewed(long dictationID, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            new ClientWriteData(false, username, pwdHash).MarkAsViewed(dictationID);
+        }
+
+        /// <summary>
+        /// A VR job's finished document (the editor's text), submitted as AddTranscription4 does.
+        /// </summary>
+        [WebMethod]
+        [SoapDocumentMethod(NS + "AddVRDocument2", RequestNamespace = TRANSCRIPTION_NS, ResponseNamespace = NS, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public void AddVRDocument2(long dictationID, string document, int uploadBy, string splitStr, string comments, bool doSubmit, int qaRouteTo,
+            bool canSubmitDirect, string clinicNote, [XmlElement(IsNullable = true)] char? flag, string icd9, string interfaceJobNumber,
+            [XmlElement(IsNullable = true)] int? editorLevel, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            if (!new ClientWriteData(false, username, pwdHash).AddVRDocument(dictationID, document, uploadBy, splitStr, comments, doSubmit,
+                    qaRouteTo, canSubmitDirect, clinicNote, flag, icd9, interfaceJobNumber, editorLevel))
+                throw new Exception("The VR document of dictation " + dictationID + " was not stored");
+        }
+
+        [WebMethod]
+        public string AddCCPhysician(long dictationID, object addressBookID, object addressBookContactID, string practiceName, string practiceLocation,
+            string recepientName, string fax, string phone, string address1, string address2, string address3, string address4, string city,
+            string state, string zip, bool autoFax, bool toFax, bool toPrint, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return new ClientWriteData(false, username, pwdHash).AddCCPhysician(dictationID, addressBookID, addressBookContactID, practiceName,
+                practiceLocation, recepientName, fax, phone, address1, address2, address3, address4, city, state, zip, autoFax, toFax, toPrint);
+        }
+
+        [WebMethod]
+        public string AddCCPhysician2(long dictationID, object addressBookID, object addressBookContactID, string practiceName, string practiceLocation,
+            string recepientName, string fax, string phone, string address1, string address2, string address3, string address4, string city,
+            string state, string zip, bool autoFax, bool toFax, bool toPrint, char autoFaxTrigger, int splitIndex, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return new ClientWriteData(false, username, pwdHash).AddCCPhysician(dictationID, addressBookID, addressBookContactID, practiceName,
+                practiceLocation, recepientName, fax, phone, address1, address2, address3, address4, city, state, zip, autoFax, toFax, toPrint,
+                autoFaxTrigger, splitIndex);
+        }
+
+        // A patient added from the document properties screen; the reply is the new patient's ID, which
+        // ClientWriteData's server mode does not hand back, so these go to the data layer it calls.
+
+        [WebMethod]
+        public long AddPatient2(long dictationID, string mrn, string firstName, string middleName, string lastName, object dob,
+            string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.AddPatient2(dictationID, mrn, firstName, middleName, lastName, dob);
+        }
+
+        [WebMethod]
+        public long AddPatient3(long dictationID, string mrn, string firstName, string middleName, string lastName, object dob, int locationID,
+            string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.AddPatient(dictationID, mrn, firstName, middleName, lastName, dob, locationID);
+        }
+
+        [WebMethod]
+        public long AddPatient4(long dictationID, string mrn, string firstName, string middleName, string lastName, object dob, int locationID,
+            string sex, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.AddPatient(dictationID, mrn, firstName, middleName, lastName, dob, (int?)locationID, sex);
+        }
+
+        [WebMethod]
+        [SoapDocumentMethod(NS + "AddPatient4_2", RequestNamespace = DICTATION_NS, ResponseNamespace = NS, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public long AddPatient4_2(long dictationID, string mrn, string firstName, string middleName, string lastName,
+            [XmlElement(IsNullable = true)] DateTime? dob, string sex, string username, string pwdHash)
+        {
+            TORVORIAServices.Authorize(username, pwdHash);
+            return TORVORIA.DataAccess.ClientWriteAccess.AddPatient(dictationID, mrn, firstName, middleName, lastName, dob, sex);
         }
     }
 }

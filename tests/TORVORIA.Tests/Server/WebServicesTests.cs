@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -112,6 +113,7 @@ namespace TORVORIA.Tests.Server
                 cmd.Parameters.AddWithValue("l", locationID);
                 userID = (int)cmd.ExecuteScalar();
                 Scalar(conn, "INSERT INTO practitioners (practitionerid) VALUES (@o) RETURNING practitionerid", userID);
+                Scalar(conn, "UPDATE users SET acl1 = 5, acl2 = 9 WHERE userid = @o RETURNING userid", userID);
             }
         }
 
@@ -147,6 +149,9 @@ namespace TORVORIA.Tests.Server
             Assert.Equal(userID, details.torvoria_currentUser[0].userID);
             Assert.Equal(7, details.torvoria_currentUser[0].accessCode);
             Assert.Equal(officeID, details.torvoria_currentUser[0].officeID);
+
+            string speciality;
+            Assert.Equal(new long[] { 5, 9 }, new ClientReadData(true, username, dbHash).GetAuthExtended(userID, out speciality));
         }
 
         [Fact]
@@ -261,6 +266,30 @@ namespace TORVORIA.Tests.Server
             System.Data.DataSet file = new ClientReadData(true, username, hash).GetDictationFile(dictationID, true);
             Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])file.Tables[0].Rows[0][0]);
             Assert.Equal(username + "-12132026-151500.wav", file.Tables[0].Rows[0]["dictationFileName"]);
+        }
+
+        [Fact]
+        public void ACopiedDictationGetsNewIDsAndNames()
+        {
+            long dictationID = AddDictation(username + "-12132026-161500.wav");
+            System.Collections.Hashtable copies = new ClientWriteData(true, username, hash).CopyDictation2(dictationID, userID, 2);
+            Assert.Equal(2, copies.Count);
+            Assert.DoesNotContain(dictationID, copies.Keys.Cast<long>());
+            Assert.Equal(new[] { username + "-12132026-161500_1.wav", username + "-12132026-161500_2.wav" },
+                copies.Values.Cast<string>().OrderBy(name => name));
+        }
+
+        [Fact]
+        public void DocumentPropertiesAreSavedOnTheDictation()
+        {
+            long dictationID = AddDictation(username + "-12132026-171500.wav");
+            ClientWriteData writer = new ClientWriteData(true, username, hash);
+            writer.ChangeDOV(dictationID, new DateTime(2026, 12, 2));
+            writer.AttachLocationToDictation(dictationID, locationID);
+            writer.AttachPatientToDictation(dictationID, "MRN-9");
+            writer.ChangeClinicNote(dictationID, "follow up in 2 weeks");
+            Assert.Equal(new object[] { new DateTime(2026, 12, 2), locationID, "MRN-9", "follow up in 2 weeks" },
+                DictationRow(dictationID, "dov, locationid, mrn::text, clinicnote::text"));
         }
     }
 }
