@@ -524,20 +524,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!filling)
                     OnViewSelectionChanged();
             };
-            // Mono's combo cell shows the stored value itself: the value list's text is shown here.
-            View.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
-            {
-                DataGridViewComboBoxColumn combo = e.ColumnIndex < 0 ? null : View.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
-                ValueListItemsCollection items = combo == null ? null : combo.DataSource as ValueListItemsCollection;
-                if (items == null || e.Value == null)
-                    return;
-                foreach (ValueListItem item in items)
-                    if (item.DataValue != null && item.DataValue.ToString() == e.Value.ToString())
-                    {
-                        e.Value = item.DisplayText;
-                        e.FormattingApplied = true;
-                    }
-            };
             View.KeyDown += delegate(object sender, KeyEventArgs e) { OnKeyDown(e); };
             View.KeyUp += delegate(object sender, KeyEventArgs e) { OnKeyUp(e); };
             View.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
@@ -744,10 +730,29 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>
+        /// A value-list cell holds the item's text in the view (Mono's combo cell neither shows the text
+        /// of a stored value nor reads a chosen item back as its value); the row keeps the data value.
+        /// </summary>
         private static object ViewValue(UltraGridRow row, UltraGridColumn column)
         {
             object value = column.Property == null ? null : column.Property.GetValue(row.ListObject);
-            return value is DBNull ? null : value;
+            if (value is DBNull)
+                return null;
+            if (column.ValueList != null && value != null)
+                foreach (ValueListItem item in column.ValueList.ValueListItems)
+                    if (item.DataValue != null && item.DataValue.ToString() == value.ToString())
+                        return item.DisplayText;
+            return value;
+        }
+
+        private static object RowValue(UltraGridColumn column, object viewValue)
+        {
+            if (column.ValueList != null && viewValue != null)
+                foreach (ValueListItem item in column.ValueList.ValueListItems)
+                    if (item.DisplayText == viewValue.ToString())
+                        return item.DataValue;
+            return viewValue;
         }
 
         private DataGridViewColumn CreateViewColumn(UltraGridColumn column)
@@ -757,7 +762,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 DataGridViewComboBoxColumn comboColumn = new DataGridViewComboBoxColumn();
                 comboColumn.DataSource = column.ValueList.ValueListItems;
-                comboColumn.ValueMember = "DataValue";
+                comboColumn.ValueMember = "DisplayText";
                 comboColumn.DisplayMember = "DisplayText";
                 viewColumn = comboColumn;
             }
@@ -872,7 +877,7 @@ namespace Infragistics.Win.UltraWinGrid
             writing = true;
             try
             {
-                column.Property.SetValue(row.ListObject, View.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? (object)DBNull.Value);
+                column.Property.SetValue(row.ListObject, RowValue(column, View.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ?? (object)DBNull.Value);
                 IEditableObject editable = row.ListObject as IEditableObject;
                 if (editable != null)
                     editable.EndEdit();

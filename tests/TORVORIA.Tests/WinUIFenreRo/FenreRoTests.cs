@@ -177,9 +177,13 @@ namespace TORVORIA.Tests.WinUIFenreRo
 
         static void Close(frmMain main)
         {
+            // The poller reads the configuration that the next test writes: it is ended first.
             var poller = (Thread)Field(main, "RecCheck");
             if (poller != null)
+            {
                 poller.Abort();
+                poller.Join(10000);
+            }
             main.Dispose();
         }
 
