@@ -581,3 +581,42 @@ LANGUAGE sql STABLE AS $$
      FROM transcriptions t WHERE NOT p_getaudio AND t.dictationid = p_dictationid
      ORDER BY t.transcriptionid DESC LIMIT 1);
 $$;
+
+-- A user's settings by type (DesktopClientSettings: SELNERIO_CLIENT_SETTINGS, the settings XML).
+CREATE TABLE IF NOT EXISTS usersettings (
+    userid          integer NOT NULL REFERENCES users,
+    settingtype     citext NOT NULL,
+    settingvalue    citext,
+    PRIMARY KEY (userid, settingtype)
+);
+
+CREATE OR REPLACE FUNCTION torvoria_getusersettings(p_userid integer, p_settingtype citext)
+RETURNS citext
+LANGUAGE sql STABLE AS $$
+    SELECT settingvalue FROM usersettings WHERE userid = p_userid AND settingtype = p_settingtype;
+$$;
+
+CREATE OR REPLACE FUNCTION torvoria_setusersettings(p_userid integer, p_settingtype citext, p_settingvalue citext)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO usersettings (userid, settingtype, settingvalue) VALUES (p_userid, p_settingtype, p_settingvalue)
+    ON CONFLICT (userid, settingtype) DO UPDATE SET settingvalue = excluded.settingvalue;
+$$;
+
+-- An office's city (Entities.Office.City, which the VR editor puts in the document's author data).
+ALTER TABLE offices ADD COLUMN IF NOT EXISTS city citext NOT NULL DEFAULT '';
+
+DROP FUNCTION IF EXISTS torvoria_getoffice(integer);
+CREATE FUNCTION torvoria_getoffice(p_officeid integer)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean, city citext)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling, o.city FROM offices o WHERE o.officeid = p_officeid;
+$$;
+
+DROP FUNCTION IF EXISTS torvoria_getoffice(integer, citext);
+CREATE FUNCTION torvoria_getoffice(p_officeid integer, p_interfaceid citext)
+RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, "enableAdvancedPooling" boolean, city citext)
+LANGUAGE sql STABLE AS $$
+    SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling, o.city FROM offices o
+    WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
+$$;
