@@ -1720,12 +1720,8 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 
         private void UpdatePlaybackProgress()
         {
-            if (this.InvokeRequired)
-            {
-                this.BeginInvoke(new NoParamVoidDelegate(UpdatePlaybackProgress));
-                return;
-            }
-
+            // Runs on its own thread (WinFormBase allows cross-thread control calls): handed to
+            // the UI thread, this loop would hold it for good.
             // Refreshes every 500 ms until FormClosing clears runPlaybackThread. Errors are
             // swallowed so that one bad read does not end the loop.
             while (this.runPlaybackThread)
