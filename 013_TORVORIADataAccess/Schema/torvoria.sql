@@ -259,7 +259,7 @@ CREATE TABLE exceptionlog (
 );
 
 -- The care providers of the user's office (of office p_oid when given).
-CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer)
+CREATE FUNCTION torvoria_getpractitioners(p_uid integer, p_oid integer DEFAULT NULL)
 RETURNS TABLE ("practitionerID" integer, "practitionerFullName" text)
 LANGUAGE sql STABLE AS $$
     SELECT p.practitionerid, trim(u.firstname || ' ' || u.lastname)
@@ -285,10 +285,11 @@ LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT defaulttranscriberid FROM practitioners WHERE practitionerid = p_practitionerid), 0);
 $$;
 
+-- A user's name and username (the recorder uploader names a recorder's files after the username).
 CREATE FUNCTION torvoria_getname(p_uid integer)
-RETURNS TABLE (title citext, "firstName" citext, "middleName" citext, "lastName" citext)
+RETURNS TABLE (title citext, "firstName" citext, "middleName" citext, "lastName" citext, username citext)
 LANGUAGE sql STABLE AS $$
-    SELECT u.title, u.firstname, u.middlename, u.lastname FROM users u WHERE u.userid = p_uid;
+    SELECT u.title, u.firstname, u.middlename, u.lastname, u.username FROM users u WHERE u.userid = p_uid;
 $$;
 
 CREATE FUNCTION torvoria_getannouncement(p_officeid integer)
@@ -357,15 +358,261 @@ LANGUAGE sql STABLE AS $$
     WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
 $$;
 
--- ---------------------------------------------------------------- [016] transcription client
+-- ---------------------------------------------------------------- [server] the transcription client's reads
+-- (016's jobs through ClientDataReadWrapper.asmx; the stand-in server runs them through ClientReadData)
 
--- The client version a user last signed in with (ClientWriteAccess.UpdateAppVersion).
-ALTER TABLE users ADD COLUMN IF NOT EXISTS appversion citext;
+-- A user's login name.
+CREATE FUNCTION torvoria_getusernameold(p_userid integer)
+RETURNS citext
+LANGUAGE sql STABLE AS $$
+    SELECT u.username FROM users u WHERE u.userid = p_userid;
+$$;
 
-CREATE OR REPLACE FUNCTION torvoria_appversion(p_userid integer, p_appversion citext)
+-- Settings that hold for the whole system, one typed value each (GlobalSettings).
+CREATE TABLE globalsettings (
+    settingname     citext PRIMARY KEY,
+    intvalue        integer,
+    boolvalue       boolean,
+    bigintvalue     bigint,
+    varcharvalue    citext,
+    floatvalue      real,
+    datetimevalue   timestamp
+);
+
+CREATE FUNCTION torvoria_getglobalsetting(p_settingname citext)
+RETURNS TABLE ("IntValue" integer, "BoolValue" boolean, "BigIntValue" bigint, "VarcharValue" citext,
+               "FloatValue" real, "DateTimeValue" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT g.intvalue, g.boolvalue, g.bigintvalue, g.varcharvalue, g.floatvalue, g.datetimevalue
+    FROM globalsettings g WHERE g.settingname = p_settingname;
+$$;
+
+-- ---------------------------------------------------------------- [server] the transcription client's writes
+-- (016's jobs through ClientDataWriteWrapper.asmx; the stand-in server runs them through ClientWriteData)
+
+ALTER TABLE users ADD COLUMN IF NOT EXISTS lastactive timestamp, ADD COLUMN IF NOT EXISTS appversion citext,
+                  ADD COLUMN IF NOT EXISTS inpool boolean NOT NULL DEFAULT false;
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS dictationstatus citext, ADD COLUMN IF NOT EXISTS holdflag citext,
+                       ADD COLUMN IF NOT EXISTS holdbyuser integer, ADD COLUMN IF NOT EXISTS rejectionreason citext,
+                       ADD COLUMN IF NOT EXISTS rejectedby integer, ADD COLUMN IF NOT EXISTS rejectedtranscription bytea;
+
+-- A transcriptionist is active (the toolbar's keep-alive).
+CREATE FUNCTION torvoria_resetlastactive(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET lastactive = now() WHERE userid = p_userid;
+$$;
+
+-- The client version a user logged in with.
+CREATE FUNCTION torvoria_appversion(p_userid integer, p_appversion citext)
 RETURNS void
 LANGUAGE sql AS $$
     UPDATE users SET appversion = p_appversion WHERE userid = p_userid;
+$$;
+
+-- A transcriptionist leaves the dictation pools (logout).
+CREATE FUNCTION torvoria_pool_logoutmt(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET inpool = false WHERE userid = p_userid;
+$$;
+
+-- Puts a dictation on hold with a coloured flag (the hold button's flag letter).
+CREATE FUNCTION torvoria_holddictation(p_dictationid bigint, p_flag citext, p_holdbyuser integer DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dictationstatus = 'Hold', holdflag = p_flag, holdbyuser = p_holdbyuser
+    WHERE dictationid = p_dictationid;
+$$;
+
+-- Rejects a dictation with its reason, keeping the (encrypted) transcription typed so far.
+CREATE FUNCTION torvoria_rejectdictation(p_dictationid bigint, p_transcription bytea, p_transcriptiontime numeric,
+                                         p_transcriptionuploadby integer, p_transcriptionfilesize numeric,
+                                         p_rejectionreason citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dictationstatus = 'Rejected', rejectionreason = p_rejectionreason,
+                          rejectedby = p_transcriptionuploadby, rejectedtranscription = p_transcription
+    WHERE dictationid = p_dictationid;
+$$;
+
+-- A transcription (the typed document) uploaded for a dictation.
+CREATE TABLE transcriptions (
+    transcriptionid bigserial PRIMARY KEY,
+    dictationid     bigint NOT NULL,
+    transcription   bytea,
+    mimetype        citext,
+    filename        citext,
+    reporttype      citext,
+    comments        citext,
+    clinicnote      citext,
+    icd9            citext,
+    transcriberid   integer,
+    uploaddate      timestamp NOT NULL DEFAULT now()
+);
+
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS routetoid integer;
+
+-- Adds the transcription of a dictation and returns its ID. On submit the dictation goes to QA (status
+-- Q, routed to p_qarouteto) unless there is no QA reviewer or the transcriptionist may submit straight
+-- to the care provider (status N); the patient, DOV, flag and job number given are kept on the dictation.
+CREATE FUNCTION torvoria_addtranscription4(p_dictationid bigint, p_dov timestamp, p_mrn citext, p_reporttype citext,
+                                           p_data bytea, p_mimetype citext, p_filename citext, p_comments citext,
+                                           p_transcriberid integer, p_dosubmit boolean, p_qarouteto integer,
+                                           p_firstname citext, p_lastname citext, p_clinicnote citext, p_flag citext,
+                                           p_icd9 citext, p_interfacejobnumber citext, p_cansubmitdirect boolean,
+                                           p_miniclient boolean)
+RETURNS bigint
+LANGUAGE sql AS $$
+    UPDATE dictations SET
+        mrn = coalesce(p_mrn, mrn), dov = coalesce(p_dov, dov), holdflag = p_flag,
+        interfacejobnumber = coalesce(p_interfacejobnumber, interfacejobnumber),
+        dictationstatus = CASE WHEN NOT p_dosubmit THEN dictationstatus
+                               WHEN p_cansubmitdirect OR coalesce(p_qarouteto, 0) = 0 THEN 'N' ELSE 'Q' END,
+        routetoid = CASE WHEN p_dosubmit AND NOT p_cansubmitdirect AND coalesce(p_qarouteto, 0) <> 0
+                         THEN p_qarouteto ELSE routetoid END
+    WHERE dictationid = p_dictationid;
+    INSERT INTO transcriptions (dictationid, transcription, mimetype, filename, reporttype, comments, clinicnote, icd9,
+                                transcriberid)
+    VALUES (p_dictationid, p_data, p_mimetype, p_filename, p_reporttype, p_comments, p_clinicnote, p_icd9, p_transcriberid)
+    RETURNING transcriptionid;
+$$;
+
+-- Who did what to a dictation, and when.
+CREATE TABLE dictationaudit (
+    dictationauditid bigserial PRIMARY KEY,
+    dictationid     bigint NOT NULL,
+    userid          integer,
+    accesstype      citext,
+    accessdetails   citext,
+    accessdate      timestamp NOT NULL DEFAULT now()
+);
+
+CREATE FUNCTION torvoria_adddictationaudit(p_dictationid bigint, p_userid integer, p_accesstype citext, p_accessdetails citext)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO dictationaudit (dictationid, userid, accesstype, accessdetails)
+    VALUES (p_dictationid, p_userid, p_accesstype, p_accessdetails);
+$$;
+
+-- Dictations waiting for a QA reviewer's check (status Q, routed to the reviewer); the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberqa(p_transcriberid integer, p_mrn citext, p_firstname citext, p_lastname citext,
+                                          p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "Priority" citext, "DictationFileName" citext, "DictationUploadTime" timestamp,
+               "PractitionerID" integer, "DictationLength" numeric, "MRN" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.priority, d.dictationfilename, d.uploaddate, d.practitionerid, d.dictationlength, d.mrn
+    FROM dictations d
+    WHERE d.dictationstatus = 'Q' AND d.routetoid = p_transcriberid
+      AND (coalesce(p_mrn, '') = '' OR d.mrn = p_mrn)
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate;
+$$;
+
+-- A transcriptionist's rejected dictations; the filters are optional.
+CREATE FUNCTION torvoria_gettranscriberrejected(p_transcriberid integer, p_mrn citext, p_firstname citext, p_lastname citext,
+                                                p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "Priority" citext, "DictationFileName" citext, "DictationUploadTime" timestamp,
+               "PractitionerID" integer, "DictationLength" numeric, "MRN" citext, "RejectionReason" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.priority, d.dictationfilename, d.uploaddate, d.practitionerid, d.dictationlength, d.mrn,
+           d.rejectionreason
+    FROM dictations d
+    WHERE d.dictationstatus = 'Rejected' AND d.transcriberid = p_transcriberid
+      AND (coalesce(p_mrn, '') = '' OR d.mrn = p_mrn)
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate;
+$$;
+
+ALTER TABLE users ADD COLUMN IF NOT EXISTS lastpoll timestamp;
+
+-- A transcriptionist's client asked for work (the pool poll).
+CREATE FUNCTION torvoria_resetlastpoll(p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE users SET lastpoll = now() WHERE userid = p_userid;
+$$;
+
+-- Routes a dictation to another transcriptionist (cut job, reassign).
+CREATE FUNCTION torvoria_changedictationrouting(p_dictationid bigint, p_transcriberid integer,
+                                                p_currentuserid integer DEFAULT NULL, p_manuallyrouted boolean DEFAULT false)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET transcriberid = p_transcriberid WHERE dictationid = p_dictationid;
+$$;
+
+-- Copies a dictation p_numcopies times (file name with _1, _2, ... before the extension) and returns
+-- each copy's ID and file name.
+CREATE FUNCTION torvoria_copydictation(p_dictationid bigint, p_dictationuploadby integer, p_numcopies integer)
+RETURNS TABLE ("dictationID" bigint, "dictationFileName" text)
+LANGUAGE sql AS $$
+    INSERT INTO dictations (transcriberid, practitionerid, locationid, priority, dictation, dictationmimetype,
+                            dictationfilesize, dictationfilename, dictationuploadby, dictationlength, dictateddate,
+                            dictationphoneminutes)
+    SELECT d.transcriberid, d.practitionerid, d.locationid, d.priority, d.dictation, d.dictationmimetype,
+           d.dictationfilesize, regexp_replace(d.dictationfilename::text, '(\.[^.]*)?$', '_' || n || '\1'),
+           p_dictationuploadby, d.dictationlength, d.dictateddate, d.dictationphoneminutes
+    FROM dictations d, generate_series(1, p_numcopies) n
+    WHERE d.dictationid = p_dictationid
+    RETURNING dictationid, dictationfilename::text;
+$$;
+
+-- ---------------------------------------------------------------- e-signature (ServerManagers.ESignManager)
+
+-- A server's settings (ServerSettings.GetSetting): ESignThreadCount, WordDocFolder, ...
+CREATE TABLE serverconfig (
+    servername      citext NOT NULL,
+    configkey       citext NOT NULL,
+    configvalue     citext,
+    PRIMARY KEY (servername, configkey)
+);
+
+CREATE FUNCTION torvoria_sc_getconfigforserver(p_servername citext)
+RETURNS TABLE ("ConfigKey" citext, "ConfigValue" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT c.configkey, c.configvalue FROM serverconfig c WHERE c.servername = p_servername;
+$$;
+
+-- A care provider's signature on a dictation waits (esigned, not applied) until an e-sign server
+-- has written it into the dictation's document, at the bookmark of its signing step.
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS esigneddate timestamp, ADD COLUMN IF NOT EXISTS esignedby integer,
+    ADD COLUMN IF NOT EXISTS esignstep integer NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS esignserver citext,
+    ADD COLUMN IF NOT EXISTS esignapplied boolean NOT NULL DEFAULT false;
+
+-- Takes the oldest signature that no server has taken yet for p_servername, with the signer's name.
+CREATE FUNCTION torvoria_esign_getesigndata(p_servername citext)
+RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "firstName" citext, "middleName" citext,
+               "lastName" citext, "officialTitle" citext, title citext, "timeZone" integer,
+               "workflowStepNumber" integer, "esignedDate" timestamp)
+LANGUAGE sql AS $$
+    WITH job AS (
+        UPDATE dictations SET esignserver = p_servername
+        WHERE dictationid = (SELECT d.dictationid FROM dictations d
+                             WHERE d.esigned AND NOT d.esignapplied AND d.esignserver IS NULL
+                             ORDER BY d.esigneddate LIMIT 1 FOR UPDATE SKIP LOCKED)
+        RETURNING dictationid, coalesce(esignedby, practitionerid) AS signer, esignstep, esigneddate)
+    SELECT job.dictationid, u.userid, u.firstname, u.middlename, u.lastname, u.officialtitle, u.title, u.timezone,
+           job.esignstep, job.esigneddate
+    FROM job JOIN users u ON u.userid = job.signer;
+$$;
+
+CREATE FUNCTION torvoria_esign_markasapplied(p_dictationid bigint, p_userid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET esignapplied = true
+    WHERE dictationid = p_dictationid AND coalesce(esignedby, practitionerid) = p_userid;
+$$;
+
+-- Without p_getaudio, a dictation's file is its latest transcription (the typed document).
+CREATE OR REPLACE FUNCTION torvoria_getdictationfile(p_dictationid bigint, p_getaudio boolean)
+RETURNS TABLE (dictation bytea, "dictationMimeType" citext, "dictationFileSize" numeric, "dictationFileName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictation, d.dictationmimetype, d.dictationfilesize, d.dictationfilename
+    FROM dictations d WHERE p_getaudio AND d.dictationid = p_dictationid
+    UNION ALL
+    (SELECT t.transcription, t.mimetype, length(t.transcription)::numeric, t.filename
+     FROM transcriptions t WHERE NOT p_getaudio AND t.dictationid = p_dictationid
+     ORDER BY t.transcriptionid DESC LIMIT 1);
 $$;
 
 -- A user's settings by type (DesktopClientSettings: SELNERIO_CLIENT_SETTINGS, the settings XML).
@@ -405,4 +652,92 @@ RETURNS TABLE ("officeID" integer, name citext, fax citext, "officeUID" citext, 
 LANGUAGE sql STABLE AS $$
     SELECT o.officeid, o.name, o.fax, o.interfaceid, o.enableadvancedpooling, o.city FROM offices o
     WHERE (p_officeid IS NULL OR o.officeid = p_officeid) AND (p_interfaceid IS NULL OR o.interfaceid = p_interfaceid);
+$$;
+
+-- ---------------------------------------------------------------- [server] the document properties screen
+-- (016's DocumentProperties through ClientDataReadWrapper/ClientDataWriteWrapper.asmx)
+
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS clinicnote citext, ADD COLUMN IF NOT EXISTS viewed boolean NOT NULL DEFAULT false,
+                       ADD COLUMN IF NOT EXISTS touchseconds numeric NOT NULL DEFAULT 0;
+
+CREATE FUNCTION torvoria_changedov(p_dictationid bigint, p_dov timestamp)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET dov = p_dov WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_changeclinicnote(p_dictationid bigint, p_clinicnote citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET clinicnote = p_clinicnote WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_changedictationflag(p_dictationid bigint, p_flag citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET holdflag = p_flag WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_changedictationlocation(p_dictationid bigint, p_locationid integer)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET locationid = p_locationid WHERE dictationid = p_dictationid;
+$$;
+
+-- The patient of a dictation is known by MRN.
+CREATE FUNCTION torvoria_attachpatienttodictation(p_dictationid bigint, p_mrn citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET mrn = p_mrn WHERE dictationid = p_dictationid;
+$$;
+
+-- Time a transcriptionist spent on a dictation (the job timer), in seconds.
+CREATE FUNCTION torvoria_updatedictationtouchtimer(p_dictationid bigint, p_userid integer, p_addduration numeric)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET touchseconds = touchseconds + p_addduration WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_marktranscriptionviewed(p_dictationid bigint)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET viewed = true WHERE dictationid = p_dictationid;
+$$;
+
+-- The location of the patient's (same MRN, same care provider) latest earlier dictation; 0 when none.
+CREATE FUNCTION torvoria_getpriorlocationfordictation(p_dictationid bigint, p_mrn citext)
+RETURNS integer
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT p.locationid FROM dictations d JOIN dictations p ON p.practitionerid = d.practitionerid
+                     WHERE d.dictationid = p_dictationid AND p.mrn = p_mrn AND p.dictationid <> d.dictationid
+                       AND p.locationid IS NOT NULL
+                     ORDER BY p.uploaddate DESC LIMIT 1), 0);
+$$;
+
+-- The locations of the office of a dictation's care provider.
+CREATE FUNCTION torvoria_getlocationsfordictation(p_dictationid bigint)
+RETURNS TABLE ("LocationID" integer, "LocationName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT l.locationid, l.name FROM dictations d JOIN users u ON u.userid = d.practitionerid
+    JOIN locations l ON l.officeid = u.officeid
+    WHERE d.dictationid = p_dictationid ORDER BY l.name;
+$$;
+
+-- The QA reviewers an office's transcriptionists can route to: its transcriptionists (ClientReadData makes
+-- the display names).
+CREATE FUNCTION torvoria_getqaroutinglist(p_officeid integer)
+RETURNS TABLE ("userID" integer, acl integer, title citext, "firstName" citext, "middleName" citext, "lastName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT u.userid, u.accesscode, u.title, u.firstname, u.middlename, u.lastname
+    FROM transcribers t JOIN users u ON u.userid = t.transcriberid
+    WHERE u.officeid = p_officeid ORDER BY u.lastname, u.firstname;
+$$;
+
+-- The templates of a dictation's care provider.
+CREATE FUNCTION torvoria_gettemplatesforcp(p_dictationid bigint)
+RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT t.documenttemplateid, t.templatename, t.description
+    FROM dictations d JOIN documenttemplates t ON t.practitionerid = d.practitionerid
+    WHERE d.dictationid = p_dictationid ORDER BY t.templatename;
 $$;

@@ -24,7 +24,7 @@ namespace TORVORIA.BusinessRules.Security
         {
 			dataReader = new ReadData(useWebServices, username, passwordHash);
             dataWriter = new WriteData(useWebServices, username, passwordHash);
-            // ReadData.GetAuthExtended answers null over web services; ClientReadData's reads the sets there too.
+            // ReadData.GetAuthExtended answers null over web services; ClientReadData reads both ways
             string speciality;
             long[] newAcl = new ClientReadData(useWebServices, username, passwordHash).GetAuthExtended(userID, out speciality);
 

@@ -47,6 +47,16 @@ namespace TORVORIA.WebServices
         }
 
         /// <summary>
+        /// One global setting's row (IntValue, BoolValue, ... columns), as GlobalSettings reads it.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetGlobalSetting(string settingName, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetGlobalSetting(settingName);
+        }
+
+        /// <summary>
         /// The transcriptionist's short text; the client merges the first table into its ShortText.
         /// </summary>
         [WebMethod]
@@ -77,11 +87,144 @@ namespace TORVORIA.WebServices
         /// <summary>
         /// The file of a template (templateFile).
         /// </summary>
+
         [WebMethod]
         public DataSet GetTemplateFile(int documentTemplateID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetTemplateFile(documentTemplateID);
+        }
+
+        /// <summary>
+        /// A dictation's file row, its audio decrypted (the client plays it as it comes).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetDictationFile(long dictationID, bool getAudioFile, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDictationFile(dictationID, getAudioFile);
+        }
+
+        [WebMethod]
+        public DataSet GetDictationProperties(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDictationProperties(dictationID);
+        }
+
+        /// <summary>
+        /// The QA reviewer's queue (UserFolders TranscriberQA).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTranscriberQA(int transcriberID, string mrn, string fileName, string firstName, string lastName, string tableName,
+            string xmlSchema, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTranscriberQA(transcriberID, mrn, fileName, firstName, lastName);
+        }
+
+        /// <summary>
+        /// The transcriptionist's rejected dictations (UserFolders TranscriberRejected).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetTranscriberRejected(int transcriberID, string mrn, string fileName, string firstName, string lastName, string tableName,
+            string xmlSchema, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTranscriberRejected(transcriberID, mrn, fileName, firstName, lastName);
+        }
+
+        // The document properties screen's lists (templates, CC physicians, patients, locations,
+        // QA reviewers, split jobs), as the data layer gives them to ClientReadData.
+
+        [WebMethod]
+        public DataSet GetTemplatesForPractitioner(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetTemplatesForPractitioner(dictationID);
+        }
+
+        [WebMethod]
+        public DataSet GetCCPhysicianList(long dictationID, string queryText, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetCCPhysicianList(dictationID, queryText);
+        }
+
+        [WebMethod]
+        public DataSet GetPatientList(long dictationID, string queryText, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPatientList(dictationID, queryText);
+        }
+
+        [WebMethod]
+        public int GetPriorLocationForDictation(long dictationID, string mrn, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetPriorLocationForDictation(dictationID, mrn);
+        }
+
+        [WebMethod]
+        public DataSet GetLocations(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetLocations(dictationID).Locations.Copy());
+            return ds;
+        }
+
+        [WebMethod]
+        public DataSet GetQARoutingList(int officeID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetQARoutingList(officeID);
+        }
+
+        [WebMethod]
+        public DataSet GetSplitJobProperties(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetSplitJobProperties(dictationID);
+        }
+
+        /// <summary>
+        /// The user's extended rights (acl1, acl2, speciality), the row ClientReadData reads first.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetAuthExtended(int userID, string username, string pwhash)
+        {
+            TORVORIAServices.Authorize(username, pwhash);
+            DataRow row = TORVORIA.DataAccess.ClientReadAccess.GetAuthEx(userID);
+            if (row.Table.DataSet != null)
+                return row.Table.DataSet;
+            DataSet ds = new DataSet();
+            ds.Tables.Add(row.Table);
+            return ds;
+        }
+
+        [WebMethod]
+        public DataSet GetOffice(int officeID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetOffice(officeID, false, username, pwdhash);
+        }
+
+        /// <summary>
+        /// The patient of a dictation by MRN; the client merges the first table into its Patient.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetPatientDetails(long dictationID, string mrn, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPatientDetails(dictationID, mrn);
+        }
+
+        [WebMethod]
+        public DataSet GetDocumentModel(int documentTemplateID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetDocumentModel(documentTemplateID);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -112,6 +113,7 @@ namespace TORVORIA.Tests.Server
                 cmd.Parameters.AddWithValue("l", locationID);
                 userID = (int)cmd.ExecuteScalar();
                 Scalar(conn, "INSERT INTO practitioners (practitionerid) VALUES (@o) RETURNING practitionerid", userID);
+                Scalar(conn, "UPDATE users SET acl1 = 5, acl2 = 9 WHERE userid = @o RETURNING userid", userID);
             }
         }
 
@@ -127,7 +129,7 @@ namespace TORVORIA.Tests.Server
             using (var conn = new NpgsqlConnection(ConnString))
             {
                 conn.Open();
-                var cmd = new NpgsqlCommand("DELETE FROM dictations WHERE practitionerid = @u; DELETE FROM practitioners WHERE practitionerid = @u; " +
+                var cmd = new NpgsqlCommand("DELETE FROM transcriptions WHERE transcriberid = @u; DELETE FROM dictations WHERE practitionerid = @u; DELETE FROM practitioners WHERE practitionerid = @u; " +
                     "DELETE FROM users WHERE userid = @u; DELETE FROM locations WHERE officeid = @o; DELETE FROM offices WHERE officeid = @o", conn);
                 cmd.Parameters.AddWithValue("u", userID);
                 cmd.Parameters.AddWithValue("o", officeID);
@@ -147,6 +149,9 @@ namespace TORVORIA.Tests.Server
             Assert.Equal(userID, details.torvoria_currentUser[0].userID);
             Assert.Equal(7, details.torvoria_currentUser[0].accessCode);
             Assert.Equal(officeID, details.torvoria_currentUser[0].officeID);
+
+            string speciality;
+            Assert.Equal(new long[] { 5, 9 }, new ClientReadData(true, username, dbHash).GetAuthExtended(userID, out speciality));
         }
 
         [Fact]
@@ -201,6 +206,90 @@ namespace TORVORIA.Tests.Server
                     Assert.Equal(30m, reader.GetDecimal(2));
                 }
             }
+        }
+
+        long AddDictation(string fileName)
+        {
+            return new ClientWriteData(true, username, hash).AddDictation3(userID, userID, userID, locationID, "Normal", new byte[] { 1, 2, 3 },
+                "audio/wav", fileName, 10m, 0m, null, null, null, null, false, false, null);
+        }
+
+        object[] DictationRow(long dictationID, string columns)
+        {
+            using (var conn = new NpgsqlConnection(ConnString))
+            {
+                conn.Open();
+                var cmd = new NpgsqlCommand("SELECT " + columns + " FROM dictations WHERE dictationid = @d", conn);
+                cmd.Parameters.AddWithValue("d", dictationID);
+                using (var reader = cmd.ExecuteReader())
+                {
+                    Assert.True(reader.Read());
+                    object[] values = new object[reader.FieldCount];
+                    reader.GetValues(values);
+                    return values;
+                }
+            }
+        }
+
+        [Fact]
+        public void AHeldDictationKeepsItsFlag()
+        {
+            long dictationID = AddDictation(username + "-12132026-121500.wav");
+            new ClientWriteData(true, username, hash).HoldDictation(dictationID, 'R', userID);
+            Assert.Equal(new object[] { "Hold", "R", userID }, DictationRow(dictationID, "dictationstatus::text, holdflag::text, holdbyuser"));
+        }
+
+        [Fact]
+        public void ARejectedDictationKeepsItsReason()
+        {
+            long dictationID = AddDictation(username + "-12132026-131500.wav");
+            new ClientWriteData(true, username, hash).RejectDictation(dictationID, new byte[] { 7, 7, 7 }, "SELNERIO: no audio", userID);
+            object[] row = DictationRow(dictationID, "dictationstatus::text, rejectionreason::text, rejectedby, rejectedtranscription");
+            Assert.Equal(new object[] { "Rejected", "SELNERIO: no audio", userID }, new[] { row[0], row[1], row[2] });
+            Assert.NotEqual(new byte[] { 7, 7, 7 }, (byte[])row[3]);
+        }
+
+        [Fact]
+        public void AnUploadedTranscriptionGoesToQA()
+        {
+            long dictationID = AddDictation(username + "-12132026-141500.wav");
+            long transcriptionID = new ClientWriteData(true, username, hash).AddTranscription4(dictationID, "report.doc", new byte[] { 9, 9 },
+                new DateTime(2026, 12, 1), "MRN-7", "Consult", "", userID, 42, "Ann", "Lee", "", 'G', "", "J-1", false, false);
+            Assert.True(transcriptionID > 0);
+            Assert.Equal(new object[] { "Q", 42, "MRN-7" }, DictationRow(dictationID, "dictationstatus::text, routetoid, mrn::text"));
+        }
+
+        [Fact]
+        public void AnUploadedDictationPlaysBackAsRecorded()
+        {
+            long dictationID = AddDictation(username + "-12132026-151500.wav");
+            System.Data.DataSet file = new ClientReadData(true, username, hash).GetDictationFile(dictationID, true);
+            Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])file.Tables[0].Rows[0][0]);
+            Assert.Equal(username + "-12132026-151500.wav", file.Tables[0].Rows[0]["dictationFileName"]);
+        }
+
+        [Fact]
+        public void ACopiedDictationGetsNewIDsAndNames()
+        {
+            long dictationID = AddDictation(username + "-12132026-161500.wav");
+            System.Collections.Hashtable copies = new ClientWriteData(true, username, hash).CopyDictation2(dictationID, userID, 2);
+            Assert.Equal(2, copies.Count);
+            Assert.DoesNotContain(dictationID, copies.Keys.Cast<long>());
+            Assert.Equal(new[] { username + "-12132026-161500_1.wav", username + "-12132026-161500_2.wav" },
+                copies.Values.Cast<string>().OrderBy(name => name));
+        }
+
+        [Fact]
+        public void DocumentPropertiesAreSavedOnTheDictation()
+        {
+            long dictationID = AddDictation(username + "-12132026-171500.wav");
+            ClientWriteData writer = new ClientWriteData(true, username, hash);
+            writer.ChangeDOV(dictationID, new DateTime(2026, 12, 2));
+            writer.AttachLocationToDictation(dictationID, locationID);
+            writer.AttachPatientToDictation(dictationID, "MRN-9");
+            writer.ChangeClinicNote(dictationID, "follow up in 2 weeks");
+            Assert.Equal(new object[] { new DateTime(2026, 12, 2), locationID, "MRN-9", "follow up in 2 weeks" },
+                DictationRow(dictationID, "dov, locationid, mrn::text, clinicnote::text"));
         }
     }
 }
