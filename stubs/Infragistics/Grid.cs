@@ -730,10 +730,29 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>
+        /// A value-list cell holds the item's text in the view (Mono's combo cell neither shows the text
+        /// of a stored value nor reads a chosen item back as its value); the row keeps the data value.
+        /// </summary>
         private static object ViewValue(UltraGridRow row, UltraGridColumn column)
         {
             object value = column.Property == null ? null : column.Property.GetValue(row.ListObject);
-            return value is DBNull ? null : value;
+            if (value is DBNull)
+                return null;
+            if (column.ValueList != null && value != null)
+                foreach (ValueListItem item in column.ValueList.ValueListItems)
+                    if (item.DataValue != null && item.DataValue.ToString() == value.ToString())
+                        return item.DisplayText;
+            return value;
+        }
+
+        private static object RowValue(UltraGridColumn column, object viewValue)
+        {
+            if (column.ValueList != null && viewValue != null)
+                foreach (ValueListItem item in column.ValueList.ValueListItems)
+                    if (item.DisplayText == viewValue.ToString())
+                        return item.DataValue;
+            return viewValue;
         }
 
         private DataGridViewColumn CreateViewColumn(UltraGridColumn column)
@@ -743,7 +762,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 DataGridViewComboBoxColumn comboColumn = new DataGridViewComboBoxColumn();
                 comboColumn.DataSource = column.ValueList.ValueListItems;
-                comboColumn.ValueMember = "DataValue";
+                comboColumn.ValueMember = "DisplayText";
                 comboColumn.DisplayMember = "DisplayText";
                 viewColumn = comboColumn;
             }
@@ -858,7 +877,7 @@ namespace Infragistics.Win.UltraWinGrid
             writing = true;
             try
             {
-                column.Property.SetValue(row.ListObject, View.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? (object)DBNull.Value);
+                column.Property.SetValue(row.ListObject, RowValue(column, View.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ?? (object)DBNull.Value);
                 IEditableObject editable = row.ListObject as IEditableObject;
                 if (editable != null)
                     editable.EndEdit();

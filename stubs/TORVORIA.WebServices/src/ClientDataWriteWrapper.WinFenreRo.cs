@@ -8,16 +8,6 @@ namespace TORVORIA.WebServices
     public partial class ClientDataWriteWrapper
     {
         /// <summary>
-        /// Records the client version a user signed in with (the client sends no credentials here).
-        /// </summary>
-        [WebMethod]
-        public bool UpdateAppVersion(int userID, string version)
-        {
-            new ClientWriteData(false, null, null).UpdateAppVersion(userID, version);
-            return true;
-        }
-
-        /// <summary>
         /// Stores a user's settings of one type.
         /// </summary>
         [WebMethod]
