@@ -36,6 +36,9 @@ namespace TORVORIA.Tests.WinFenreRo
 
         public WinFenreRoTests()
         {
+            // As Program.Main: no UI synchronization context, on which Mono's web service calls wait for ever.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
             officeID = Scalar("INSERT INTO offices (name) VALUES ('Lakeside Clinic') RETURNING officeid");
             int locationID = Scalar("INSERT INTO locations (officeid, name) VALUES (@a, 'Main') RETURNING locationid", officeID);
             transcriberID = AddUser(username, TranscriberAccess, locationID, "Jane", "Typist");
