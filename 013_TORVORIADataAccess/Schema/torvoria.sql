@@ -741,3 +741,310 @@ LANGUAGE sql STABLE AS $$
     FROM dictations d JOIN documenttemplates t ON t.practitionerid = d.practitionerid
     WHERE d.dictationid = p_dictationid ORDER BY t.templatename;
 $$;
+
+-- ---------------------------------------------------------------- [server] the transcription jobs (016)
+
+-- The transcriptionist's inbox as the client's poller reads it (UserFolders.TranscriberInbox2): the
+-- dictations routed to the transcriptionist that are new (no status yet) or on hold. Replaces the
+-- four-column version above, whose columns the client's table does not hold.
+DROP FUNCTION torvoria_gettranscriberinbox(integer, citext, citext, timestamp, timestamp, integer, citext);
+CREATE FUNCTION torvoria_gettranscriberinbox(p_transcriberid integer, p_cp_firstname citext, p_cp_lastname citext,
+                                             p_uploadedfrom timestamp, p_uploadedto timestamp, p_routing integer,
+                                             p_filename citext)
+RETURNS TABLE ("DictationID" bigint, "DictationUploadTime" timestamp, "DictatedDate" timestamp, "PracticeName" citext,
+               "DictationFileName" citext, "DoctorName" citext, "TranscriberName" citext, "DictationStatus" citext,
+               "Priority" citext, "DictationLength" numeric, "PractitionerID" integer, "DisplayLength" text,
+               "TemplateName" citext, "FirstName" citext, "LastName" citext, "MRN" citext, "LocationName" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.uploaddate, coalesce(d.dictateddate, d.uploaddate), o.name, d.dictationfilename,
+           u.firstname || ' ' || u.lastname, t.firstname || ' ' || t.lastname, coalesce(d.dictationstatus, 'New'),
+           coalesce(d.priority, 'Normal'), d.dictationlength, d.practitionerid,
+           to_char(coalesce(d.dictationlength, 0) * interval '1 second', 'MI:SS'),
+           dt.templatename, '', '', d.mrn, l.name
+    FROM dictations d JOIN users u ON u.userid = d.practitionerid
+         JOIN offices o ON o.officeid = u.officeid
+         LEFT JOIN users t ON t.userid = d.transcriberid
+         LEFT JOIN locations l ON l.locationid = d.locationid
+         LEFT JOIN documenttemplates dt ON dt.documenttemplateid = d.templateid
+    WHERE d.transcriberid = p_transcriberid
+      AND (d.dictationstatus IS NULL OR d.dictationstatus = 'Hold')
+      AND (coalesce(p_cp_firstname, '') = '' OR u.firstname = p_cp_firstname)
+      AND (coalesce(p_cp_lastname, '') = '' OR u.lastname = p_cp_lastname)
+      AND d.uploaddate BETWEEN coalesce(p_uploadedfrom, '-infinity') AND coalesce(p_uploadedto, 'infinity')
+      AND (coalesce(p_filename, '') = '' OR d.dictationfilename LIKE p_filename || '%')
+    ORDER BY d.uploaddate DESC;
+$$;
+
+-- Patients of an office, known on a dictation by MRN (document properties: patient search and add).
+CREATE TABLE patients (
+    patientid       bigserial PRIMARY KEY,
+    officeid        integer NOT NULL REFERENCES offices,
+    mrn             citext NOT NULL,
+    firstname       citext NOT NULL DEFAULT '',
+    middlename      citext NOT NULL DEFAULT '',
+    lastname        citext NOT NULL DEFAULT '',
+    dob             timestamp,
+    sex             citext,
+    locationid      integer,
+    notes           citext
+);
+
+-- The office of a dictation is its care provider's.
+CREATE FUNCTION torvoria_dictationoffice(p_dictationid bigint)
+RETURNS integer
+LANGUAGE sql STABLE AS $$
+    SELECT u.officeid FROM dictations d JOIN users u ON u.userid = d.practitionerid WHERE d.dictationid = p_dictationid;
+$$;
+
+-- Patients of the dictation's office whose MRN, last or first name starts with the text, as
+-- ClientReadData.GetComboBoxItems2 reads them into BasicEntities.Patient (no visits are stored).
+CREATE FUNCTION torvoria_querypatients(p_dictationid bigint, p_querytext citext)
+RETURNS TABLE ("patientID" bigint, mrn citext, "firstName" citext, "middleName" citext, "lastName" citext,
+               dob timestamp, notes citext, "PatientString" text, "patientVisitID" bigint, "encounterID" citext,
+               "visitDate" timestamp, sex citext, "departmentName" citext, "providerFirst" citext, "providerLast" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT p.patientid, p.mrn, p.firstname, p.middlename, p.lastname, p.dob, p.notes,
+           p.lastname || ', ' || p.firstname || ' (' || p.mrn || ')', NULL::bigint, NULL::citext, NULL::timestamp,
+           p.sex, NULL::citext, NULL::citext, NULL::citext
+    FROM patients p
+    WHERE p.officeid = torvoria_dictationoffice(p_dictationid)
+      AND (p.mrn LIKE p_querytext || '%' OR p.lastname LIKE p_querytext || '%' OR p.firstname LIKE p_querytext || '%')
+    ORDER BY p.lastname, p.firstname;
+$$;
+
+-- The patient of the dictation's office with this MRN (merged as it comes into BasicEntities.Patient).
+CREATE FUNCTION torvoria_getpatientdetails(p_dictationid bigint, p_mrn citext)
+RETURNS TABLE ("PatientID" bigint, "MRN" citext, "FirstName" citext, "MiddleName" citext, "LastName" citext,
+               "DOB" text, "Notes" citext, "PatientString" text, "Sex" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT p.patientid, p.mrn, p.firstname, p.middlename, p.lastname, to_char(p.dob, 'MM/DD/YYYY'), p.notes,
+           p.lastname || ', ' || p.firstname || ' (' || p.mrn || ')', p.sex
+    FROM patients p WHERE p.officeid = torvoria_dictationoffice(p_dictationid) AND p.mrn = p_mrn;
+$$;
+
+-- Adds a patient to the dictation's office and returns its ID (AddPatient2 to 4_2: location and sex optional).
+CREATE FUNCTION torvoria_addpatient2(p_dictationid bigint, p_mrn citext, p_firstname citext, p_middlename citext,
+                                     p_lastname citext, p_dob timestamp, p_locationid integer DEFAULT NULL,
+                                     p_sex citext DEFAULT NULL)
+RETURNS bigint
+LANGUAGE sql AS $$
+    INSERT INTO patients (officeid, mrn, firstname, middlename, lastname, dob, locationid, sex)
+    VALUES (torvoria_dictationoffice(p_dictationid), p_mrn, coalesce(p_firstname, ''), coalesce(p_middlename, ''),
+            coalesce(p_lastname, ''), p_dob, p_locationid, p_sex)
+    RETURNING patientid;
+$$;
+
+-- An office's address book of practices, their contacts (CC physicians), and the copies a dictation's
+-- document goes to, per split.
+CREATE TABLE addressbook (
+    addressbookid   bigserial PRIMARY KEY,
+    officeid        integer NOT NULL REFERENCES offices,
+    practicename    citext NOT NULL,
+    practicelocation citext,
+    fax citext, phone citext, address1 citext, address2 citext, address3 citext, address4 citext,
+    city citext, state citext, zip citext
+);
+
+CREATE TABLE addressbookcontacts (
+    addressbookcontactid bigserial PRIMARY KEY,
+    addressbookid   bigint NOT NULL REFERENCES addressbook,
+    recepientname   citext NOT NULL,
+    fax citext, phone citext
+);
+
+CREATE TABLE dictationcc (
+    dictationid     bigint NOT NULL,
+    splitindex      integer NOT NULL DEFAULT 0,
+    addressbookid   bigint NOT NULL REFERENCES addressbook,
+    addressbookcontactid bigint,
+    primarycc       boolean NOT NULL DEFAULT false,
+    autofax boolean NOT NULL DEFAULT false, tofax boolean NOT NULL DEFAULT false, toprint boolean NOT NULL DEFAULT false,
+    autofaxtrigger  citext,
+    lastprintedon timestamp, lastfaxedon timestamp, printcount integer NOT NULL DEFAULT 0, faxcount integer NOT NULL DEFAULT 0
+);
+
+-- Contacts of the dictation's office whose name holds the text (names carry titles) or whose practice starts
+-- with it (BasicEntities.CCPhysician).
+CREATE FUNCTION torvoria_queryccphysicians(p_dictationid bigint, p_querytext citext)
+RETURNS TABLE ("AddressBookID" bigint, "AddressBookContactID" bigint, "Practice" citext, "Name" citext,
+               "Location" citext, "PrimaryCC" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT a.addressbookid, c.addressbookcontactid, a.practicename, c.recepientname, a.practicelocation, false
+    FROM addressbook a JOIN addressbookcontacts c ON c.addressbookid = a.addressbookid
+    WHERE a.officeid = torvoria_dictationoffice(p_dictationid)
+      AND (c.recepientname LIKE '%' || p_querytext || '%' OR a.practicename LIKE p_querytext || '%')
+    ORDER BY c.recepientname;
+$$;
+
+-- Puts a contact on the dictation's copy list (once).
+CREATE FUNCTION torvoria_addccphysiciantodictation(p_dictationid bigint, p_addressbookid bigint,
+                                                   p_addressbookcontactid bigint, p_primarycc boolean,
+                                                   p_splitindex integer DEFAULT 0)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO dictationcc (dictationid, splitindex, addressbookid, addressbookcontactid, primarycc)
+    SELECT p_dictationid, coalesce(p_splitindex, 0), p_addressbookid, p_addressbookcontactid, coalesce(p_primarycc, false)
+    WHERE NOT EXISTS (SELECT 1 FROM dictationcc x WHERE x.dictationid = p_dictationid
+                      AND x.splitindex = coalesce(p_splitindex, 0) AND x.addressbookid = p_addressbookid
+                      AND x.addressbookcontactid IS NOT DISTINCT FROM p_addressbookcontactid);
+$$;
+
+CREATE FUNCTION torvoria_delccphysicianfromdictation(p_dictationid bigint, p_addressbookid bigint,
+                                                     p_addressbookcontactid bigint, p_splitindex integer DEFAULT 0)
+RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM dictationcc WHERE dictationid = p_dictationid AND splitindex = coalesce(p_splitindex, 0)
+        AND addressbookid = p_addressbookid AND addressbookcontactid IS NOT DISTINCT FROM p_addressbookcontactid;
+$$;
+
+-- Adds a practice (when no address book ID is given) and a contact (when no contact ID is given) to the
+-- dictation's office, and puts the contact on the dictation's copy list; returns "addressBookID,contactID".
+CREATE FUNCTION torvoria_addccphysician(p_dictationid bigint, p_addressbookid bigint, p_addressbookcontactid bigint,
+                                        p_practicename citext, p_practicelocation citext, p_recepientname citext,
+                                        p_fax citext, p_phone citext, p_address1 citext, p_address2 citext,
+                                        p_address3 citext, p_address4 citext, p_city citext, p_state citext,
+                                        p_zip citext, p_autofax boolean, p_tofax boolean, p_toprint boolean,
+                                        p_autofaxtrigger citext DEFAULT NULL, p_splitindex integer DEFAULT 0)
+RETURNS text
+LANGUAGE plpgsql AS $$
+DECLARE
+    v_ab bigint := p_addressbookid;
+    v_contact bigint := p_addressbookcontactid;
+BEGIN
+    IF v_ab IS NULL OR v_ab = 0 THEN
+        INSERT INTO addressbook (officeid, practicename, practicelocation, fax, phone, address1, address2, address3,
+                                 address4, city, state, zip)
+        VALUES (torvoria_dictationoffice(p_dictationid), p_practicename, p_practicelocation, p_fax, p_phone, p_address1,
+                p_address2, p_address3, p_address4, p_city, p_state, p_zip)
+        RETURNING addressbookid INTO v_ab;
+    END IF;
+    IF v_contact IS NULL OR v_contact = 0 THEN
+        INSERT INTO addressbookcontacts (addressbookid, recepientname, fax, phone)
+        VALUES (v_ab, p_recepientname, p_fax, p_phone) RETURNING addressbookcontactid INTO v_contact;
+    END IF;
+    PERFORM torvoria_addccphysiciantodictation(p_dictationid, v_ab, v_contact, false, p_splitindex);
+    UPDATE dictationcc SET autofax = coalesce(p_autofax, false), tofax = coalesce(p_tofax, false),
+                           toprint = coalesce(p_toprint, false), autofaxtrigger = p_autofaxtrigger
+    WHERE dictationid = p_dictationid AND splitindex = coalesce(p_splitindex, 0) AND addressbookid = v_ab
+      AND addressbookcontactid = v_contact;
+    RETURN v_ab || ',' || v_contact;
+END;
+$$;
+
+-- The dictation's copy list for one split (BasicEntities.CCPhysicianList).
+CREATE FUNCTION torvoria_getccphysiciansfordictation(p_dictationid bigint, p_splitindex integer DEFAULT 0)
+RETURNS TABLE ("DictationID" bigint, "AddressBookID" bigint, "AddressBookContactID" bigint, "OfficeName" citext,
+               "OfficeLocation" citext, "OfficeFax" citext, "Address1" citext, "Address2" citext, "Address3" citext,
+               "Address4" citext, "City" citext, "State" citext, "Zip" citext, "RecepientName" citext,
+               "RecepientFaxNumber" citext, "LastPrintedOn" timestamp, "LastFaxedOn" timestamp, "PrintCount" integer,
+               "FaxCount" integer, "PrimaryCC" boolean, "RecepientPhoneNumber" citext, "OfficePhone" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT x.dictationid, a.addressbookid, c.addressbookcontactid, a.practicename, a.practicelocation, a.fax,
+           a.address1, a.address2, a.address3, a.address4, a.city, a.state, a.zip, c.recepientname, c.fax,
+           x.lastprintedon, x.lastfaxedon, x.printcount, x.faxcount, x.primarycc, c.phone, a.phone
+    FROM dictationcc x JOIN addressbook a ON a.addressbookid = x.addressbookid
+         LEFT JOIN addressbookcontacts c ON c.addressbookcontactid = x.addressbookcontactid
+    WHERE x.dictationid = p_dictationid AND x.splitindex = coalesce(p_splitindex, 0)
+    ORDER BY x.primarycc DESC, c.recepientname;
+$$;
+
+-- The properties of each split of a dictation's job (MMSplitJobs), by split index.
+CREATE TABLE splitjobs (
+    dictationid     bigint NOT NULL,
+    splitindex      integer NOT NULL,
+    documenttemplateid integer, mrn citext, patientvisitid bigint, dov timestamp, reporttype citext,
+    clinicnote citext, icd9 citext,
+    cb_a citext, cb_b citext, cb_c citext, cb_d citext, cb_e citext, cb_f citext, cb_g citext,
+    locationid integer, flag citext, attendingdoctor integer, cosigner integer,
+    PRIMARY KEY (dictationid, splitindex)
+);
+
+CREATE FUNCTION torvoria_mm_getsplitjobproperties(p_dictationid bigint)
+RETURNS TABLE ("splitIndex" integer, "documentTemplateID" integer, "patientVisitID" bigint, dov timestamp, mrn citext,
+               "reportType" citext, "clinicNote" citext, icd9 citext, cb_a citext, cb_b citext, cb_c citext,
+               cb_d citext, cb_e citext, cb_f citext, cb_g citext, "locationID" integer, flag citext,
+               "attendingDoctor" integer, "coSigner" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT s.splitindex, s.documenttemplateid, s.patientvisitid, s.dov, s.mrn, s.reporttype, s.clinicnote, s.icd9,
+           s.cb_a, s.cb_b, s.cb_c, s.cb_d, s.cb_e, s.cb_f, s.cb_g, s.locationid, s.flag, s.attendingdoctor, s.cosigner
+    FROM splitjobs s WHERE s.dictationid = p_dictationid ORDER BY s.splitindex;
+$$;
+
+-- Saves one split's properties (added or replaced); the first split's patient, DOV, template, location
+-- and note are the dictation's own. Returns the split's patient visit ID (0 when none).
+CREATE FUNCTION torvoria_mm_addsplitjobproperties5(p_dictationid bigint, p_splitindex integer, p_documenttemplateid integer,
+                                                   p_mrn citext, p_patientvisitid bigint, p_dov timestamp,
+                                                   p_reporttype citext, p_clinicnote citext, p_icd9 citext,
+                                                   p_cb_a citext, p_cb_b citext, p_cb_c citext, p_cb_d citext,
+                                                   p_cb_e citext, p_cb_f citext, p_cb_g citext, p_locationid integer,
+                                                   p_flag citext, p_attendingdoctor integer, p_cosigner integer)
+RETURNS bigint
+LANGUAGE sql AS $$
+    INSERT INTO splitjobs VALUES (p_dictationid, p_splitindex, p_documenttemplateid, p_mrn, p_patientvisitid, p_dov,
+        p_reporttype, p_clinicnote, p_icd9, p_cb_a, p_cb_b, p_cb_c, p_cb_d, p_cb_e, p_cb_f, p_cb_g, p_locationid,
+        p_flag, p_attendingdoctor, p_cosigner)
+    ON CONFLICT (dictationid, splitindex) DO UPDATE SET documenttemplateid = EXCLUDED.documenttemplateid,
+        mrn = EXCLUDED.mrn, patientvisitid = EXCLUDED.patientvisitid, dov = EXCLUDED.dov,
+        reporttype = EXCLUDED.reporttype, clinicnote = EXCLUDED.clinicnote, icd9 = EXCLUDED.icd9,
+        cb_a = EXCLUDED.cb_a, cb_b = EXCLUDED.cb_b, cb_c = EXCLUDED.cb_c, cb_d = EXCLUDED.cb_d, cb_e = EXCLUDED.cb_e,
+        cb_f = EXCLUDED.cb_f, cb_g = EXCLUDED.cb_g, locationid = EXCLUDED.locationid, flag = EXCLUDED.flag,
+        attendingdoctor = EXCLUDED.attendingdoctor, cosigner = EXCLUDED.cosigner;
+    UPDATE dictations SET templateid = coalesce(nullif(p_documenttemplateid, 0), templateid), mrn = coalesce(p_mrn, mrn),
+        dov = coalesce(p_dov, dov), locationid = coalesce(p_locationid, locationid),
+        clinicnote = coalesce(p_clinicnote, clinicnote), attendingprovider = coalesce(p_attendingdoctor, attendingprovider),
+        cosigner = coalesce(p_cosigner, cosigner)
+    WHERE dictationid = p_dictationid AND p_splitindex = 0;
+    SELECT coalesce(p_patientvisitid, 0);
+$$;
+
+CREATE FUNCTION torvoria_mm_deletesplitjobproperties(p_dictationid bigint, p_splitindex integer, p_greaterthansplit boolean)
+RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM splitjobs WHERE dictationid = p_dictationid
+        AND (splitindex = p_splitindex OR (p_greaterthansplit AND splitindex > p_splitindex));
+$$;
+
+-- A VR job's document (the editor's document set, as the client sends it) and the ICD-9 code of a dictation.
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS mmdocument citext, ADD COLUMN IF NOT EXISTS mmdocumentuploadby integer,
+                       ADD COLUMN IF NOT EXISTS mmcomments citext, ADD COLUMN IF NOT EXISTS icd9 citext;
+
+-- Stores the document; on submit the dictation goes on as an uploaded transcription does (torvoria_addtranscription4).
+CREATE FUNCTION torvoria_mm_adddocument(p_dictationid bigint, p_mmdocument citext, p_documentuploadby integer,
+                                        p_comments citext, p_splitstr citext DEFAULT NULL, p_dosubmit boolean DEFAULT false,
+                                        p_qarouteto integer DEFAULT 0, p_cansubmitdirect boolean DEFAULT false,
+                                        p_clinicnote citext DEFAULT NULL, p_flag citext DEFAULT NULL,
+                                        p_icd9 citext DEFAULT NULL, p_interfacejobnumber citext DEFAULT NULL,
+                                        p_editorlevel integer DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET mmdocument = p_mmdocument, mmdocumentuploadby = p_documentuploadby, mmcomments = p_comments,
+        clinicnote = coalesce(p_clinicnote, clinicnote), icd9 = coalesce(p_icd9, icd9),
+        holdflag = coalesce(p_flag, holdflag), interfacejobnumber = coalesce(p_interfacejobnumber, interfacejobnumber),
+        dictationstatus = CASE WHEN NOT coalesce(p_dosubmit, false) THEN dictationstatus
+                               WHEN p_cansubmitdirect OR coalesce(p_qarouteto, 0) = 0 THEN 'N' ELSE 'Q' END,
+        routetoid = CASE WHEN p_dosubmit AND NOT p_cansubmitdirect AND coalesce(p_qarouteto, 0) <> 0
+                         THEN p_qarouteto ELSE routetoid END
+    WHERE dictationid = p_dictationid;
+$$;
+
+CREATE FUNCTION torvoria_mm_getdocument(p_dictationid bigint)
+RETURNS TABLE ("dictationID" bigint, "mmDocument" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.mmdocument FROM dictations d WHERE d.dictationid = p_dictationid AND d.mmdocument IS NOT NULL;
+$$;
+
+CREATE FUNCTION torvoria_changeicd9(p_dictationid bigint, p_icd9 citext)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET icd9 = p_icd9 WHERE dictationid = p_dictationid;
+$$;
+
+-- One patient by ID (the read-back after a patient is added).
+CREATE FUNCTION torvoria_getpatientdetails2(p_patientid bigint)
+RETURNS TABLE ("PatientID" bigint, "MRN" citext, "FirstName" citext, "MiddleName" citext, "LastName" citext,
+               "DOB" text, "Notes" citext, "PatientString" text, "Sex" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT p.patientid, p.mrn, p.firstname, p.middlename, p.lastname, to_char(p.dob, 'MM/DD/YYYY'), p.notes,
+           p.lastname || ', ' || p.firstname || ' (' || p.mrn || ')', p.sex
+    FROM patients p WHERE p.patientid = p_patientid;
+$$;

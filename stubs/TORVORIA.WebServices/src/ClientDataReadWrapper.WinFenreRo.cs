@@ -16,5 +16,27 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetUserSetting(userID, settingType);
         }
+
+        /// <summary>
+        /// The copy list (CC physicians) of one split of a dictation's document.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetCCPhysiciansForDictation2(long dictationID, int splitIndex, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetCCPhysiciansForDocument(dictationID, splitIndex).CCPhysicianList.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// A VR job's stored document (mmDocument), decrypted by the data layer.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetVRDocument(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetVRDocument(dictationID);
+        }
     }
 }

@@ -35,8 +35,9 @@ namespace TORVORIA.WebServices
             int routing, string fileName, string tableName, string xmlSchema, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            return new ClientReadData(false, username, pwdhash).GetTranscriberInbox(transcriberID, cpFirstName, cpLastName,
-                uploadedFrom, uploadedTo, routing, fileName);
+            // The client names the table (TranscriberInbox2 for its poller) and hands its schema.
+            return TORVORIA.DataAccess.ClientReadAccess.GetTranscriberInbox(transcriberID, cpFirstName, cpLastName,
+                uploadedFrom, uploadedTo, routing, fileName, tableName, xmlSchema);
         }
 
         [WebMethod]

@@ -10,6 +10,7 @@ using Npgsql;
 using TORVORIA.BusinessObjects.Core;
 using TORVORIA.BusinessObjects.Services;
 using TORVORIA.BusinessObjects.TORVORIAServices;
+using TORVORIA.BusinessObjects.XSD;
 using TORVORIA.SharedServices.Encryption;
 using Xunit;
 
@@ -129,7 +130,9 @@ namespace TORVORIA.Tests.Server
             using (var conn = new NpgsqlConnection(ConnString))
             {
                 conn.Open();
-                var cmd = new NpgsqlCommand("DELETE FROM transcriptions WHERE transcriberid = @u; DELETE FROM dictations WHERE practitionerid = @u; DELETE FROM practitioners WHERE practitionerid = @u; " +
+                var cmd = new NpgsqlCommand("DELETE FROM dictationcc WHERE addressbookid IN (SELECT addressbookid FROM addressbook WHERE officeid = @o); " +
+                    "DELETE FROM addressbookcontacts WHERE addressbookid IN (SELECT addressbookid FROM addressbook WHERE officeid = @o); " +
+                    "DELETE FROM addressbook WHERE officeid = @o; DELETE FROM patients WHERE officeid = @o; DELETE FROM transcriptions WHERE transcriberid = @u; DELETE FROM dictations WHERE practitionerid = @u; DELETE FROM practitioners WHERE practitionerid = @u; " +
                     "DELETE FROM users WHERE userid = @u; DELETE FROM locations WHERE officeid = @o; DELETE FROM offices WHERE officeid = @o", conn);
                 cmd.Parameters.AddWithValue("u", userID);
                 cmd.Parameters.AddWithValue("o", officeID);
@@ -290,6 +293,34 @@ namespace TORVORIA.Tests.Server
             writer.ChangeClinicNote(dictationID, "follow up in 2 weeks");
             Assert.Equal(new object[] { new DateTime(2026, 12, 2), locationID, "MRN-9", "follow up in 2 weeks" },
                 DictationRow(dictationID, "dov, locationid, mrn::text, clinicnote::text"));
+        }
+
+        [Fact]
+        public void ARoutedDictationStandsInTheTranscriptionistsInbox()
+        {
+            long dictationID = AddDictation(username + "-12132026-181500.wav");
+            UserFolders inbox = new ClientReadData(true, username, hash).GetTranscriberInbox2(userID, "", "", null, null, userID, "");
+            UserFolders.TranscriberInbox2Row row = inbox.TranscriberInbox2.Cast<UserFolders.TranscriberInbox2Row>().Single(r => r.DictationID == dictationID);
+            Assert.Equal(new object[] { "Lena Ortiz", "Harbor Clinic", username + "-12132026-181500.wav" },
+                new object[] { row.DoctorName, row.PracticeName, row.DictationFileName });
+        }
+
+        [Fact]
+        public void APatientAndACCPhysicianAddedOnTheDocumentAreFoundAgain()
+        {
+            long dictationID = AddDictation(username + "-12132026-191500.wav");
+            ClientWriteData writer = new ClientWriteData(true, username, hash);
+            ClientReadData reader = new ClientReadData(true, username, hash);
+            var added = new ManualResetEventSlim();
+            writer.EndAddPatient += (sender, e) => added.Set();
+            writer.AddPatient(dictationID, "MRN-5", "Ann", "", "Lee", new DateTime(1970, 1, 2), "F");
+            Assert.True(added.Wait(20000));
+            Assert.Equal("MRN-5", reader.GetComboBoxItems2(dictationID, false, null, "Lee").Patient2.Cast<BasicEntities.Patient2Row>().Single().MRN);
+
+            writer.AddCCPhysician(dictationID, null, null, "Bay Cardiology", "North", "Dr. Kim", "555-0100", "555-0101", "", "", "", "", "Bay",
+                "CA", "94000", false, true, false, TORVORIA.BusinessObjects.Dictionary.AutoFaxTrigger.OnFinalize, 0);
+            Assert.Equal("Dr. Kim", reader.GetComboBoxItems2(dictationID, false, "Kim", null).CCPhysician.Cast<BasicEntities.CCPhysicianRow>().Single().Name);
+            Assert.Equal("Bay Cardiology", reader.GetCCPhysiciansForDocument(dictationID, 0).CCPhysicianList.Cast<BasicEntities.CCPhysicianListRow>().Single().OfficeName);
         }
     }
 }
