@@ -1048,3 +1048,22 @@ LANGUAGE sql STABLE AS $$
            p.lastname || ', ' || p.firstname || ' (' || p.mrn || ')', p.sex
     FROM patients p WHERE p.patientid = p_patientid;
 $$;
+
+-- The care providers of the dictation's office whose name holds the search text: who may be the attending
+-- provider (BasicEntities.PractitionerList) ...
+CREATE FUNCTION torvoria_getattendingproviders(p_dictationid bigint, p_searchtext citext)
+RETURNS TABLE ("PractitionerID" integer, "PractitionerFullName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT p.practitionerid, trim(u.firstname || ' ' || u.lastname)
+    FROM practitioners p JOIN users u ON u.userid = p.practitionerid
+    WHERE u.officeid = torvoria_dictationoffice(p_dictationid)
+      AND (u.firstname || ' ' || u.lastname) LIKE '%' || coalesce(p_searchtext, '') || '%'
+    ORDER BY u.lastname, u.firstname;
+$$;
+
+-- ... and who may co-sign the document.
+CREATE FUNCTION torvoria_getcosigners(p_dictationid bigint, p_searchtext citext)
+RETURNS TABLE ("PractitionerID" integer, "PractitionerFullName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT * FROM torvoria_getattendingproviders(p_dictationid, p_searchtext);
+$$;

@@ -482,7 +482,8 @@ namespace TORVORIA.BusinessRules.Managers
 
 						try
 						{
-							if(!fileList.Contains(file))
+							// The list holds torvoriaAudioFolder + name, which GetFiles spells otherwise under Mono
+							if(!fileList.Contains(torvoriaAudioFolder + Path.GetFileName(file)))
 								File.Delete(file);
 						}
 						catch(Exception fileError)

@@ -38,5 +38,40 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetVRDocument(dictationID);
         }
+
+        /// <summary>
+        /// The care providers who may be a dictation's attending provider (PractitionerList).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetAttendingPhysicians(long dictationID, string searchText, string tableName, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetAttendingPhysicians(dictationID, searchText, false).PractitionerList.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// The care providers who may co-sign a dictation's document (PractitionerList).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetCoSigners(long dictationID, string searchText, string tableName, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetCoSigners(dictationID, searchText, false).PractitionerList.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// One patient by ID (the read-back after the add patient form); ClientReadData's server mode hands it
+        /// on through an event, so this goes to the data layer it calls.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetPatientDetails2(long patientID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPatientDetails(patientID);
+        }
     }
 }
