@@ -322,5 +322,16 @@ namespace TORVORIA.Tests.Server
             Assert.Equal("Dr. Kim", reader.GetComboBoxItems2(dictationID, false, "Kim", null).CCPhysician.Cast<BasicEntities.CCPhysicianRow>().Single().Name);
             Assert.Equal("Bay Cardiology", reader.GetCCPhysiciansForDocument(dictationID, 0).CCPhysicianList.Cast<BasicEntities.CCPhysicianListRow>().Single().OfficeName);
         }
+
+        [Fact]
+        public void AnUploadedVRDocumentGoesToQAAndOpensAgain()
+        {
+            long dictationID = AddDictation(username + "-12132026-201500.wav");
+            string document = "<?xml version=\"1.0\"?><ClinicalDocument>Chest clear.</ClinicalDocument>";
+            Assert.True(new ClientWriteData(true, username, hash).AddVRDocument(dictationID, document, userID, null, "", true, 42, false,
+                "", 'G', "786.2", "", null));
+            Assert.Equal(new object[] { "Q", 42, "786.2" }, DictationRow(dictationID, "dictationstatus::text, routetoid, icd9::text"));
+            Assert.Equal(document, new ClientReadData(true, username, hash).GetVRDocument(dictationID).Tables[0].Rows[0]["mmDocument"]);
+        }
     }
 }
