@@ -16,5 +16,62 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return new ClientReadData(false, username, pwdhash).GetUserSetting(userID, settingType);
         }
+
+        /// <summary>
+        /// The copy list (CC physicians) of one split of a dictation's document.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetCCPhysiciansForDictation2(long dictationID, int splitIndex, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetCCPhysiciansForDocument(dictationID, splitIndex).CCPhysicianList.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// A VR job's stored document (mmDocument), decrypted by the data layer.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetVRDocument(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetVRDocument(dictationID);
+        }
+
+        /// <summary>
+        /// The care providers who may be a dictation's attending provider (PractitionerList).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetAttendingPhysicians(long dictationID, string searchText, string tableName, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetAttendingPhysicians(dictationID, searchText, false).PractitionerList.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// The care providers who may co-sign a dictation's document (PractitionerList).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetCoSigners(long dictationID, string searchText, string tableName, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetCoSigners(dictationID, searchText, false).PractitionerList.Copy());
+            return ds;
+        }
+
+        /// <summary>
+        /// One patient by ID (the read-back after the add patient form); ClientReadData's server mode hands it
+        /// on through an event, so this goes to the data layer it calls.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetPatientDetails2(long patientID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPatientDetails(patientID);
+        }
     }
 }
