@@ -1067,3 +1067,26 @@ RETURNS TABLE ("PractitionerID" integer, "PractitionerFullName" text)
 LANGUAGE sql STABLE AS $$
     SELECT * FROM torvoria_getattendingproviders(p_dictationid, p_searchtext);
 $$;
+
+-- A care provider's details (Entities.Practitioner through ClientReadAccess.GetPractitioner, when a
+-- dictation's properties load): interface and fax settings, degree, instructions, the VR editor's
+-- settings, speciality and name.
+ALTER TABLE practitioners ADD COLUMN IF NOT EXISTS interfaceexport citext, ADD COLUMN IF NOT EXISTS interfaceid citext,
+    ADD COLUMN IF NOT EXISTS autofax citext, ADD COLUMN IF NOT EXISTS autofaxtrigger citext,
+    ADD COLUMN IF NOT EXISTS degree citext, ADD COLUMN IF NOT EXISTS instructions citext,
+    ADD COLUMN IF NOT EXISTS facilityserviceobjectid citext, ADD COLUMN IF NOT EXISTS mtsoserviceobjectid citext,
+    ADD COLUMN IF NOT EXISTS mmdmrepositoryid citext, ADD COLUMN IF NOT EXISTS mmenablevr boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS mmauthorid citext, ADD COLUMN IF NOT EXISTS mmdmrchecksum integer;
+
+CREATE OR REPLACE FUNCTION torvoria_getpractitioner(p_practitionerid integer)
+RETURNS TABLE ("interfaceExport" citext, "interfaceID" citext, "autoFax" citext, "autoFaxTrigger" citext,
+               "degree" citext, "speciality" citext, "instructions" citext, "facilityServiceObjectID" citext,
+               "mtsoServiceObjectID" citext, "mmDMRepositoryID" citext, "mmEnableVR" boolean, "mmAuthorID" citext,
+               "mmDMRChecksum" integer, "firstName" citext, "middleName" citext, "lastName" citext, "suffix" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT p.interfaceexport, p.interfaceid, p.autofax, p.autofaxtrigger, p.degree, u.speciality, p.instructions,
+           p.facilityserviceobjectid, p.mtsoserviceobjectid, p.mmdmrepositoryid, p.mmenablevr, p.mmauthorid,
+           p.mmdmrchecksum, u.firstname, u.middlename, u.lastname, NULL::citext
+    FROM practitioners p JOIN users u ON u.userid = p.practitionerid
+    WHERE p.practitionerid = p_practitionerid;
+$$;

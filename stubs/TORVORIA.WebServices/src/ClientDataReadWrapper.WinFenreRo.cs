@@ -18,6 +18,17 @@ namespace TORVORIA.WebServices
         }
 
         /// <summary>
+        /// A care provider's details (Entities.Practitioner: interface, fax, VR settings, name), as a
+        /// dictation's properties load them.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetPractitioner(int practitionerID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetPractitioner(practitionerID);
+        }
+
+        /// <summary>
         /// The copy list (CC physicians) of one split of a dictation's document.
         /// </summary>
         [WebMethod]
