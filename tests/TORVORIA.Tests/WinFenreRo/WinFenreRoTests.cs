@@ -190,6 +190,23 @@ namespace TORVORIA.Tests.WinFenreRo
         }
 
         [Fact]
+        public void AssociatingADictationLoadsItsPropertiesFromTheServer()
+        {
+            LogIn(Password);
+            long dictationID = Scalar("INSERT INTO dictations (transcriberid, practitionerid, dictationfilename, dictationlength) " +
+                "VALUES (@a, @b, 'cp-12132026-101500.wav', 3) RETURNING dictationid", transcriberID, practitionerID);
+
+            // As the Associate window sets the selected row's ID on the shared properties.
+            TORVORIA.BusinessObjects.Structures.DictationProperties properties = new TORVORIA.BusinessObjects.Structures.DictationProperties(
+                true, username, Auth().PasswordHash, transcriberID);
+            properties.DictationID2 = dictationID;
+
+            // MakeAssociation opens the document by this name.
+            Assert.Equal("cp-12132026-101500.wav", properties.DictationFileName);
+            Assert.Equal(practitionerID, properties.PractitionerID);
+        }
+
+        [Fact]
         public void TheTraysRefreshAndShortTextItemsDoTheirWork()
         {
             LogIn(Password);
