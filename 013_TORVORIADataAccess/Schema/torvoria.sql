@@ -733,11 +733,11 @@ LANGUAGE sql STABLE AS $$
     WHERE u.officeid = p_officeid ORDER BY u.lastname, u.firstname;
 $$;
 
--- The templates of a dictation's care provider.
+-- The templates of a dictation's care provider, with the Base64 MD5 of each file (the local copy's name).
 CREATE FUNCTION torvoria_gettemplatesforcp(p_dictationid bigint)
-RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext)
+RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext, "TemplateHash" text)
 LANGUAGE sql STABLE AS $$
-    SELECT t.documenttemplateid, t.templatename, t.description
+    SELECT t.documenttemplateid, t.templatename, t.description, encode(decode(md5(t.templatefile), 'hex'), 'base64')
     FROM dictations d JOIN documenttemplates t ON t.practitionerid = d.practitionerid
     WHERE d.dictationid = p_dictationid ORDER BY t.templatename;
 $$;
