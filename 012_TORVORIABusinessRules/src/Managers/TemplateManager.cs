@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Threading;
@@ -11,13 +12,15 @@ namespace TORVORIA.BusinessRules.Managers
 {
     /// <summary>
     /// Keeps a local copy of the report templates of the transcriptionist's practitioners (one file
-    /// per template ID under BaseDirectory\Templates\user\), fetched again when its hash no longer
+    /// per template under BaseDirectory\Templates\user\, named by its hash as DictationProperties
+    /// looks for it), fetched again when its hash no longer
     /// matches the server's, so Word can make new documents from them.
     /// </summary>
     public class TemplateManager : ManagerBase
     {
         private readonly string templateFolder;
         private readonly object pullLock = new object();
+        private readonly Dictionary<int, string> fileNames = new Dictionary<int, string>();
         private Thread pullThread;
 
         /// <param name="pullTemplates">true pulls the templates now and then every LONG_INTERVAL</param>
@@ -99,11 +102,16 @@ namespace TORVORIA.BusinessRules.Managers
 
         private string FindTemplate(int templateID)
         {
+            string name;
+            if (!fileNames.TryGetValue(templateID, out name))
+            {
+                return null;
+            }
             foreach (string extension in new string[] { ".dot", ".dotx" })
             {
-                if (File.Exists(templateFolder + templateID + extension))
+                if (File.Exists(templateFolder + name + extension))
                 {
-                    return templateFolder + templateID + extension;
+                    return templateFolder + name + extension;
                 }
             }
             return null;
@@ -123,7 +131,10 @@ namespace TORVORIA.BusinessRules.Managers
             {
                 File.Delete(old);
             }
-            string path = templateFolder + templateID + DocOrDocx.GetTemplateExtension(file);
+            // The name DictationProperties.MakeTranscriptionFileName2 looks for: the hash with '/' and
+            // '\\' as '-' and '=' as '_'.
+            fileNames[templateID] = Convert.ToString(ds.Tables[0].Rows[0]["templateHash"]).Trim().Replace('/', '-').Replace('=', '_').Replace('\\', '-');
+            string path = templateFolder + fileNames[templateID] + DocOrDocx.GetTemplateExtension(file);
             File.WriteAllBytes(path, file);
             return path;
         }
