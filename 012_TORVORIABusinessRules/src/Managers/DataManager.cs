@@ -133,8 +133,11 @@ namespace TORVORIA.BusinessRules.Managers
 					{
 						visitID = p.PatientVisitID;
 					}
-					dataWriter.SaveSplitInfoToDictation(p.DictationID2, p.TemplateID, p.MRN, visitID, p.DOV, p.ReportType,
-						p.ClinicNote, p.ICD9, p.LocationID, p.Flag, p.AttendingProvider, p.CoSigner);
+					// The web service's write of a split's properties, which also puts split 0's on the dictation
+					// (SaveSplitInfoToDictation has no web service).
+					dataWriter.AddSplitJobProperties5(p.DictationID2, p.SplitIndex2, p.TemplateID, p.MRN, visitID, p.DOV, p.ReportType,
+						p.ClinicNote, p.ICD9, p.BookmarkA, p.BookmarkB, p.BookmarkC, p.BookmarkD, p.BookmarkE, p.BookmarkF,
+						p.BookmarkG, p.LocationID, p.Flag, p.AttendingProvider, p.CoSigner);
 
 					if (DocumentPropertiesDataSaved != null)
 					{
