@@ -733,11 +733,11 @@ LANGUAGE sql STABLE AS $$
     WHERE u.officeid = p_officeid ORDER BY u.lastname, u.firstname;
 $$;
 
--- The templates of a dictation's care provider.
+-- The templates of a dictation's care provider, with the Base64 MD5 of each file (the local copy's name).
 CREATE FUNCTION torvoria_gettemplatesforcp(p_dictationid bigint)
-RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext)
+RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext, "TemplateHash" text)
 LANGUAGE sql STABLE AS $$
-    SELECT t.documenttemplateid, t.templatename, t.description
+    SELECT t.documenttemplateid, t.templatename, t.description, encode(decode(md5(t.templatefile), 'hex'), 'base64')
     FROM dictations d JOIN documenttemplates t ON t.practitionerid = d.practitionerid
     WHERE d.dictationid = p_dictationid ORDER BY t.templatename;
 $$;
@@ -1066,4 +1066,27 @@ CREATE FUNCTION torvoria_getcosigners(p_dictationid bigint, p_searchtext citext)
 RETURNS TABLE ("PractitionerID" integer, "PractitionerFullName" text)
 LANGUAGE sql STABLE AS $$
     SELECT * FROM torvoria_getattendingproviders(p_dictationid, p_searchtext);
+$$;
+
+-- A care provider's details (Entities.Practitioner through ClientReadAccess.GetPractitioner, when a
+-- dictation's properties load): interface and fax settings, degree, instructions, the VR editor's
+-- settings, speciality and name.
+ALTER TABLE practitioners ADD COLUMN IF NOT EXISTS interfaceexport citext, ADD COLUMN IF NOT EXISTS interfaceid citext,
+    ADD COLUMN IF NOT EXISTS autofax citext, ADD COLUMN IF NOT EXISTS autofaxtrigger citext,
+    ADD COLUMN IF NOT EXISTS degree citext, ADD COLUMN IF NOT EXISTS instructions citext,
+    ADD COLUMN IF NOT EXISTS facilityserviceobjectid citext, ADD COLUMN IF NOT EXISTS mtsoserviceobjectid citext,
+    ADD COLUMN IF NOT EXISTS mmdmrepositoryid citext, ADD COLUMN IF NOT EXISTS mmenablevr boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS mmauthorid citext, ADD COLUMN IF NOT EXISTS mmdmrchecksum integer;
+
+CREATE OR REPLACE FUNCTION torvoria_getpractitioner(p_practitionerid integer)
+RETURNS TABLE ("interfaceExport" citext, "interfaceID" citext, "autoFax" citext, "autoFaxTrigger" citext,
+               "degree" citext, "speciality" citext, "instructions" citext, "facilityServiceObjectID" citext,
+               "mtsoServiceObjectID" citext, "mmDMRepositoryID" citext, "mmEnableVR" boolean, "mmAuthorID" citext,
+               "mmDMRChecksum" integer, "firstName" citext, "middleName" citext, "lastName" citext, "suffix" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT p.interfaceexport, p.interfaceid, p.autofax, p.autofaxtrigger, p.degree, u.speciality, p.instructions,
+           p.facilityserviceobjectid, p.mtsoserviceobjectid, p.mmdmrepositoryid, p.mmenablevr, p.mmauthorid,
+           p.mmdmrchecksum, u.firstname, u.middlename, u.lastname, NULL::citext
+    FROM practitioners p JOIN users u ON u.userid = p.practitionerid
+    WHERE p.practitionerid = p_practitionerid;
 $$;
