@@ -35,9 +35,7 @@ namespace TORVORIA.WebServices
         public DataSet GetCCPhysiciansForDictation2(long dictationID, int splitIndex, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetCCPhysiciansForDocument(dictationID, splitIndex).CCPhysicianList.Copy());
-            return ds;
+            return OneTable(new ClientReadData(false, username, pwdhash).GetCCPhysiciansForDocument(dictationID, splitIndex).CCPhysicianList);
         }
 
         /// <summary>
@@ -57,9 +55,7 @@ namespace TORVORIA.WebServices
         public DataSet GetAttendingPhysicians(long dictationID, string searchText, string tableName, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetAttendingPhysicians(dictationID, searchText, false).PractitionerList.Copy());
-            return ds;
+            return OneTable(new ClientReadData(false, username, pwdhash).GetAttendingPhysicians(dictationID, searchText, false).PractitionerList);
         }
 
         /// <summary>
@@ -69,9 +65,7 @@ namespace TORVORIA.WebServices
         public DataSet GetCoSigners(long dictationID, string searchText, string tableName, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetCoSigners(dictationID, searchText, false).PractitionerList.Copy());
-            return ds;
+            return OneTable(new ClientReadData(false, username, pwdhash).GetCoSigners(dictationID, searchText, false).PractitionerList);
         }
 
         /// <summary>

@@ -16,15 +16,23 @@ namespace TORVORIA.WebServices
         public const string NS = "https://secure.fenrero.com/TORVORIA.Web.Services/";
 
         /// <summary>
+        /// A new DataSet holding a copy of one table: the typed DataSet's other tables stay behind.
+        /// </summary>
+        static DataSet OneTable(DataTable table)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table.Copy());
+            return ds;
+        }
+
+        /// <summary>
         /// The care providers a user works for; the client merges the first table into its PractitionerList.
         /// </summary>
         [WebMethod]
         public DataSet GetPractitioners(int userID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetPractitioners(userID).PractitionerList.Copy());
-            return ds;
+            return OneTable(new ClientReadData(false, username, pwdhash).GetPractitioners(userID).PractitionerList);
         }
 
         /// <summary>
@@ -68,9 +76,7 @@ namespace TORVORIA.WebServices
             UserSettings shortText = new ClientReadData(false, username, pwdhash).GetShortText(transcriberID, ref fetchSucceeded);
             if (!fetchSucceeded)
                 throw new Exception("Unable to read the short text of user " + transcriberID);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(shortText.ShortText.Copy());
-            return ds;
+            return OneTable(shortText.ShortText);
         }
 
         /// <summary>
@@ -80,9 +86,7 @@ namespace TORVORIA.WebServices
         public DataSet GetTemplatesForMT(int mtUserID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetTemplatesForMT2(mtUserID).Template2.Copy());
-            return ds;
+            return OneTable(new ClientReadData(false, username, pwdhash).GetTemplatesForMT2(mtUserID).Template2);
         }
 
         /// <summary>
@@ -170,9 +174,7 @@ namespace TORVORIA.WebServices
         public DataSet GetLocations(long dictationID, string username, string pwdhash)
         {
             TORVORIAServices.Authorize(username, pwdhash);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(new ClientReadData(false, username, pwdhash).GetLocations(dictationID).Locations.Copy());
-            return ds;
+            return OneTable(new ClientReadData(false, username, pwdhash).GetLocations(dictationID).Locations);
         }
 
         [WebMethod]
