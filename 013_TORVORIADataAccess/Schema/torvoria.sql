@@ -1090,3 +1090,88 @@ LANGUAGE sql STABLE AS $$
     FROM practitioners p JOIN users u ON u.userid = p.practitionerid
     WHERE p.practitionerid = p_practitionerid;
 $$;
+
+-- ---------------------------------------------------------------- hsrv: line counts and pool metrics (016's toolbar and poller)
+
+-- A dictation's counted lines, words and characters, for pay (the transcriptionist's) and for billing
+-- (the care provider's), and its pages.
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS paylinecount numeric, ADD COLUMN IF NOT EXISTS paywordcount numeric,
+    ADD COLUMN IF NOT EXISTS paycharcount numeric, ADD COLUMN IF NOT EXISTS billlinecount numeric,
+    ADD COLUMN IF NOT EXISTS billwordcount numeric, ADD COLUMN IF NOT EXISTS billcharcount numeric,
+    ADD COLUMN IF NOT EXISTS pagecount integer;
+
+-- The line counter's result for a dictation (LineCounts.WriteAccess.UpdateLineCounts): bill or pay counts.
+CREATE OR REPLACE FUNCTION torvoria_lc_updatelinecounts(p_dictationid bigint, p_linecount numeric, p_wordcount numeric,
+                                                        p_charcount numeric, p_pagecount integer, p_billlines boolean)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE dictations SET
+        billlinecount = CASE WHEN p_billlines THEN p_linecount ELSE billlinecount END,
+        billwordcount = CASE WHEN p_billlines THEN p_wordcount ELSE billwordcount END,
+        billcharcount = CASE WHEN p_billlines THEN p_charcount ELSE billcharcount END,
+        paylinecount = CASE WHEN p_billlines THEN paylinecount ELSE p_linecount END,
+        paywordcount = CASE WHEN p_billlines THEN paywordcount ELSE p_wordcount END,
+        paycharcount = CASE WHEN p_billlines THEN paycharcount ELSE p_charcount END,
+        pagecount = p_pagecount
+    WHERE dictationid = p_dictationid;
+$$;
+
+-- A user's pay lines of the documents they uploaded today, this week, this and last week, and this month
+-- (BasicEntities.BasicLineCounts, one row): typed when the dictation is routed to them, edited otherwise
+-- (a QA reviewer's upload). A document uploaded again counts once, at its latest upload.
+CREATE OR REPLACE FUNCTION torvoria_getbasiclinecounts(p_userid integer)
+RETURNS TABLE ("DayTyped" numeric, "WeekTyped" numeric, "TwoWeekTyped" numeric, "MonthTyped" numeric,
+               "DayEdited" numeric, "WeekEdited" numeric, "TwoWeekEdited" numeric, "MonthEdited" numeric)
+LANGUAGE sql STABLE AS $$
+    WITH uploads AS (
+        SELECT DISTINCT ON (t.dictationid) t.uploaddate AS at, coalesce(d.paylinecount, 0) AS lines,
+               d.transcriberid IS DISTINCT FROM p_userid AS edited
+        FROM transcriptions t JOIN dictations d ON d.dictationid = t.dictationid
+        WHERE t.transcriberid = p_userid
+          AND t.uploaddate >= least(date_trunc('month', now()), date_trunc('week', now()) - interval '1 week')
+        ORDER BY t.dictationid, t.uploaddate DESC)
+    SELECT coalesce(sum(lines) FILTER (WHERE NOT edited AND at >= date_trunc('day', now())), 0),
+           coalesce(sum(lines) FILTER (WHERE NOT edited AND at >= date_trunc('week', now())), 0),
+           coalesce(sum(lines) FILTER (WHERE NOT edited AND at >= date_trunc('week', now()) - interval '1 week'), 0),
+           coalesce(sum(lines) FILTER (WHERE NOT edited AND at >= date_trunc('month', now())), 0),
+           coalesce(sum(lines) FILTER (WHERE edited AND at >= date_trunc('day', now())), 0),
+           coalesce(sum(lines) FILTER (WHERE edited AND at >= date_trunc('week', now())), 0),
+           coalesce(sum(lines) FILTER (WHERE edited AND at >= date_trunc('week', now()) - interval '1 week'), 0),
+           coalesce(sum(lines) FILTER (WHERE edited AND at >= date_trunc('month', now())), 0)
+    FROM uploads;
+$$;
+
+-- Dictation pools: the transcriptionists who take work from a pool, and the dictations put in one.
+CREATE TABLE IF NOT EXISTS dictationpools (
+    poolid          serial PRIMARY KEY,
+    poolname        citext NOT NULL DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS poolmts (
+    poolid          integer NOT NULL REFERENCES dictationpools,
+    transcriberid   integer NOT NULL,
+    PRIMARY KEY (poolid, transcriberid)
+);
+ALTER TABLE dictations ADD COLUMN IF NOT EXISTS poolid integer;
+
+-- The jobs of a transcriptionist's pools that nobody has taken yet: their count and minutes (rounded up)
+-- (DictationPool2.AvailableCounts).
+CREATE OR REPLACE FUNCTION torvoria_pool_getmtjobavailablecounts(p_transcriberid integer)
+RETURNS TABLE ("Count" integer, "Minutes" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT count(*)::integer, ceil(coalesce(sum(d.dictationlength), 0) / 60)::integer
+    FROM dictations d
+    WHERE d.poolid IN (SELECT poolid FROM poolmts WHERE transcriberid = p_transcriberid)
+      AND coalesce(d.transcriberid, 0) = 0 AND d.dictationstatus IS NULL;
+$$;
+
+-- The other transcriptionists of a transcriptionist's pools who were active in the last 10 minutes: whose
+-- client polled (p_uselastpoll), or who polled or typed.
+CREATE OR REPLACE FUNCTION torvoria_pool_getactivemtcountforsharedpools(p_transcriberid integer, p_uselastpoll boolean)
+RETURNS integer
+LANGUAGE sql STABLE AS $$
+    SELECT count(DISTINCT u.userid)::integer
+    FROM poolmts mine JOIN poolmts other ON other.poolid = mine.poolid AND other.transcriberid <> mine.transcriberid
+         JOIN users u ON u.userid = other.transcriberid
+    WHERE mine.transcriberid = p_transcriberid
+      AND CASE WHEN p_uselastpoll THEN u.lastpoll ELSE greatest(u.lastpoll, u.lastactive) END > now() - interval '10 minutes';
+$$;

@@ -78,5 +78,38 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return TORVORIA.DataAccess.ClientReadAccess.GetPatientDetails(patientID);
         }
+
+        // hsrv: the transcription toolbar's line counts and the poller's pool metrics.
+
+        /// <summary>
+        /// A transcriptionist's typed and edited lines of this day, week, two weeks and month (BasicLineCounts,
+        /// which only reads through this service, so this goes to the data layer).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetBasicLineCounts(int mtUserID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return TORVORIA.DataAccess.ClientReadAccess.GetBasicLineCounts(mtUserID);
+        }
+
+        /// <summary>
+        /// The count and minutes of the jobs waiting in a transcriptionist's pools (DictationPool2.AvailableCounts).
+        /// </summary>
+        [WebMethod]
+        public DataSet GetMTPoolJobAvailableCounts(int transcriberID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return OneTable(new ClientReadData(false, username, pwdhash).GetMTPoolJobAvailableCounts(transcriberID).AvailableCounts);
+        }
+
+        /// <summary>
+        /// How many other transcriptionists of the same pools are active.
+        /// </summary>
+        [WebMethod]
+        public int GetActiveMTCountForSharedPools(int transcriberID, bool useLastPoll, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetActiveMTCountForSharedPools(transcriberID, useLastPoll);
+        }
     }
 }
