@@ -530,7 +530,7 @@ namespace TORVORIA.BusinessRules.Managers
 		/// <summary>
 		/// Walks the available files in SortOrder and returns the first one with no .doc or .docx
 		/// in the user's Documents folder. If all have a document, it returns the first such one.
-		/// If none qualify, it returns 0. For the MiniClient, IDs in "exclude" are skipped.
+		/// If none qualify, it returns 0. IDs in "exclude" are skipped.
 		/// </summary>
 		public long GetNextDictationID(bool miniClient, ArrayList exclude)
 		{
@@ -548,8 +548,8 @@ namespace TORVORIA.BusinessRules.Managers
 					
 					for(int j = 0;j<view.Count;j++)
 					{
-						//Check the exclusion list for the MiniClient, skip 
-						if(!miniClient || (miniClient && !exclude.Contains(Convert.ToInt64(view[j]["DictationID"]))))
+						//Check the exclusion list, skip 
+						if(!exclude.Contains(Convert.ToInt64(view[j]["DictationID"])))
 						{
 							//Ohsnap we have files!
 							fileName = Path.GetFileName((string)view[j]["DictationFileName"]);
