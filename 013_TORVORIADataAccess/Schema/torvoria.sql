@@ -758,7 +758,7 @@ RETURNS TABLE ("DictationID" bigint, "DictationUploadTime" timestamp, "DictatedD
 LANGUAGE sql STABLE AS $$
     SELECT d.dictationid, d.uploaddate, coalesce(d.dictateddate, d.uploaddate), o.name, d.dictationfilename,
            u.firstname || ' ' || u.lastname, t.firstname || ' ' || t.lastname, coalesce(d.dictationstatus, 'New'),
-           coalesce(d.priority, 'Normal'), d.dictationlength, d.practitionerid,
+           coalesce(d.priority, 'Standard'), d.dictationlength, d.practitionerid,
            to_char(coalesce(d.dictationlength, 0) * interval '1 second', 'MI:SS'),
            dt.templatename, '', '', d.mrn, l.name
     FROM dictations d JOIN users u ON u.userid = d.practitionerid
