@@ -1710,10 +1710,22 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                     // The saved transcription is read after Word closes and sent with the
                     // rejection, and is deleted only after RejectDictation returns. A failure at
                     // any step leaves the file and the association in place.
-                    Byte[] transcriptionBytes = File.ReadAllBytes(torvoriaDocumentFolder + currentProperties.TranscriptionFileName);
+                    // A VR job's transcription is the editor's document, as doUploadDocument takes it.
+                    if (currentProperties.IsVRProvider2)
+                    {
+                        RunInEditor(() => { anyModalEdit.SaveDocument(); currentProperties.DocumentText = anyModalEdit.DocumentText; });
+                    }
+                    Byte[] transcriptionBytes = currentProperties.IsVRProvider2 ? System.Text.Encoding.UTF8.GetBytes(currentProperties.DocumentText) : File.ReadAllBytes(torvoriaDocumentFolder + currentProperties.TranscriptionFileName);
                     // The reason is stored with an "SELNERIO: " prefix.
                     dataWriter.RejectDictation(dictationID, transcriptionBytes, "SELNERIO: " + rejectionReason, TORVORIAAuthObject.UserID);
-                    File.Delete(torvoriaDocumentFolder + currentProperties.TranscriptionFileName);
+                    if (currentProperties.IsVRProvider2)
+                    {
+                        CloseAnyModalEdit(false);
+                    }
+                    else
+                    {
+                        File.Delete(torvoriaDocumentFolder + currentProperties.TranscriptionFileName);
+                    }
 
                     //Remove associatoin
                     currentProperties.DictationID2 = 0;
