@@ -12,7 +12,7 @@ namespace AxDalsaVo
 	{
 		/// <summary>
 		/// Null until AttachInterfaces has the control, and for good when none can be created;
-		/// StartFootpedal then throws InvalidActiveXStateException.
+		/// StartFootpedal then reports no pedal.
 		/// </summary>
 		private DalsaVo._Footpedal ocx;
 
@@ -65,9 +65,11 @@ namespace AxDalsaVo
 
 		public virtual bool StartFootpedal()
 		{
+			// No pedal control is registered here (and Mono hosts none): no pedal is attached, which
+			// the control answers with false as when it finds none.
 			if ((this.ocx == null))
 			{
-				throw new AxHost.InvalidActiveXStateException("StartFootpedal", AxHost.ActiveXInvokeKind.MethodInvoke);
+				return false;
 			}
 			bool retVal = this.ocx.StartFootpedal();
 			return retVal;

@@ -39,9 +39,8 @@ namespace TORVORIA.Tests.Interop
                 sink.ButtonUp(ref button);
                 Assert.Equal(3, up);
 
-                // Without the control, starting the pedal fails as the wrapper's state error, which
-                // AnyModalEdit.DetectFootPedal logs.
-                Assert.Throws<AxHost.InvalidActiveXStateException>(() => pedal.StartFootpedal());
+                // Without the control, starting the pedal reports that no pedal is attached.
+                Assert.False(pedal.StartFootpedal());
             }
         }
     }

@@ -1,0 +1,124 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AxDalsaVo;
+using Npgsql;
+using TORVORIA.BusinessObjects.Entities.Settings;
+using TORVORIA.BusinessRules.BaseClasses;
+using TORVORIA.BusinessRules.Security;
+using TORVORIA.SharedServices.Encryption;
+using TORVORIA.Win.FenreRo.SELNERIO;
+using Xunit;
+using DictationProperties = TORVORIA.BusinessObjects.Structures.DictationProperties;
+
+namespace TORVORIA.Tests.WinFenreRoTranscribe
+{
+    /// <summary>
+    /// The toolbar's jobs around the VR editor, against the web services stand-in: the foot-pedal
+    /// wizard with no pedal attached, and job info for an associated dictation. Each test adds its own
+    /// office with a transcriptionist and a care provider, and removes them afterwards.
+    /// </summary>
+    [Collection("WebServices")]
+    public class VRJobTests : IDisposable
+    {
+        static readonly string ConnString = System.Configuration.ConfigurationManager.AppSettings["NpgsqlConnString"];
+        const string Password = "Vr-Pass1";
+
+        readonly string username = "vr" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        readonly int officeID, locationID, transcriberID, practitionerID;
+        readonly Authentication auth;
+
+        public VRJobTests()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
+            officeID = Scalar("INSERT INTO offices (name) VALUES ('Ridge Clinic') RETURNING officeid");
+            locationID = Scalar("INSERT INTO locations (officeid, name) VALUES (@a, 'North Wing') RETURNING locationid", officeID);
+            string salt = PasswordHash.CreateSalt(5);
+            transcriberID = Scalar("INSERT INTO users (username, password, salt, firstname, lastname, accesscode, officeid, locationid) " +
+                "VALUES ('" + username + "', '" + PasswordHash.CreatePasswordHash(Password, salt) + "', '" + salt + "', 'Ida', 'Typist', 4, @a, @b) RETURNING userid", officeID, locationID);
+            practitionerID = Scalar("INSERT INTO users (username, password, salt, firstname, lastname, accesscode, officeid, locationid) " +
+                "VALUES ('cp" + username + "', 'x', 'x', 'Omar', 'Lind', 1, @a, @b) RETURNING userid", officeID, locationID);
+            Scalar("INSERT INTO transcribers (transcriberid) VALUES (@a) RETURNING transcriberid", transcriberID);
+            Scalar("INSERT INTO practitioners (practitionerid, defaulttranscriberid) VALUES (@a, @b) RETURNING practitionerid", practitionerID, transcriberID);
+            auth = new Authentication(true, username, Password);
+        }
+
+        static int Scalar(string sql, object a = null, object b = null)
+        {
+            using (var conn = new NpgsqlConnection(ConnString))
+            {
+                conn.Open();
+                var cmd = new NpgsqlCommand(sql, conn);
+                cmd.Parameters.AddWithValue("a", a ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("b", b ?? DBNull.Value);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        public void Dispose()
+        {
+            using (var conn = new NpgsqlConnection(ConnString))
+            {
+                conn.Open();
+                var cmd = new NpgsqlCommand("DELETE FROM usersettings WHERE userid = @t; DELETE FROM dictations WHERE practitionerid = @p; " +
+                    "DELETE FROM practitioners WHERE practitionerid = @p; DELETE FROM transcribers WHERE transcriberid = @t; " +
+                    "DELETE FROM users WHERE officeid = @o; DELETE FROM locations WHERE officeid = @o; DELETE FROM offices WHERE officeid = @o", conn);
+                cmd.Parameters.AddWithValue("t", transcriberID);
+                cmd.Parameters.AddWithValue("p", practitionerID);
+                cmd.Parameters.AddWithValue("o", officeID);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void FootpedalWizardWithNoPedalWaitsAndMapsThePedalsPressed()
+        {
+            FootpedalWizard wizard = new FootpedalWizard(auth);
+            wizard.Show();
+            Application.DoEvents();
+
+            // No pedal is attached: the wizard stays and asks for the rewind pedal.
+            Assert.True(wizard.Visible);
+            Assert.Equal("Please press the rewind pedal", ((Label)Field(wizard, "lblKeypress")).Text);
+
+            // The pedal's presses, in the order rewind, play, fast forward; the last release closes and saves.
+            AxFootpedalEventMulticaster pedal = new AxFootpedalEventMulticaster((AxFootpedal)Field(wizard, "mmFootPedal"));
+            foreach (short pressed in new short[] { 2, 0, 1 })
+            {
+                short button = pressed;
+                pedal.ButtonDown(ref button);
+                pedal.ButtonUp(ref button);
+            }
+
+            Assert.True(wizard.IsDisposed || !wizard.Visible);
+            Assert.Equal("201", new SELNERIOClientSettings(transcriberID, true, username, auth.PasswordHash).FootpedalConfig.ToString());
+        }
+
+        [Fact]
+        public void JobInfoShowsTheAssociatedDictationsData()
+        {
+            long dictationID = Scalar("INSERT INTO dictations (transcriberid, practitionerid, locationid, dictationfilename, dictationlength, mrn) " +
+                "VALUES (@a, @b, " + locationID + ", 'ol-12132026-101500.wav', 3, 'MRN-4711') RETURNING dictationid", transcriberID, practitionerID);
+            DictationProperties properties = new DictationProperties(true, username, auth.PasswordHash, transcriberID);
+            properties.DictationID2 = dictationID;
+            typeof(WinFormBase).GetField("currentProperties", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, properties);
+
+            using (JobInfo jobInfo = new JobInfo())
+            {
+                jobInfo.ShowForm(null);
+                Application.DoEvents();
+                Assert.Equal("Ridge Clinic", ((Control)Field(jobInfo, "ulPracticeValue")).Text);
+                Assert.Equal("North Wing", ((Control)Field(jobInfo, "ulLocationValue")).Text);
+                Assert.Equal("MRN-4711", ((Control)Field(jobInfo, "ulMRNValue")).Text);
+                jobInfo.HideForm();
+            }
+        }
+    }
+}
