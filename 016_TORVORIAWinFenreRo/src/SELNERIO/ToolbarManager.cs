@@ -1876,11 +1876,11 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
 			{
 				return;
 			}
-			Prompt prompt = new Prompt("AudioPosition", "Go To Audio Position", "Position (h:m:s, m:s or s)", "", "", new String_RetBoolDelegate(ValidateAudioPositionEntry));
+			Prompt prompt = new Prompt("AudioPosition", "Go To Audio Position", "Position (h:mm:ss)", "0:00:00", "", new String_RetBoolDelegate(ValidateAudioPositionEntry));
 			string position = prompt.ShowDialog();
 			if (position != "")
 			{
-				// "1:05:30" is 1 h 5 min 30 s, "2:10" is 2 min 10 s, "75" is 75 s.
+				// "1:05:30" is 1 h 5 min 30 s.
 				int seconds = 0;
 				foreach (string part in position.Split(':'))
 				{
