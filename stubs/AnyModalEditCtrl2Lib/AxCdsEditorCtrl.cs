@@ -569,6 +569,11 @@ namespace AxAnyModalEditCtrl2Lib
             view.SelectedText = text;
         }
 
+        void ICdsSelectionHost.Render()
+        {
+            Render();
+        }
+
         /// <summary>Shows the visible document in the text box.</summary>
         private void Render()
         {

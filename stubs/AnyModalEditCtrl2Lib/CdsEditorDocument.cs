@@ -51,6 +51,8 @@ namespace AnyModalEditCtrl2Lib
         string SelectedText { get; }
 
         void InsertText(string text);
+
+        void Render();
     }
 
     public class CdsEditorDocument : ICdsEditorDocument
@@ -117,6 +119,8 @@ namespace AnyModalEditCtrl2Lib
                     Lines.Add(CdsLine.Plain(""));
                 }
             }
+            if (Host != null)
+                Host.Render();
         }
 
         public ICdsEditorSelection GetSelection()
