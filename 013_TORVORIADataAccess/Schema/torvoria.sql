@@ -1090,3 +1090,36 @@ LANGUAGE sql STABLE AS $$
     FROM practitioners p JOIN users u ON u.userid = p.practitionerid
     WHERE p.practitionerid = p_practitionerid;
 $$;
+
+-- ---------------------------------------------------------------- [hvr] the VR editor (016)
+-- The VR editor's reads of a job (011 MModal, as 016 AnyModalEdit loads a VR job's document and its
+-- template's document model). A template with an M*Modal document model is a VR template: a VR care
+-- provider's template list keeps only those (DictationProperties.ParseBEData2).
+ALTER TABLE documenttemplates ADD COLUMN IF NOT EXISTS mmdocumentmodel citext;
+
+-- A dictation's M*Modal job (ClientReadAccess.GetJob); no M*Modal job number is kept here, so jobID is null.
+CREATE OR REPLACE FUNCTION torvoria_mm_getjob(p_dictationid bigint)
+RETURNS TABLE ("dictationID" bigint, "jobID" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, NULL::citext FROM dictations d WHERE d.dictationid = p_dictationid;
+$$;
+
+-- A template's document model (ClientReadAccess.GetVRDocumentModel); no work type code is kept here.
+CREATE OR REPLACE FUNCTION torvoria_mm_getdocumentmodel(p_documenttemplateid bigint)
+RETURNS TABLE ("templateName" citext, "mmDocumentModel" citext, "documentCodeID" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT t.templatename, t.mmdocumentmodel, NULL::citext FROM documenttemplates t
+    WHERE t.documenttemplateid = p_documenttemplateid;
+$$;
+
+-- A dictation's care provider's templates, now with each one's document model (Template2.MMDocumentModel).
+DROP FUNCTION torvoria_gettemplatesforcp(bigint);
+CREATE FUNCTION torvoria_gettemplatesforcp(p_dictationid bigint)
+RETURNS TABLE ("TemplateID" integer, "TemplateName" citext, "Description" citext, "TemplateHash" text,
+               "MMDocumentModel" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT t.documenttemplateid, t.templatename, t.description, encode(decode(md5(t.templatefile), 'hex'), 'base64'),
+           t.mmdocumentmodel
+    FROM dictations d JOIN documenttemplates t ON t.practitionerid = d.practitionerid
+    WHERE d.dictationid = p_dictationid ORDER BY t.templatename;
+$$;

@@ -78,5 +78,25 @@ namespace TORVORIA.WebServices
             TORVORIAServices.Authorize(username, pwdhash);
             return TORVORIA.DataAccess.ClientReadAccess.GetPatientDetails(patientID);
         }
+
+        /// <summary>
+        /// A VR job's M*Modal job (jobID), read with its document when the VR editor loads it.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetJob(long dictationID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetJob(dictationID);
+        }
+
+        /// <summary>
+        /// A VR template's document model (templateName, mmDocumentModel, documentCodeID) for the VR editor.
+        /// </summary>
+        [WebMethod]
+        public DataSet GetVRDocumentModel(int documentTemplateID, string username, string pwdhash)
+        {
+            TORVORIAServices.Authorize(username, pwdhash);
+            return new ClientReadData(false, username, pwdhash).GetVRDocumentModel(documentTemplateID);
+        }
     }
 }

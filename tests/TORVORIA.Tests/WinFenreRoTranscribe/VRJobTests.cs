@@ -5,18 +5,21 @@ using System.Windows.Forms;
 using AxDalsaVo;
 using Npgsql;
 using TORVORIA.BusinessObjects.Entities.Settings;
+using TORVORIA.BusinessObjects.Services;
 using TORVORIA.BusinessRules.BaseClasses;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.SharedServices.Encryption;
 using TORVORIA.Win.FenreRo.SELNERIO;
 using Xunit;
 using DictationProperties = TORVORIA.BusinessObjects.Structures.DictationProperties;
+using MMSplitJobs = TORVORIA.BusinessObjects.Entities.MMSplitJobs;
 
 namespace TORVORIA.Tests.WinFenreRoTranscribe
 {
     /// <summary>
-    /// The toolbar's jobs around the VR editor, against the web services stand-in: the foot-pedal
-    /// wizard with no pedal attached, and job info for an associated dictation. Each test adds its own
+    /// The toolbar's jobs around the VR editor, against the web services stand-in: the editor loading a
+    /// VR job's document, the foot-pedal wizard with no pedal attached, and job info for an associated
+    /// dictation. Each test adds its own
     /// office with a transcriptionist and a care provider, and removes them afterwards.
     /// </summary>
     [Collection("WebServices")]
@@ -62,18 +65,59 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
+        /// <summary>
+        /// As an association leaves it: the dictation's properties and the signed-in user.
+        /// </summary>
+        void Associate(long dictationID)
+        {
+            DictationProperties properties = new DictationProperties(true, username, auth.PasswordHash, transcriberID);
+            properties.DictationID2 = dictationID;
+            properties.DictationSplits = new MMSplitJobs();
+            typeof(WinFormBase).GetField("currentProperties", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, properties);
+            typeof(WinFormBase).GetField("TORVORIAAuthObject", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, auth);
+        }
+
         public void Dispose()
         {
             using (var conn = new NpgsqlConnection(ConnString))
             {
                 conn.Open();
                 var cmd = new NpgsqlCommand("DELETE FROM usersettings WHERE userid = @t; DELETE FROM dictations WHERE practitionerid = @p; " +
+                    "DELETE FROM documenttemplates WHERE practitionerid = @p; " +
                     "DELETE FROM practitioners WHERE practitionerid = @p; DELETE FROM transcribers WHERE transcriberid = @t; " +
                     "DELETE FROM users WHERE officeid = @o; DELETE FROM locations WHERE officeid = @o; DELETE FROM offices WHERE officeid = @o", conn);
                 cmd.Parameters.AddWithValue("t", transcriberID);
                 cmd.Parameters.AddWithValue("p", practitionerID);
                 cmd.Parameters.AddWithValue("o", officeID);
                 cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void VREditorOpensTheJobsDocumentWithTheSectionsOfItsTemplatesModel()
+        {
+            int templateID = Scalar("INSERT INTO documenttemplates (practitionerid, templatename, templatefile, mmdocumentmodel) " +
+                "VALUES (@a, 'VR Note', '\\x01'::bytea, '<documentModel><section><title>PLAN</title></section></documentModel>') RETURNING documenttemplateid", practitionerID);
+            long dictationID = Scalar("INSERT INTO dictations (transcriberid, practitionerid, locationid, dictationfilename, templateid) " +
+                "VALUES (@a, @b, " + locationID + ", 'ol-12132026-111500.wav', " + templateID + ") RETURNING dictationid", transcriberID, practitionerID);
+            // The VR engine's draft, as the server keeps it.
+            Assert.True(new ClientWriteData(true, username, auth.PasswordHash).AddVRDocument(dictationID, "<ClinicalDocumentSet xmlns=\"urn:hl7-org:v3\"><ClinicalDocument>" +
+                "<component><structuredBody><component><section><title>HISTORY</title><text><paragraph><content>Seen for follow up.</content>" +
+                "</paragraph></text></section></component></structuredBody></component></ClinicalDocument></ClinicalDocumentSet>", transcriberID));
+            Associate(dictationID);
+
+            using (AnyModalEdit editor = new AnyModalEdit(null))
+            {
+                editor.Show();
+                editor.LoadDocument();
+                Application.DoEvents();
+
+                Assert.Equal(1, editor.DocumentCount);
+                Assert.Contains("Seen for follow up.", editor.DocumentText);
+                // The template's model adds the section the draft lacks.
+                Assert.Contains("<title>PLAN</title>", editor.DocumentText);
+                editor.MarkDocumentAsClean();
+                editor.Close();
             }
         }
 
@@ -106,9 +150,7 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
         {
             long dictationID = Scalar("INSERT INTO dictations (transcriberid, practitionerid, locationid, dictationfilename, dictationlength, mrn) " +
                 "VALUES (@a, @b, " + locationID + ", 'ol-12132026-101500.wav', 3, 'MRN-4711') RETURNING dictationid", transcriberID, practitionerID);
-            DictationProperties properties = new DictationProperties(true, username, auth.PasswordHash, transcriberID);
-            properties.DictationID2 = dictationID;
-            typeof(WinFormBase).GetField("currentProperties", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, properties);
+            Associate(dictationID);
 
             using (JobInfo jobInfo = new JobInfo())
             {
