@@ -286,15 +286,15 @@ namespace TORVORIA.BusinessObjects.Structures
         }
 
         /// <summary>
-        /// Fixed at false; the isVRProvider field is separate and is not read here.
+        /// Whether the care provider dictates for the VR editor: the isVRProvider field, filled during a load.
         /// </summary>
         public bool IsVRProvider2
         {
             get
             {
-                return false;
+                return this.isVRProvider;
             }
-            set {/* do nothing, just to remove warning */ }
+            set { this.isVRProvider = value; }
         }
 
         public BasicEntities TemplateList
