@@ -1090,3 +1090,35 @@ LANGUAGE sql STABLE AS $$
     FROM practitioners p JOIN users u ON u.userid = p.practitionerid
     WHERE p.practitionerid = p_practitionerid;
 $$;
+
+-- ---------------------------------------------------------------- hmini: the mini toolbar (016)
+
+-- As above, but a dictation still with its transcriptionist (no status yet, or on hold: the inbox's
+-- rows) is reported in process ("I"), the status TranscriptionUpload reads before it uploads a
+-- finished document; any other status means the transcription is done and the upload is dropped.
+CREATE OR REPLACE FUNCTION torvoria_getdictationproperties(p_dictationid bigint)
+RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "transcriberID" integer, "officeID" integer,
+               "dictationFileName" citext, "dictationStatus" citext, mrn citext, "eSigned" boolean,
+               "dateDictated" timestamp, "dateUploaded" timestamp, "locationID" integer, "locationName" citext,
+               "templateID" integer, dov timestamp, "interfaceJobNumber" citext, "interfacePractitionerID" citext,
+               "attendingProvider" integer, "attendingDoctor" integer, "coSigner" integer,
+               "payTranscriberID" integer, "patientVisitID" bigint, "providerOfficeName" citext,
+               "isVRTrainingJob" boolean, "jobIDPhone" citext, "patientFirstName" citext,
+               "patientMiddleName" citext, "patientLastName" citext, "patientSex" citext, dob timestamp,
+               "encounterID" citext, "admitDate" timestamp, "dischargeDate" timestamp, "departmentName" citext,
+               "departmentID" citext, "pointOfCare" citext, "roomNumber" citext, "bedNumber" citext,
+               "facilityID" citext)
+LANGUAGE sql STABLE AS $$
+    SELECT d.dictationid, d.practitionerid, d.transcriberid, l.officeid, d.dictationfilename,
+           CASE WHEN d.dictationstatus IS NULL OR d.dictationstatus = 'Hold' THEN 'I' ELSE d.dictationstatus END,
+           d.mrn, d.esigned, d.dictateddate, d.uploaddate, d.locationid, l.name, d.templateid, d.dov,
+           d.interfacejobnumber, NULL::citext, d.attendingprovider, d.attendingprovider, d.cosigner,
+           d.paytranscriberid, d.patientvisitid, po.name, false, NULL::citext, NULL::citext, NULL::citext,
+           NULL::citext, NULL::citext, NULL::timestamp, NULL::citext, NULL::timestamp, NULL::timestamp,
+           NULL::citext, NULL::citext, NULL::citext, NULL::citext, NULL::citext, NULL::citext
+    FROM dictations d
+    LEFT JOIN locations l ON l.locationid = d.locationid
+    LEFT JOIN users pu ON pu.userid = d.practitionerid
+    LEFT JOIN offices po ON po.officeid = pu.officeid
+    WHERE d.dictationid = p_dictationid;
+$$;
