@@ -218,7 +218,9 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- The properties of one dictation (ClientReadAccess.GetDictationProperties, p_dictationid); patient and
--- visit columns stay empty until patients are stored.
+-- visit columns stay empty until patients are stored. A dictation still with its transcriptionist (no
+-- status yet, or on hold: the inbox's rows) is reported in process ("I"), the status TranscriptionUpload
+-- reads before it uploads a finished document.
 CREATE OR REPLACE FUNCTION torvoria_getdictationproperties(p_dictationid bigint)
 RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "transcriberID" integer, "officeID" integer,
                "dictationFileName" citext, "dictationStatus" citext, mrn citext, "eSigned" boolean,
@@ -232,7 +234,8 @@ RETURNS TABLE ("dictationID" bigint, "practitionerID" integer, "transcriberID" i
                "departmentID" citext, "pointOfCare" citext, "roomNumber" citext, "bedNumber" citext,
                "facilityID" citext)
 LANGUAGE sql STABLE AS $$
-    SELECT d.dictationid, d.practitionerid, d.transcriberid, l.officeid, d.dictationfilename, d.dictationstatus,
+    SELECT d.dictationid, d.practitionerid, d.transcriberid, l.officeid, d.dictationfilename,
+           CASE WHEN d.dictationstatus IS NULL OR d.dictationstatus = 'Hold' THEN 'I' ELSE d.dictationstatus END,
            d.mrn, d.esigned, d.dictateddate, d.uploaddate, d.locationid, l.name, d.templateid, d.dov,
            d.interfacejobnumber, NULL::citext, d.attendingprovider, d.attendingprovider, d.cosigner,
            d.paytranscriberid, d.patientvisitid, po.name, false, NULL::citext, NULL::citext, NULL::citext,
