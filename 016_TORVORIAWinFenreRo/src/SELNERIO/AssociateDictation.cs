@@ -469,8 +469,9 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                 currentProperties.TemplateAsReportType = userSettings.TemplateAsReportType;
                 currentProperties.DictationID2 = Convert.ToInt64(SelectedDID);
            
-                // The form is hidden before AssociationMade fires, so handlers run with this
-                // window already closed.
+                // The dialog is ended (OK) and hidden before AssociationMade fires, so handlers run
+                // with this window already closed.
+                DialogResult = DialogResult.OK;
                 Hide();
                 if (AssociationMade != null)
                     AssociationMade(this, null);
