@@ -226,6 +226,7 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
                 props.DictationID2 = 0;
 
                 props = null;
+                DialogResult = DialogResult.OK;
 
                 try
                 {
@@ -702,14 +703,14 @@ namespace TORVORIA.Win.FenreRo.SELNERIO
             // 
             // cbQATo
             // 
-            this.cbQATo.DataSource = this.basicEntities1;
-            this.cbQATo.DisplayMember = "QARoutingList.DisplayName";
+            this.cbQATo.DataSource = this.basicEntities1.QARoutingList;
+            this.cbQATo.DisplayMember = "DisplayName";
             this.cbQATo.FormattingEnabled = true;
             this.cbQATo.Location = new System.Drawing.Point(0, 19);
             this.cbQATo.Name = "cbQATo";
             this.cbQATo.Size = new System.Drawing.Size(205, 21);
             this.cbQATo.TabIndex = 2;
-            this.cbQATo.ValueMember = "QARoutingList.UserID";
+            this.cbQATo.ValueMember = "UserID";
             // 
             // basicEntities1
             // 
