@@ -79,7 +79,7 @@ namespace TORVORIA.Tests.WinFenreRo
             }
         }
 
-        static object Field(object o, string name)
+        internal static object Field(object o, string name)
         {
             Type t = o as Type ?? o.GetType();
             for (; t != null; t = t.BaseType)
@@ -101,7 +101,7 @@ namespace TORVORIA.Tests.WinFenreRo
             throw new MissingFieldException(name);
         }
 
-        static object Call(object o, string name, params object[] args)
+        internal static object Call(object o, string name, params object[] args)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {

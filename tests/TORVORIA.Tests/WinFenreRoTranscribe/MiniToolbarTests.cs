@@ -15,6 +15,7 @@ using TORVORIA.Win.FenreRo;
 using TORVORIA.Win.FenreRo.SELNERIO;
 using TORVORIA.Win.FenreRo.SELNERIO.MiniClient;
 using Xunit;
+using static TORVORIA.Tests.WinFenreRo.WinFenreRoTests;
 
 namespace TORVORIA.Tests.WinFenreRoTranscribe
 {
@@ -88,30 +89,6 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
         static int Scalar(string sql, object a = null, object b = null)
         {
             return Convert.ToInt32(ScalarObject(sql, a, b));
-        }
-
-        static object Field(object o, string name)
-        {
-            Type t = o as Type ?? o.GetType();
-            for (; t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null)
-                    return f.GetValue(o is Type ? null : o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
-                    Array.ConvertAll(args, a => a.GetType()), null);
-                if (m != null)
-                    return m.Invoke(o, args);
-            }
-            throw new MissingMethodException(name);
         }
 
         /// <summary>
