@@ -79,6 +79,9 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
 
         public void Dispose()
         {
+            // The association's job and user stay with the client's statics; the next test starts without them.
+            foreach (string name in new[] { "currentProperties", "TORVORIAAuthObject" })
+                typeof(WinFormBase).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             using (var conn = new NpgsqlConnection(ConnString))
             {
                 conn.Open();
@@ -93,18 +96,25 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             }
         }
 
-        [Fact]
-        public void VREditorOpensTheJobsDocumentWithTheSectionsOfItsTemplatesModel()
+        /// <summary>
+        /// A VR job whose template's model has a PLAN section, with the VR engine's draft as the server keeps it.
+        /// </summary>
+        long AddVRJob()
         {
             int templateID = Scalar("INSERT INTO documenttemplates (practitionerid, templatename, templatefile, mmdocumentmodel) " +
                 "VALUES (@a, 'VR Note', '\\x01'::bytea, '<documentModel><section><title>PLAN</title></section></documentModel>') RETURNING documenttemplateid", practitionerID);
             long dictationID = Scalar("INSERT INTO dictations (transcriberid, practitionerid, locationid, dictationfilename, templateid) " +
                 "VALUES (@a, @b, " + locationID + ", 'ol-12132026-111500.wav', " + templateID + ") RETURNING dictationid", transcriberID, practitionerID);
-            // The VR engine's draft, as the server keeps it.
             Assert.True(new ClientWriteData(true, username, auth.PasswordHash).AddVRDocument(dictationID, "<ClinicalDocumentSet xmlns=\"urn:hl7-org:v3\"><ClinicalDocument>" +
                 "<component><structuredBody><component><section><title>HISTORY</title><text><paragraph><content>Seen for follow up.</content>" +
                 "</paragraph></text></section></component></structuredBody></component></ClinicalDocument></ClinicalDocumentSet>", transcriberID));
-            Associate(dictationID);
+            return dictationID;
+        }
+
+        [Fact]
+        public void VREditorOpensTheJobsDocumentWithTheSectionsOfItsTemplatesModel()
+        {
+            Associate(AddVRJob());
 
             using (AnyModalEdit editor = new AnyModalEdit(null))
             {
@@ -116,6 +126,44 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
                 Assert.Contains("Seen for follow up.", editor.DocumentText);
                 // The template's model adds the section the draft lacks.
                 Assert.Contains("<title>PLAN</title>", editor.DocumentText);
+                editor.MarkDocumentAsClean();
+                editor.Close();
+            }
+        }
+
+        [Fact]
+        public void CuttingTheJobMovesTheTextAfterTheCursorToANewReportAndUndoJoinsItBack()
+        {
+            Associate(AddVRJob());
+            DictationProperties job = (DictationProperties)typeof(WinFormBase).GetField("currentProperties", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            // The association's properties of the first report.
+            job.DictationSplits.AddSplit(0, 0, "", null, null, "", "", "", "", "", "", "", "", "", "", null, null, null, null);
+
+            using (AnyModalEdit editor = new AnyModalEdit(null))
+            {
+                editor.Show();
+                editor.LoadDocument();
+                Application.DoEvents();
+                TabControl tabs = (TabControl)Field(editor, "tabControl");
+                RichTextBox text = (RichTextBox)Field(Field(editor, "mmEditor"), "view");
+                text.SelectionStart = text.Text.IndexOf("follow up.");
+
+                editor.SplitJob();
+
+                Assert.Equal(2, editor.DocumentCount);
+                Assert.Equal(2, tabs.TabCount);
+                Assert.Equal(2, job.DictationSplits.TabCount);
+                Assert.Equal("Document 2 of 2", ((ToolStripItem)Field(editor, "lblDocumentNumber")).Text);
+                Assert.StartsWith("follow up.", text.Text);
+
+                // Undo joins the report cut from with the next one.
+                tabs.SelectedIndex = 0;
+                editor.UndoSplitJob();
+
+                Assert.Equal(1, editor.DocumentCount);
+                Assert.Equal(1, tabs.TabCount);
+                Assert.Contains("Seen for", text.Text);
+                Assert.Contains("follow up.", text.Text);
                 editor.MarkDocumentAsClean();
                 editor.Close();
             }
