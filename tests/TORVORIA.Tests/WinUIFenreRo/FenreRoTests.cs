@@ -86,7 +86,10 @@ namespace TORVORIA.Tests.WinUIFenreRo
             if (configText == null)
                 File.Delete(configFile);
             else
-                File.WriteAllText(configFile, configText);
+                // The recorder stand-in reads this file while it polls for the device: write again while it has it open.
+                for (int tries = 1; ; tries++)
+                    try { File.WriteAllText(configFile, configText); break; }
+                    catch (IOException) when (tries < 50) { Thread.Sleep(100); }
             Directory.Delete(device, true);
             foreach (string user in new[] { doctor, colleague })
             {
