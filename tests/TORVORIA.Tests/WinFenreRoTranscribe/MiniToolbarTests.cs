@@ -261,7 +261,17 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
                     if (dialog != null && dialog.Visible)
                         dialog.BeginInvoke(new MethodInvoker(dialog.Hide));
                     Thread thread = (Thread)Field(manager, "mainThread");
-                    Pump(() => !thread.IsAlive, 10);
+                    // A message the worker still shows is answered, so that it ends and leaves no window to the next test.
+                    Pump(delegate
+                    {
+                        try
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                                box.BeginInvoke(new MethodInvoker(box.Close));
+                        }
+                        catch (InvalidOperationException) { }
+                        return !thread.IsAlive;
+                    }, 10);
                     toolbar.Dispose();
                 }
                 login.Stop();
