@@ -41,13 +41,25 @@ namespace TORVORIA.Tests.WinFenreRo
             SynchronizationContext.SetSynchronizationContext(null);
             officeID = Scalar("INSERT INTO offices (name) VALUES ('Lakeside Clinic') RETURNING officeid");
             int locationID = Scalar("INSERT INTO locations (officeid, name) VALUES (@a, 'Main') RETURNING locationid", officeID);
-            transcriberID = AddUser(username, TranscriberAccess, locationID, "Jane", "Typist");
-            practitionerID = AddUser("cp" + Guid.NewGuid().ToString("N").Substring(0, 12), 1, locationID, "Ada", "Reyes");
+            transcriberID = AddUser(officeID, username, TranscriberAccess, locationID, "Jane", "Typist");
+            practitionerID = AddUser(officeID, "cp" + Guid.NewGuid().ToString("N").Substring(0, 12), 1, locationID, "Ada", "Reyes");
             Scalar("INSERT INTO transcribers (transcriberid) VALUES (@a) RETURNING transcriberid", transcriberID);
             Scalar("INSERT INTO practitioners (practitionerid, defaulttranscriberid) VALUES (@a, @b) RETURNING practitionerid", practitionerID, transcriberID);
         }
 
-        int AddUser(string name, int access, int locationID, string first, string last)
+        /// <summary>
+        /// The client as it starts, with no one signed in and no job in hand: tests of its forms before may have left theirs.
+        /// </summary>
+        internal static void ClearSignedInUser()
+        {
+            foreach (string name in new[] { "TORVORIAAuthObject", "currentProperties", "nextProperties" })
+                typeof(WinFormBase).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        }
+
+        /// <summary>
+        /// A user of the office whose password is Type4-Pass.
+        /// </summary>
+        internal static int AddUser(int officeID, string name, int access, int locationID, string first, string last)
         {
             string salt = PasswordHash.CreateSalt(5);
             using (var conn = new NpgsqlConnection(ConnString))

@@ -44,9 +44,7 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(null);
-            // The client starts with no one signed in and no job in hand; tests of its forms before this one may have left theirs.
-            foreach (string name in new[] { "TORVORIAAuthObject", "currentProperties", "nextProperties" })
-                typeof(WinFormBase).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            ClearSignedInUser();
             officeID = Scalar("INSERT INTO offices (name) VALUES ('Birch Clinic') RETURNING officeid");
             locationID = Scalar("INSERT INTO locations (officeid, name) VALUES (@a, 'Main') RETURNING locationid", officeID);
             transcriberID = AddUser(username, MiniTranscriberAccess, "Mina", "Typist");

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Npgsql;
 using TORVORIA.BusinessRules.BaseClasses;
-using TORVORIA.BusinessRules.Security;
 using TORVORIA.SharedServices.Encryption;
 using TORVORIA.Win.FenreRo;
 using TORVORIA.Win.FenreRo.SELNERIO;
@@ -62,40 +61,18 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             // As Program.Main: no UI synchronization context, on which Mono's web service calls wait for ever.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(null);
-            // The client starts with no one signed in and no job in hand; tests of its forms before this one may have left theirs.
-            foreach (string name in new[] { "TORVORIAAuthObject", "currentProperties", "nextProperties" })
-                typeof(WinFormBase).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            ClearSignedInUser();
             officeID = Scalar("INSERT INTO offices (name) VALUES ('Word Clinic') RETURNING officeid");
             int locationID = Scalar("INSERT INTO locations (officeid, name) VALUES (@a, 'East') RETURNING locationid", officeID);
-            transcriberID = AddUser(username, TranscriberAccess, locationID, "Tess", "Typer");
-            reviewerID = AddUser("qa" + Guid.NewGuid().ToString("N").Substring(0, 12), 4, locationID, "Quin", "Checker");
-            practitionerID = AddUser("cp" + Guid.NewGuid().ToString("N").Substring(0, 12), 1, locationID, "Cal", "Doc");
+            transcriberID = AddUser(officeID, username, TranscriberAccess, locationID, "Tess", "Typer");
+            reviewerID = AddUser(officeID, "qa" + Guid.NewGuid().ToString("N").Substring(0, 12), 4, locationID, "Quin", "Checker");
+            practitionerID = AddUser(officeID, "cp" + Guid.NewGuid().ToString("N").Substring(0, 12), 1, locationID, "Cal", "Doc");
             Scalar("INSERT INTO transcribers (transcriberid) VALUES (@a), (@b) RETURNING transcriberid", transcriberID, reviewerID);
             Scalar("INSERT INTO practitioners (practitionerid, defaulttranscriberid) VALUES (@a, @b) RETURNING practitionerid", practitionerID, transcriberID);
             Scalar("INSERT INTO patients (officeid, mrn, firstname, lastname, dob, sex) VALUES (@a, @b, 'Hanna', 'Wolfe', '1970-03-04', 'F') RETURNING 1", officeID, mrn);
             Scalar("INSERT INTO documenttemplates (practitionerid, templatename, templatefile) VALUES (@a, 'Clinic Note', @b) RETURNING 1",
                 practitionerID, Encoding.UTF8.GetBytes(Template));
             dictationID = AddDictation();
-        }
-
-        int AddUser(string name, int access, int locationID, string first, string last)
-        {
-            string salt = PasswordHash.CreateSalt(5);
-            using (var conn = new NpgsqlConnection(ConnString))
-            {
-                conn.Open();
-                var cmd = new NpgsqlCommand("INSERT INTO users (username, password, salt, firstname, lastname, accesscode, officeid, locationid) " +
-                    "VALUES (@u, @p, @s, @f, @l, @a, @o, @loc) RETURNING userid", conn);
-                cmd.Parameters.AddWithValue("u", name);
-                cmd.Parameters.AddWithValue("p", PasswordHash.CreatePasswordHash(Password, salt));
-                cmd.Parameters.AddWithValue("s", salt);
-                cmd.Parameters.AddWithValue("f", first);
-                cmd.Parameters.AddWithValue("l", last);
-                cmd.Parameters.AddWithValue("a", access);
-                cmd.Parameters.AddWithValue("o", officeID);
-                cmd.Parameters.AddWithValue("loc", locationID);
-                return (int)cmd.ExecuteScalar();
-            }
         }
 
         static object Query(string sql, object a = null, object b = null, object c = null, object d = null)
