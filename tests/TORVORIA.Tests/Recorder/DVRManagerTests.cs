@@ -40,7 +40,7 @@ namespace TORVORIA.Tests.Recorder
             }
             else
             {
-                File.WriteAllText(configFile, configText);
+                ReplaceConfig(next => File.WriteAllText(next, configText));
             }
             Directory.Delete(folder, true);
         }
@@ -49,12 +49,25 @@ namespace TORVORIA.Tests.Recorder
         /// Names the recorder's folder in the program's configuration file, as a user of the
         /// simulated recorder does.
         /// </summary>
-        private static void SetDeviceFolder(string value)
+        internal static void SetDeviceFolder(string value)
         {
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             config.AppSettings.Settings.Remove("DPMDeviceFolder");
             config.AppSettings.Settings.Add("DPMDeviceFolder", value);
-            config.Save(ConfigurationSaveMode.Modified);
+            ReplaceConfig(next => config.SaveAs(next, ConfigurationSaveMode.Modified));
+        }
+
+        /// <summary>
+        /// Writes the configuration file as a new file put in its place: the recorder stand-in reads it
+        /// while it polls, and Mono empties a file it then refuses to open for writing.
+        /// </summary>
+        internal static void ReplaceConfig(Action<string> write)
+        {
+            string path = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+            string next = path + ".new";
+            File.Delete(next);
+            write(next);
+            File.Replace(next, path, null);
         }
 
         /// <summary>

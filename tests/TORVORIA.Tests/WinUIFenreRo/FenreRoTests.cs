@@ -9,6 +9,7 @@ using Npgsql;
 using TORVORIA.BusinessObjects.Settings.WinUISettings;
 using TORVORIA.BusinessRules.Security;
 using TORVORIA.SharedServices.Encryption;
+using TORVORIA.Tests.Recorder;
 using TORVORIA.Tests.Server;
 using TORVORIA.WinUI.FenreRo;
 using Xunit;
@@ -52,10 +53,7 @@ namespace TORVORIA.Tests.WinUIFenreRo
             }
             Directory.CreateDirectory(device);
             configText = File.Exists(configFile) ? File.ReadAllText(configFile) : null;
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings.Remove("DPMDeviceFolder");
-            config.AppSettings.Settings.Add("DPMDeviceFolder", device);
-            config.Save(ConfigurationSaveMode.Modified);
+            DVRManagerTests.SetDeviceFolder(device);
         }
 
         int AddUser(NpgsqlConnection conn, string username, string first, string last, int access, int locationID)
@@ -86,10 +84,7 @@ namespace TORVORIA.Tests.WinUIFenreRo
             if (configText == null)
                 File.Delete(configFile);
             else
-                // The recorder stand-in reads this file while it polls for the device: write again while it has it open.
-                for (int tries = 1; ; tries++)
-                    try { File.WriteAllText(configFile, configText); break; }
-                    catch (IOException) when (tries < 50) { Thread.Sleep(100); }
+                DVRManagerTests.ReplaceConfig(next => File.WriteAllText(next, configText));
             Directory.Delete(device, true);
             foreach (string user in new[] { doctor, colleague })
             {
