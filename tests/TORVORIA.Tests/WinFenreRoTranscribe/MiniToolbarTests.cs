@@ -163,22 +163,29 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
 
         /// <summary>
         /// Picks the dictation in the Associate Dictation window the toolbar opened and presses Associate,
-        /// as the user does; the job then plays.
+        /// as the user does; the job is then current and plays (the client says no player is installed).
         /// </summary>
-        static string Associate(MiniToolbar toolbar, long dictationID)
+        static void Associate(MiniToolbar toolbar, long dictationID)
         {
             AssociateDictation dialog = Dialog(toolbar);
             DataGridView grid = (DataGridView)Field(dialog, "dgMain");
-            Assert.True(Pump(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == dictationID.ToString()), 30));
-            // The window refuses while the job it has preloaded is still loading ("wait a few seconds").
-            Assert.True(Pump(() => !Current().LoadingAllProperties, 30));
-            dialog.BeginInvoke(new MethodInvoker(delegate
+            string said = null;
+            // The window refuses while the job it has preloaded is still loading ("wait a few seconds"), which the
+            // poller may start again at any time: then the user tries again.
+            for (int tries = 1; said == null || said.Contains("wait a few seconds") && tries <= 5; tries++)
             {
-                foreach (DataGridViewRow row in grid.Rows)
-                    row.Selected = row.Cells[0].Value.ToString() == dictationID.ToString();
-                ((Button)Field(dialog, "btnAssociate")).PerformClick();
-            }));
-            return AnswerMessage();
+                Assert.True(Pump(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].Value.ToString() == dictationID.ToString()), 30));
+                Assert.True(Pump(() => !Current().LoadingAllProperties, 30));
+                dialog.BeginInvoke(new MethodInvoker(delegate
+                {
+                    foreach (DataGridViewRow row in grid.Rows)
+                        row.Selected = row.Cells[0].Value.ToString() == dictationID.ToString();
+                    ((Button)Field(dialog, "btnAssociate")).PerformClick();
+                }));
+                said = AnswerMessage();
+            }
+            Assert.True(said == NoPlayer, said);
+            Assert.Equal(dictationID, CurrentDID());
         }
 
         /// <summary>
@@ -311,9 +318,7 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             Assert.True(Auth().MiniTranscriber);
             Assert.True(((ToolStripItem)Field(login, "playDictationsToolStripMenuItem")).Available);
 
-            string said = Associate(toolbar, second);
-            Assert.True(said == NoPlayer, said);
-            Assert.Equal(second, CurrentDID());
+            Associate(toolbar, second);
             // The toolbar's title names the job: its file, its DID and the care provider's office.
             Assert.True(Pump(() => toolbar.Text == "FenreRo - " + username + "-12132026-111500.wav - DID: " + second + " - Birch Clinic", 10), toolbar.Text);
         }
