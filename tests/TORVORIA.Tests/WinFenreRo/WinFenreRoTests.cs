@@ -50,6 +50,22 @@ namespace TORVORIA.Tests.WinFenreRo
         /// <summary>
         /// The client as it starts, with no one signed in and no job in hand: tests of its forms before may have left theirs.
         /// </summary>
+        /// <summary>
+        /// Stops the managers that DoLogin starts (they run threads of their own) as Exit does, and closes the Login.
+        /// </summary>
+        internal static void CloseLogin(Login login)
+        {
+            login.Stop();
+            foreach (string manager in new[] { "folderPoller", "templateManager", "uploadManager" })
+            {
+                object m = Field(typeof(WinFormBase), manager);
+                if (m != null)
+                    try { m.GetType().GetMethod("Stop", Type.EmptyTypes).Invoke(m, null); } catch { }
+            }
+            ((NotifyIcon)Field(login, "notifyMain")).Visible = false;
+            login.Dispose();
+        }
+
         internal static void ClearSignedInUser()
         {
             foreach (string name in new[] { "TORVORIAAuthObject", "currentProperties", "nextProperties" })
@@ -79,7 +95,7 @@ namespace TORVORIA.Tests.WinFenreRo
             }
         }
 
-        static int Scalar(string sql, object a = null, object b = null)
+        internal static object Query(string sql, object a = null, object b = null, object c = null, object d = null)
         {
             using (var conn = new NpgsqlConnection(ConnString))
             {
@@ -87,8 +103,15 @@ namespace TORVORIA.Tests.WinFenreRo
                 var cmd = new NpgsqlCommand(sql, conn);
                 cmd.Parameters.AddWithValue("a", a ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("b", b ?? DBNull.Value);
-                return Convert.ToInt32(cmd.ExecuteScalar());
+                cmd.Parameters.AddWithValue("c", c ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("d", d ?? DBNull.Value);
+                return cmd.ExecuteScalar();
             }
+        }
+
+        internal static int Scalar(string sql, object a = null, object b = null, object c = null, object d = null)
+        {
+            return Convert.ToInt32(Query(sql, a, b, c, d));
         }
 
         internal static object Field(object o, string name)
@@ -150,17 +173,7 @@ namespace TORVORIA.Tests.WinFenreRo
         {
             // The managers that DoLogin starts run threads of their own: stop them as Exit does.
             if (login != null)
-            {
-                login.Stop();
-                foreach (string manager in new[] { "folderPoller", "templateManager", "uploadManager" })
-                {
-                    object m = Field(typeof(WinFormBase), manager);
-                    if (m != null)
-                        try { m.GetType().GetMethod("Stop", Type.EmptyTypes).Invoke(m, null); } catch { }
-                }
-                ((NotifyIcon)Field(login, "notifyMain")).Visible = false;
-                login.Dispose();
-            }
+                CloseLogin(login);
             // The client keeps one signed-in user in statics for its whole run; the next test signs in another.
             foreach (Type form in new[] { typeof(WinFormBase), typeof(CPWinFormBase) })
                 foreach (string name in new[] { "userSettings", "folderPoller", "templateManager", "shortTextManager", "uploadManager" })

@@ -75,23 +75,6 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             }
         }
 
-        static object ScalarObject(string sql, object a = null, object b = null)
-        {
-            using (var conn = new NpgsqlConnection(ConnString))
-            {
-                conn.Open();
-                var cmd = new NpgsqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue("a", a ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("b", b ?? DBNull.Value);
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        static int Scalar(string sql, object a = null, object b = null)
-        {
-            return Convert.ToInt32(ScalarObject(sql, a, b));
-        }
-
         /// <summary>
         /// Keeps the test thread's messages going (the toolbar's title comes through them) until the
         /// condition holds or the time is up.
@@ -116,7 +99,7 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
         {
             Assert.True(new WriteData(true, username, hash).AddDictation(transcriberID, practitionerID, transcriberID,
                 locationID, "Standard", new byte[] { 82, 73, 70, 70, 1, 2, 3, 4 }, "audio/wav", fileName, 5m));
-            return Convert.ToInt64(ScalarObject("SELECT dictationid FROM dictations WHERE dictationfilename = @a", fileName));
+            return Convert.ToInt64(Query("SELECT dictationid FROM dictations WHERE dictationfilename = @a", fileName));
         }
 
         static Authentication Auth()
@@ -279,15 +262,7 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
                     }, 10);
                     toolbar.Dispose();
                 }
-                login.Stop();
-                foreach (string manager in new[] { "folderPoller", "templateManager", "uploadManager" })
-                {
-                    object m = Field(typeof(WinFormBase), manager);
-                    if (m != null)
-                        try { m.GetType().GetMethod("Stop", Type.EmptyTypes).Invoke(m, null); } catch { }
-                }
-                ((NotifyIcon)Field(login, "notifyMain")).Visible = false;
-                login.Dispose();
+                CloseLogin(login);
             }
             // The client keeps one signed-in user and the job in statics for its whole run; the next test signs in another.
             foreach (string name in new[] { "userSettings", "folderPoller", "templateManager", "shortTextManager", "uploadManager",
@@ -374,8 +349,8 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             Press(toolbar, "Upload Document");
             // The uploader sends the queued document in the background; with no QA reviewer the job goes to the care provider.
             Assert.True(Pump(() => DictationRow(dictationID)[0].Equals("N"), 60), DictationRow(dictationID)[0].ToString());
-            Assert.Equal("SYS-BLANK", ScalarObject("SELECT mrn::text FROM dictations WHERE dictationid = @a", dictationID));
-            Assert.Equal("SYSTEM-BLANK", ScalarObject("SELECT reporttype::text FROM transcriptions WHERE dictationid = @a AND transcriberid = @b",
+            Assert.Equal("SYS-BLANK", Query("SELECT mrn::text FROM dictations WHERE dictationid = @a", dictationID));
+            Assert.Equal("SYSTEM-BLANK", Query("SELECT reporttype::text FROM transcriptions WHERE dictationid = @a AND transcriberid = @b",
                 dictationID, transcriberID));
             Assert.Equal(0L, CurrentDID());
         }

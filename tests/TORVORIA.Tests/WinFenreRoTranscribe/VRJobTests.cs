@@ -11,6 +11,7 @@ using TORVORIA.BusinessRules.Security;
 using TORVORIA.SharedServices.Encryption;
 using TORVORIA.Win.FenreRo.SELNERIO;
 using Xunit;
+using static TORVORIA.Tests.WinFenreRo.WinFenreRoTests;
 using DictationProperties = TORVORIA.BusinessObjects.Structures.DictationProperties;
 using MMSplitJobs = TORVORIA.BusinessObjects.Entities.MMSplitJobs;
 
@@ -48,23 +49,6 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             auth = new Authentication(true, username, Password);
         }
 
-        static int Scalar(string sql, object a = null, object b = null)
-        {
-            using (var conn = new NpgsqlConnection(ConnString))
-            {
-                conn.Open();
-                var cmd = new NpgsqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue("a", a ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("b", b ?? DBNull.Value);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
-
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         /// <summary>
         /// As an association leaves it: the dictation's properties and the signed-in user.
         /// </summary>
@@ -80,8 +64,7 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
         public void Dispose()
         {
             // The association's job and user stay with the client's statics; the next test starts without them.
-            foreach (string name in new[] { "currentProperties", "TORVORIAAuthObject" })
-                typeof(WinFormBase).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            ClearSignedInUser();
             using (var conn = new NpgsqlConnection(ConnString))
             {
                 conn.Open();
@@ -135,7 +118,7 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
         public void CuttingTheJobMovesTheTextAfterTheCursorToANewReportAndUndoJoinsItBack()
         {
             Associate(AddVRJob());
-            DictationProperties job = (DictationProperties)typeof(WinFormBase).GetField("currentProperties", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            DictationProperties job = (DictationProperties)Field(typeof(WinFormBase), "currentProperties");
             // The association's properties of the first report.
             job.DictationSplits.AddSplit(0, 0, "", null, null, "", "", "", "", "", "", "", "", "", "", null, null, null, null);
 

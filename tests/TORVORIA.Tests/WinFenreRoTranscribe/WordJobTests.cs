@@ -75,25 +75,6 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             dictationID = AddDictation();
         }
 
-        static object Query(string sql, object a = null, object b = null, object c = null, object d = null)
-        {
-            using (var conn = new NpgsqlConnection(ConnString))
-            {
-                conn.Open();
-                var cmd = new NpgsqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue("a", a ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("b", b ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("c", c ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("d", d ?? DBNull.Value);
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        static int Scalar(string sql, object a = null, object b = null, object c = null, object d = null)
-        {
-            return Convert.ToInt32(Query(sql, a, b, c, d));
-        }
-
         /// <summary>
         /// A dictation for the transcriptionist, with a short WAV as the server keeps uploaded audio:
         /// encrypted with the server's key.
@@ -259,15 +240,7 @@ namespace TORVORIA.Tests.WinFenreRoTranscribe
             }
             if (login != null)
             {
-                login.Stop();
-                foreach (string manager in new[] { "folderPoller", "templateManager", "uploadManager" })
-                {
-                    object m = Field(typeof(WinFormBase), manager);
-                    if (m != null)
-                        try { m.GetType().GetMethod("Stop", Type.EmptyTypes).Invoke(m, null); } catch { }
-                }
-                ((NotifyIcon)Field(login, "notifyMain")).Visible = false;
-                login.Dispose();
+                CloseLogin(login);
                 object word = Field(typeof(WinFormBase), "wordObject");
                 if (word != null)
                     ((IDisposable)word).Dispose();
